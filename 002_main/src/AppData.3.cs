@@ -1,0 +1,844 @@
+namespace main
+{
+	using System;
+	using System.Linq;
+	using game;
+	using system;
+	using form;
+	using system.coin;
+	using system.coin.ui;
+	using system.billing;
+	using system.billing.ui;
+	using bririlin.common.cfg;
+	using android.content;
+	using android.text;
+	using java.lang;
+	using java.util;
+	using bririlin.common.lang;
+	using bririlin.unity;
+	using bririlin.unity.ui;
+	using bririlin.unity.util;
+	using bririlin.unity.io;
+	using java.io;
+	
+	public partial class AppData : SaveRecorder
+	{
+		/// <summary>
+		/// Loads the given slot. When data is null, the bytes are read from record store 0. The
+		/// loadLine_ values mark progress for the log in the finally block.
+		/// </summary>
+		public void LoadGame(int slot, bool auto, byte[] data = null)
+		{
+			loadLine_ = 0;
+			RecordStore recordStore = null;
+			ByteArrayInputStream data2 = null;
+			
+			loadLine_ = 10;
+			
+			// The slot is written to the system save before loading starts, so it is recorded even
+			// if the load fails.
+			currentSaveSlot_ = slot;
+			sysSave_.ints[7] = slot;
+			SaveSystem();
+			
+			loadLine_ = 20;
+			
+			popupMessages_.RemoveAllElements();
+			
+			try
+			{
+				loadLine_ = 30;
+				
+				if (data == null)
+				{
+					recordStore = RecordStore.OpenRecordStore(0);
+					// Record ids start at 1: slot 0 is record 1.
+					int id = 1 + currentSaveSlot_;
+					data = RecordStore.ReadRecord(0, id);
+				}
+				save_ = new Property(defSaveP_, defSaveI_, defSaveL_, defSaveS_, defSaveB_);
+				save_.Load(data);
+				Log.Info("save_.ints[AppData.SAVEI_SAVEDATA_VERSION]:" + save_.ints[20], null);
+				
+				loadLine_ = 40;
+				
+				// The tables are recreated here, and the blocks below deserialize into their
+				// existing entries, so this must come first.
+				NewData();
+				NewVariable();
+				
+				loadLine_ = 50;
+				
+				int num;
+				
+				system.BririlinService service = system.BririlinService.GetInstance();
+				service.LoadGame(save_.bins[0]);
+				
+				strTable_ = new java.util.Vector();
+				// The string table is optional; an empty bin leaves it empty.
+				if (save_.bins[1].Length > 0)
+				{
+					data2 = new ByteArrayInputStream(save_.bins[1]);
+					num = StreamUtil.ReadInt(data2);
+					for (int i = 0; i < num; i++)
+					{
+						strTable_.AddElement(StreamUtil.ReadString(data2));
+					}
+					data2.Close();
+					// Each bin is read once, then dropped to release its bytes.
+					save_.bins[1] = null;
+				}
+				loadLine_ = 60;
+				
+				data2 = new ByteArrayInputStream(save_.bins[4]);
+				num = StreamUtil.ReadInt(data2);
+				// Block layout: a leading count, then one record per table index in order. The
+				// loop stops at the smaller of that count and the table length, or when the stream
+				// runs out. A null slot reads no bytes, so the writer must skip the same slots or
+				// later records shift onto the wrong index.
+				for (int i = 0; i < num && i < characters_.Length && data2.Available() > 0; i++)
+				{
+					if (characters_[i] != null)
+					{
+						characters_[i].Deserialize(data2);
+					}
+				}
+				data2.Close();
+				save_.bins[4] = null;
+				
+				loadLine_ = 70;
+				
+				data2 = new ByteArrayInputStream(save_.bins[5]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num && i < chipModels_.Length && data2.Available() > 0; i++)
+				{
+					if (chipModels_[i] != null)
+					{
+						chipModels_[i].Deserialize(data2);
+					}
+				}
+				data2.Close();
+				save_.bins[5] = null;
+				
+				loadLine_ = 80;
+				
+				data2 = new ByteArrayInputStream(save_.bins[6]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num && i < clothData_.Length && data2.Available() > 0; i++)
+				{
+					if (clothData_[i] != null)
+					{
+						clothData_[i].Deserialize(data2);
+					}
+				}
+				data2.Close();
+				save_.bins[6] = null;
+				
+				loadLine_ = 90;
+				
+				data2 = new ByteArrayInputStream(save_.bins[7]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num && i < combinationData_.Length && data2.Available() > 0; i++)
+				{
+					if (combinationData_[i] != null)
+					{
+						combinationData_[i].Deserialize(data2);
+					}
+				}
+				data2.Close();
+				save_.bins[7] = null;
+				
+				loadLine_ = 100;
+				
+				data2 = new ByteArrayInputStream(save_.bins[8]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num && i < companyData_.Length && data2.Available() > 0; i++)
+				{
+					if (companyData_[i] != null)
+					{
+						companyData_[i].Deserialize(data2);
+					}
+				}
+				data2.Close();
+				save_.bins[8] = null;
+				
+				loadLine_ = 110;
+				
+				data2 = new ByteArrayInputStream(save_.bins[9]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num && i < companySkillData_.Length && data2.Available() > 0; i++)
+				{
+					if (companySkillData_[i] != null)
+					{
+						companySkillData_[i].Deserialize(data2);
+					}
+				}
+				data2.Close();
+				save_.bins[9] = null;
+				
+				loadLine_ = 120;
+				
+				data2 = new ByteArrayInputStream(save_.bins[10]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num && i < equipData_.Length && data2.Available() > 0; i++)
+				{
+					if (equipData_[i] != null)
+					{
+						equipData_[i].Deserialize(data2);
+					}
+				}
+				data2.Close();
+				save_.bins[10] = null;
+				
+				loadLine_ = 130;
+				
+				data2 = new ByteArrayInputStream(save_.bins[11]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num && i < itemData_.Length; i++)
+				{
+					if (itemData_[i] != null)
+					{
+						itemData_[i].Deserialize(data2);
+					}
+				}
+				data2.Close();
+				
+				loadLine_ = 140;
+				
+				data2 = new ByteArrayInputStream(save_.bins[12]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num && i < kichiEquipData_.Length && data2.Available() > 0; i++)
+				{
+					if (kichiEquipData_[i] != null)
+					{
+						kichiEquipData_[i].Deserialize(data2);
+					}
+				}
+				data2.Close();
+				save_.bins[12] = null;
+				
+				loadLine_ = 150;
+				
+				data2 = new ByteArrayInputStream(save_.bins[13]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num && i < sozaiData_.Length && data2.Available() > 0; i++)
+				{
+					if (sozaiData_[i] != null)
+					{
+						sozaiData_[i].Deserialize(data2);
+					}
+				}
+				data2.Close();
+				save_.bins[13] = null;
+				
+				loadLine_ = 160;
+				
+				data2 = new ByteArrayInputStream(save_.bins[14]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num && i < stageData_.Length && data2.Available() > 0; i++)
+				{
+					if (stageData_[i] != null)
+					{
+						stageData_[i].Deserialize(data2);
+					}
+				}
+				data2.Close();
+				save_.bins[14] = null;
+				
+				loadLine_ = 170;
+				
+				data2 = new ByteArrayInputStream(save_.bins[15]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num && i < stageShopData_.Length && data2.Available() > 0; i++)
+				{
+					if (stageShopData_[i] != null)
+					{
+						stageShopData_[i].Deserialize(data2);
+					}
+				}
+				data2.Close();
+				save_.bins[15] = null;
+				
+				loadLine_ =  main.AppData.RESCOM_SEB_STR_RAIVAL;
+				
+				data2 = new ByteArrayInputStream(save_.bins[16]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num && i < syouhinData_.Length && data2.Available() > 0; i++)
+				{
+					if (syouhinData_[i] != null)
+					{
+						syouhinData_[i].Deserialize(data2);
+					}
+				}
+				data2.Close();
+				save_.bins[16] = null;
+				
+				loadLine_ = 190;
+				
+				data2 = new ByteArrayInputStream(save_.bins[17]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num && i < syumiData_.Length && data2.Available() > 0; i++)
+				{
+					if (syumiData_[i] != null)
+					{
+						syumiData_[i].Deserialize(data2);
+					}
+				}
+				data2.Close();
+				save_.bins[17] = null;
+				
+				loadLine_ = 200;
+				
+				data2 = new ByteArrayInputStream(save_.bins[18]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num && i < teamBattleData_.Length && data2.Available() > 0; i++)
+				{
+					if (teamBattleData_[i] != null)
+					{
+						teamBattleData_[i].Deserialize(data2);
+					}
+				}
+				data2.Close();
+				save_.bins[18] = null;
+				
+				loadLine_ = 210;
+				
+				data2 = new ByteArrayInputStream(save_.bins[20]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num && i < zissekiData_.Length && data2.Available() > 0; i++)
+				{
+					if (zissekiData_[i] != null)
+					{
+						zissekiData_[i].Deserialize(data2);
+					}
+				}
+				data2.Close();
+				save_.bins[20] = null;
+				
+				loadLine_ =  main.AppData.RESCOM_SEB_FUKIDASHI_ICON_A;
+				
+				data2 = new ByteArrayInputStream(save_.bins[21]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num && i < yuudouTextData_.Length && data2.Available() > 0; i++)
+				{
+					if (yuudouTextData_[i] != null)
+					{
+						yuudouTextData_[i].Deserialize(data2);
+					}
+				}
+				data2.Close();
+				save_.bins[21] = null;
+				
+				loadLine_ =  main.AppData.RESCOM_SEB_SWEAT;
+				
+				data2 = new ByteArrayInputStream(save_.bins[22]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num && i < fukubikiData_.Length && data2.Available() > 0; i++)
+				{
+					if (fukubikiData_[i] != null)
+					{
+						fukubikiData_[i].Deserialize(data2);
+					}
+				}
+				data2.Close();
+				save_.bins[22] = null;
+				
+				loadLine_ =  main.AppData.FRAME_TIME;
+				
+				data2 = new ByteArrayInputStream(save_.bins[25]);
+				num = StreamUtil.ReadInt(data2);
+				// Equips are rebuilt in saved order, and robotEquip_ is later picked by index into
+				// this list, so the order must be kept.
+				equips_ = new java.util.Vector<Equip>();
+				for (int i = 0; i < num && data2.Available() > 0; i++)
+				{
+					Equip equip = new Equip();
+					equip.Deserialize(data2);
+					equips_.AddElement(equip);
+				}
+				data2.Close();
+				save_.bins[25] = null;
+				
+				loadLine_ = 250;
+				
+				data2 = new ByteArrayInputStream(save_.bins[23]);
+				humans_ = DeserializeHumans(data2);
+				data2.Close();
+				save_.bins[23] = null;
+				
+				loadLine_ = 260;
+				
+				data2 = new ByteArrayInputStream(save_.bins[24]);
+				scene_ = new game.Scene();
+				scene_.Deserialize(data2);
+				data2.Close();
+				save_.bins[24] = null;
+				
+				loadLine_ = 270;
+				
+				data2 = new ByteArrayInputStream(save_.bins[27]);
+				num = StreamUtil.ReadInt(data2);
+				battleHumans_ = new java.util.Vector<StageHuman>();
+				for (int i = 0; i < num && data2.Available() > 0; i++)
+				{
+					StageHuman stageHuman = new StageHuman();
+					stageHuman.Deserialize(data2);
+					battleHumans_.AddElement(stageHuman);
+				}
+				data2.Close();
+				save_.bins[27] = null;
+				
+				loadLine_ = 280;
+				
+				data2 = new ByteArrayInputStream(save_.bins[28]);
+				num = StreamUtil.ReadInt(data2);
+				battleResidents_ = new java.util.Vector<StageHuman>();
+				for (int i = 0; i < num && data2.Available() > 0; i++)
+				{
+					StageHuman stageHuman = null;
+					int id = StreamUtil.ReadInt(data2);
+					for (int j = 0; j < battleResidents_.Size(); j++)
+					{
+						StageHuman stageHuman2 = ((StageHuman) battleResidents_.ElementAt(j));
+						if (id == stageHuman2.id_)
+						{
+							stageHuman = stageHuman2;
+							break;
+						}
+					}
+					if (stageHuman != null)
+					{
+						battleResidents_.AddElement(stageHuman);
+					}
+				}
+				data2.Close();
+				save_.bins[28] = null;
+				
+				loadLine_ = 290;
+				
+				data2 = new ByteArrayInputStream(save_.bins[29]);
+				num = StreamUtil.ReadInt(data2);
+				// The group count sizes the array. If the stream ends early, the remaining groups
+				// stay null.
+				editResidents_ = new java.util.Vector<Human>[num];
+				for (int i = 0; i < num && data2.Available() > 0; i++)
+				{
+					int num2 = StreamUtil.ReadInt(data2);
+					editResidents_[i] = new java.util.Vector<Human>();
+					for (int j = 0; j < num2; j++)
+					{
+						int id = StreamUtil.ReadInt(data2);
+						Human human = GetHuman(id);
+						// Ids that GetHuman cannot resolve are dropped from the group.
+						if (human != null)
+						{
+							editResidents_[i].AddElement(human);
+						}
+					}
+				}
+				
+				data2 = new ByteArrayInputStream(save_.bins[19]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num && i < teamPatrolData_.Length && data2.Available() > 0; i++)
+				{
+					if (teamPatrolData_[i] != null)
+					{
+						teamPatrolData_[i].Deserialize(data2);
+					}
+				}
+				data2.Close();
+				save_.bins[19] = null;
+				
+				loadLine_ = 300;
+				
+				data2 = new ByteArrayInputStream(save_.bins[30]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num && data2.Available() > 0; i++)
+				{
+					int num2 = StreamUtil.ReadInt(data2);
+					// -1 leaves kichiEquips_[i] untouched; any other value indexes
+					// kichiEquipData_.
+					if (num2 != -1)
+					{
+						kichiEquips_[i] = kichiEquipData_[num2];
+					}
+				}
+				data2.Close();
+				save_.bins[30] = null;
+				
+				loadLine_ = 310;
+				
+				data2 = new ByteArrayInputStream(save_.bins[32]);
+				num = StreamUtil.ReadInt(data2);
+				treasures_ = new java.util.Vector<Treasure>();
+				for (int i = 0; i < num && data2.Available() > 0; i++)
+				{
+					Treasure treasure = new Treasure();
+					treasure.Deserialize(data2);
+					treasures_.AddElement(treasure);
+				}
+				data2.Close();
+				save_.bins[32] = null;
+				
+				loadLine_ = 320;
+				
+				data2 = new ByteArrayInputStream(save_.bins[33]);
+				num = StreamUtil.ReadInt(data2);
+				reward_equip_list_ = new java.util.Vector<int[]>();
+				for (int i = 0; i < num && data2.Available() > 0; i++)
+				{
+					int num2 = StreamUtil.ReadInt(data2);
+					int[] ary = new int[num2];
+					for (int j = 0; j < num2; j++)
+					{
+						ary[j] = StreamUtil.ReadInt(data2);
+					}
+					reward_equip_list_.AddElement(ary);
+				}
+				data2.Close();
+				save_.bins[33] = null;
+				
+				loadLine_ = 330;
+				
+				data2 = new ByteArrayInputStream(save_.bins[34]);
+				num = StreamUtil.ReadInt(data2);
+				reward_sennou_list_ = new java.util.Vector<int[]>();
+				for (int i = 0; i < num && data2.Available() > 0; i++)
+				{
+					int num2 = StreamUtil.ReadInt(data2);
+					int[] ary = new int[num2];
+					for (int j = 0; j < num2; j++)
+					{
+						ary[j] = StreamUtil.ReadInt(data2);
+					}
+					reward_sennou_list_.AddElement(ary);
+				}
+				data2.Close();
+				save_.bins[34] = null;
+				
+				loadLine_ = 340;
+				
+				data2 = new ByteArrayInputStream(save_.bins[35]);
+				num = StreamUtil.ReadInt(data2);
+				reward_kaizou_list_ = new java.util.Vector<int[]>();
+				for (int i = 0; i < num && data2.Available() > 0; i++)
+				{
+					int num2 = StreamUtil.ReadInt(data2);
+					int[] ary = new int[num2];
+					for (int j = 0; j < num2; j++)
+					{
+						ary[j] = StreamUtil.ReadInt(data2);
+					}
+					reward_kaizou_list_.AddElement(ary);
+				}
+				data2.Close();
+				save_.bins[35] = null;
+				
+				loadLine_ = 345;
+				
+				// Older saves have no bonus log. In that case, one empty log is made per
+				// edit-resident group, e.g. 3 groups give 3 empty vectors. This is why it must
+				// follow the editResidents_ block.
+				if (save_.bins[36].Length > 0)
+				{
+					data2 = new ByteArrayInputStream(save_.bins[36]);
+					num = StreamUtil.ReadInt(data2);
+					battleBonusLog_ = new java.util.Vector[num];
+					for (int i = 0; i < num && data2.Available() > 0; i++)
+					{
+						int num2 = StreamUtil.ReadInt(data2);
+						battleBonusLog_[i] = new java.util.Vector();
+						for (int j = 0; j < num2; j++)
+						{
+							int num3 = StreamUtil.ReadInt(data2);
+							int[] ary = new int[num3];
+							for (int k = 0; k < num3; k++)
+							{
+								ary[k] = StreamUtil.ReadInt(data2);
+							}
+							battleBonusLog_[i].AddElement(ary);
+						}
+					}
+					data2.Close();
+					save_.bins[36] = null;
+				}
+				else
+				{
+					battleBonusLog_ = new java.util.Vector[editResidents_.Length];
+					for (int i = 0; i < battleBonusLog_.Length; i++)
+					{
+						battleBonusLog_[i] = new java.util.Vector();
+					}
+				}
+				
+				saveLine_ = 350;
+				
+				data2 = new ByteArrayInputStream(save_.bins[31]);
+				num = StreamUtil.ReadInt(data2);
+				// -1 means no current stage; any other value indexes stageData_.
+				if (num != - 1)
+				{
+					currentStage_ = stageData_[num];
+				}
+				data2.Close();
+				save_.bins[31] = null;
+				
+				loadLine_ = 355;
+				
+				// eventNum_ is sized by eventData_, but the copy length comes from the save. A
+				// saved array longer than eventData_ makes the copy throw.
+				eventNum_ = new int[eventData_.Length];
+				JSystem.Arraycopy((System.Array)(save_.pros[0].ints), 0, (System.Array)eventNum_, 0, save_.pros[0].ints.Length);
+				
+				loadLine_ = 360;
+				
+				delayEvents_ = new java.util.Vector();
+				data2 = new ByteArrayInputStream(save_.bins[2]);
+				num = StreamUtil.ReadInt(data2);
+				for (int i = 0; i < num; i++)
+				{
+					game.DelayEvent delayEvent = new game.DelayEvent();
+					delayEvent.Deserialize(data2);
+					delayEvents_.AddElement(delayEvent);
+				}
+				data2.Close();
+				save_.bins[2] = null;
+				
+				loadLine_ = 370;
+				
+				haveChipModels_ = SbyteArrayToInt(save_.bins[3], chipModels_.Length);
+				save_.bins[3] = null;
+				
+				loadLine_ = 380;
+				
+				// These second passes run only after every block has been read, so entries from
+				// any table are already in place.
+				scene_.DeserializeFinal();
+				
+				loadLine_ = 390;
+				
+				for (int i = 0; i < humans_.Size(); i++)
+				{
+					Human human = (Human) humans_.ElementAt(i);
+					human.Deserialize2();
+				}
+				loadLine_ =  main.AppData.EVENT_STAGE_CLEAR_1_1;
+				
+				for (int i = 0; i < battleHumans_.Size(); i++)
+				{
+					StageHuman stageHuman = ((StageHuman) battleHumans_.ElementAt(i));
+					stageHuman.DeserializeHuman();
+				}
+				
+				loadLine_ = 410;
+				
+				// -1 means no robot equip; any other value indexes equips_ as rebuilt above.
+				if (save_.ints[42] != - 1)
+				{
+					robotEquip_ = (Equip)equips_.ElementAt(save_.ints[42]);
+				}
+				else
+				{
+					robotEquip_ = null;
+				}
+				
+				loadLine_ = 420;
+				
+				data2 = new ByteArrayInputStream(save_.bins[26]);
+				// The stage map is present only if the game was saved during a stage. An empty bin
+				// leaves stageMap_ as it was.
+				if (data2.Available() > 0)
+				{
+					stageMap_ = new game.StageMap();
+					stageMap_.Deserialize(data2);
+				}
+				data2.Close();
+				save_.bins[26] = null;
+				
+				loadLine_ = 430;
+				
+				MyCoin myCoin = MyCoin.GetInstance();
+				// Gives the coin system a starting list when none exists.
+				if (myCoin.GetCoinList() == null || myCoin.GetCoinList().Count() == 0)
+				{
+					myCoin.NewGame(false);
+				}
+				
+				// An empty coin log means this save predates the coin system, so the old ticket
+				// data is moved over once.
+				if (myCoin.GetLog().Count() == 0)
+				{
+					Log.Print("### 旧課金情報の移行");
+					CoinSet ticketSet = new CoinSet(- 1, save_.ints[18]);
+					// The old ticket count is zeroed after being copied into the set with id -1,
+					// so the same tickets are not counted again.
+					save_.ints[18] = (int) new SecureInt(0);
+					myCoin.AddCoin(ticketSet);
+					MyBilling myBilling = MyBilling.GetInstance();
+					for (int i = 0; i < myBilling.consumeInfoList_.Size(); i++)
+					{
+						ConsumeInfo consumeInfo = (ConsumeInfo) myBilling.consumeInfoList_.ElementAt(i);
+						ticketSet = new CoinSet(consumeInfo.parent_.id_, consumeInfo.GetConsumeMax());
+						myCoin.AddCoin(ticketSet);
+						ticketSet.Num = new SecureInt((int) consumeInfo.GetConsumeLife());
+						ticketSet.PurchaseTime = new SecureLong(consumeInfo.GetPurchaseTime());
+						// Validity is held in seconds and converted to whole days: 172800 becomes
+						// 2 and 86399 becomes 0. Negative values clamp to 0, and 0 days marks the
+						// set as expired.
+						long remainDays = consumeInfo.GetValidityPeriod() / 86400L;
+						if (remainDays < 0)
+						{
+							remainDays = 0;
+						}
+						ticketSet.RemainDays = new SecureLong(remainDays);
+						ticketSet.Expiration = (remainDays <= 0);
+					}
+					// Walks the history from the end, copying each [time, type, before, after]
+					// entry into the coin log.
+					for (int i = ticketHistory_.Size() - 1; i >= 0; i--)
+					{
+						long[] ary = (long[]) ticketHistory_.ElementAt(i);
+						CoinLogRecord logRecord = new CoinLogRecord();
+						logRecord.Time  = new SecureLong(ary[0]);
+						logRecord.Type  = new SecureInt((int) ary[1]);
+						logRecord.Before = new SecureInt((int) ary[2]);
+						logRecord.After  = new SecureInt((int) ary[3]);
+						myCoin.AddLog(logRecord);
+					}
+				}
+			}
+			finally
+			{
+				// Closes the stream and the record store even when loading throws. The exception
+				// still propagates, so the post-load steps below run only after a full load.
+				if (data2 != null)
+					data2.Close();
+				data2 = null;
+				if (recordStore != null)
+					recordStore.CloseRecordStore();
+				recordStore = null;
+				if (Config.PRINT)
+				{
+					// loadLine_ holds the last stage reached, which locates the step that failed.
+					Log.Info("loadLine_" + loadLine_, null);
+				}
+			}
+			
+			for (int i = 0; i < yuudouTextData_.Length; i++)
+			{
+				YuudouTextData ytd = yuudouTextData_[i];
+				
+				if (ytd == null)
+					continue;
+				
+				// Guidance entries in state 2 whose finish script now passes are removed from the
+				// town map history.
+				if (ytd.state_ == 2)
+				{
+					if (CheckTermScript(ytd.finishTermScript_))
+					{
+						scene_.GetTownMap().RemoveYuudouHistoryForce(i);
+					}
+				}
+			}
+			
+			// Entry 15 in state 1 is removed as soon as any resident has a friend.
+			if (yuudouTextData_[15].state_ == 1)
+			{
+				java.util.Vector residentList = (java.util.Vector)GetResidentList(true);
+				for (int i = 0; i < residentList.Size(); i++)
+				{
+					Human human = (Human) residentList.ElementAt(i);
+					if (human.friend_ != null)
+					{
+						scene_.GetTownMap().RemoveYuudouHistoryForce(15);
+						break;
+					}
+				}
+			}
+			
+			for (int i = 0; i < chipModels_.Length; i++)
+			{
+				if (chipModels_[i] == null)
+					continue;
+				
+				if (chipModels_[i].Check(64) == false)
+					continue;
+				
+				if (chipModels_[i].rotateRefId_ == - 1)
+					continue;
+				
+				// Chips flagged 64 share their owned count with their rotateRefId_ partner, and
+				// both are raised to the larger count, e.g. 2 and 5 both become 5. Counts are
+				// indexed by id_, not by loop position.
+				if (haveChipModels_[chipModels_[i].id_] > haveChipModels_[chipModels_[i].rotateRefId_])
+				{
+					haveChipModels_[chipModels_[i].rotateRefId_] = haveChipModels_[chipModels_[i].id_];
+				}
+				
+				if (haveChipModels_[chipModels_[i].id_] < haveChipModels_[chipModels_[i].rotateRefId_])
+				{
+					haveChipModels_[chipModels_[i].id_] = haveChipModels_[chipModels_[i].rotateRefId_];
+				}
+			}
+			
+			destructSmokes_.RemoveAllElements();
+			
+			// Values are rewrapped from the raw save fields.
+			money_ = new SecureLong(save_.lngs[0]);
+			researchPoint_ = new SecureInt(save_.ints[17]);
+			friendPoint_ = new SecureInt(save_.ints[34]);
+			stamina_ = new SecureInt(save_.ints[24]);
+			staminaSecond_ = new SecureInt(save_.ints[25]);
+			rank_ = new SecureInt(save_.ints[22]);
+			exp_ = new SecureInt(save_.ints[23]);
+			// Reopens the stage screen when a stage map was restored.
+			if (stageMap_ != null)
+			{
+				frmStage_ = new StageForm();
+				frmStage_.target_ = stageMap_.target_;
+				Push(frmStage_);
+			}
+			
+			// Bit 16 of ints[6] marks the patrol explanation as shown, so it fires once. It waits
+			// while delayed events are pending.
+			if (CheckAlreadyEvent(EVENT_PATROL_SETSUMEI) && !BitUtil.Check(save_.ints[6], 16) && delayEvents_.Size() == 0)
+			{
+				save_.ints[6] = BitUtil.On(save_.ints[6], 16);
+				ExecEvent(EVENT_PATROL_SETSUMEI);
+			}
+			
+			// Works on a reversed copy because RemoveHuman below changes humans_ while it is being
+			// walked.
+			java.util.Vector<Human> list = new java.util.Vector<Human>();
+			for (int i = humans_.Size() - 1; i >= 0; i--)
+			{
+				list.AddElement(humans_.ElementAt(i));
+			}
+			for (int i = 0; i < list.Size(); i++)
+			{
+				Human human = (Human)list.ElementAt(i);
+				if (human.type_ != 1)
+					continue;
+				if (human.friend_ == null)
+					continue;
+				if (human.state_ != 0)
+					continue;
+				// Removes a visiting resident with no product once its visit list exceeds twice
+				// the hobby's maximum. With a maximum of 3 the limit is 6, so 7 visitors trigger
+				// the exit.
+				if (human.searchCount_ >= 1 && human.syouhin_ == null)
+				{
+					java.util.Vector<Human> funs = GetVisitFriendList(human.syumi_);
+					int limit = human.GetSyumi().GetNinzuuMax() * 2;
+					if (funs.Size() > limit)
+					{
+						human.ReturnExit();
+						human.ClearScript();
+						RemoveHuman(human);
+					}
+				}
+			}
+		}
+	}
+}
