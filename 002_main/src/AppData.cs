@@ -2067,6 +2067,10 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 	public const int QUEUE_DISTANCE = 2;
 	public const int ERASE_NEW_WAIT = 40;
 	public java.util.Vector strTable_;
+	/// <summary>
+	/// Progress marker for OnSaveGame. It is reported when PRINT is set and shows the last step
+	/// reached.
+	/// </summary>
 	public int saveLine_;
 	public int loadLine_;
 	private java.util.Vector<game.Building> _tmp_build_list;
@@ -2382,6 +2386,9 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 	#endregion
 
 
+	/// <summary>
+	/// Set to 20 on every save that is not skipped.
+	/// </summary>
 	public int _effAutoSave = 0;
 	private static int _effClockReceiver;
 
