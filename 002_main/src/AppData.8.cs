@@ -11,7 +11,7 @@ namespace main
             // Equal colours skip DrawGradation and fill flat with color_from.
             if (color_from != color_to)
             {
-                this.DrawGradation(g, (float)(x + 3), (float)(y + 3), (float)(w - 6), (float)(h - 6), color_from, color_to, 0f);
+                DrawGradation(g, (float)(x + 3), (float)(y + 3), (float)(w - 6), (float)(h - 6), color_from, color_to, 0f);
             }
             else
             {
@@ -191,9 +191,9 @@ namespace main
             this.DrawRect(g, x + 2f, y + 2f, w - 5f, h - 5f, edge_color4);
             // When IsWeakDrawDevice is true, the gradient is replaced by a flat fill of color. The
             // text and the returned rectangle are the same either way.
-            if (!this.IsWeakDrawDevice())
+            if (!IsWeakDrawDevice())
             {
-                this.DrawGradation(g, x + 2f, y + 2f, w - 5f, h - 5f, edge_color3, color, 0f);
+                DrawGradation(g, x + 2f, y + 2f, w - 5f, h - 5f, edge_color3, color, 0f);
             }
             else
             {
@@ -221,9 +221,9 @@ namespace main
             this.DrawRect(g, x, y, w - 1f, h - 1f, edge_color1);
             this.DrawRect(g, x + 1f, y + 1f, w - 3f, h - 3f, edge_color2);
             this.DrawRect(g, x + 1f, y + 1f, w - 4f, h - 4f, edge_color3);
-            if (!this.IsWeakDrawDevice())
+            if (!IsWeakDrawDevice())
             {
-                this.DrawGradation(g, x + 2f, y + 2f, w - 5f, h - 5f, top_color, bottom_color, 0f);
+                DrawGradation(g, x + 2f, y + 2f, w - 5f, h - 5f, top_color, bottom_color, 0f);
             }
             else
             {
@@ -250,8 +250,8 @@ namespace main
             // Two mirrored gradients, side to centre then centre to side, make the centre colour
             // peak at the middle row. Example: with h 40 the upper band covers y+3 to y+19 and the
             // lower one y+20 to y+36.
-            this.DrawGradation(g, x + 1f, y + 3f, w - 2f, h / 2f - 3f, side_color, center_color, 0f);
-            this.DrawGradation(g, x + 1f, y + h / 2f, w - 2f, h / 2f - 3f, center_color, side_color, 0f);
+            DrawGradation(g, x + 1f, y + 3f, w - 2f, h / 2f - 3f, side_color, center_color, 0f);
+            DrawGradation(g, x + 1f, y + h / 2f, w - 2f, h / 2f - 3f, center_color, side_color, 0f);
             if (txt != null)
             {
                 TextLayout.Draw(g, txt, x + 2f, y + 2f, w - 4f, h - 4f, Graphics.GetColorOfRGB(0, 0, 0), 0, 34);
@@ -278,7 +278,7 @@ namespace main
             g.PopImageClip();
             // This gradient covers rows y+3 to y+h-3, so the clipped solid halves show only as the
             // rows above and below it.
-            this.DrawGradation(g, x + 1f, y + 3f, w - 2f, h - 5f, top_color, bottom_color, 0f);
+            DrawGradation(g, x + 1f, y + 3f, w - 2f, h - 5f, top_color, bottom_color, 0f);
 
             if (txt != null)
             {
@@ -301,9 +301,9 @@ namespace main
             // The flat color4 fill covers the whole inside and only the lower half gets a
             // gradient, so the upper half stays flat.
             this.FillRect(g, x + 3f, y + 3f, w - 6f, h - 6f, color4);
-            if (!this.IsWeakDrawDevice())
+            if (!IsWeakDrawDevice())
             {
-                this.DrawGradation(g, x + 3f, y + h / 2f, w - 6f, h / 2f - 3f, color5, color6, 0f);
+                DrawGradation(g, x + 3f, y + h / 2f, w - 6f, h / 2f - 3f, color5, color6, 0f);
             }
             else
             {
@@ -327,7 +327,7 @@ namespace main
         {
             this.DrawBox(g, x, y, w, h, edge_color);
             this.DrawBox(g, x + 1f, y + 1f, w - 2f, h - 2f, color);
-            this.DrawGradationH(g, x + 3f, y + 3f, w - 6f, h - 6f, color_from, color_to, 0f);
+            DrawGradationH(g, x + 3f, y + 3f, w - 6f, h - 6f, color_from, color_to, 0f);
             if (txt != null)
             {
                 TextLayout.Draw(g, txt, x + 2f, y + 2f, w - 4f, h - 4f, Graphics.GetColorOfRGB(0, 0, 0), 0, 34);
@@ -455,9 +455,9 @@ namespace main
             g.FillRect(x + 2f, y + 1f, w - 4f, 1f);
             g.SetColor(bottom_color);
             g.FillRect(x + 2f, y + h - 2f, w - 4f, 1f);
-            if (!this.IsWeakDrawDevice())
+            if (!IsWeakDrawDevice())
             {
-                this.DrawGradation(g, x + 1f, y + 2f, w - 2f, h - 4f, top_color, bottom_color, 0f);
+                DrawGradation(g, x + 1f, y + 2f, w - 2f, h - 4f, top_color, bottom_color, 0f);
             }
             else
             {
@@ -498,7 +498,7 @@ namespace main
 
         public int[] DrawWindow01(Graphics g, float x, float y, float w, float h, int edge_color1, int edge_color2, int color_top, int color_bottom)
         {
-            if (!this.IsWeakDrawDevice())
+            if (!IsWeakDrawDevice())
             {
                 // Only the outer edge is drawn under render mode 1. Mode 0 with 255 is set again
                 // before the next box, so the rest of the window and later draws do not inherit
@@ -509,9 +509,9 @@ namespace main
                 this.DrawBox(g, x + 1f, y + 1f, w - 2f, h - 2f, edge_color2);
                 if (color_top != color_bottom)
                 {
-                    if (!this.IsWeakDrawDevice())
+                    if (!IsWeakDrawDevice())
                     {
-                        this.DrawGradation(g, x + 3f, y + 3f, w - 6f, h - 6f, color_top, color_bottom, 0f);
+                        DrawGradation(g, x + 3f, y + 3f, w - 6f, h - 6f, color_top, color_bottom, 0f);
                     }
                     else
                     {

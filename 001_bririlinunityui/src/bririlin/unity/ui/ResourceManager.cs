@@ -30,13 +30,14 @@ namespace bririlin.unity.ui {
 		public Image[] img;
 
 		/**
-		 * @brief	Creates sebNum blank sprite sets cut from one plain light-grey image.
+		 * @brief	Creates sebNum sprite sets, all the same blank set cut from one plain light-grey image.
 		 */
 		public ResourceManager(int sebNum) {
 			img = new Image[] { new Image(BLANK_PARTS * BLANK_SIZE, BLANK_FRAMES * BLANK_SIZE, Graphics.GetColorOfRGB(211, 211, 211)) };
 			seb = new Seb[sebNum];
+			Seb blank = new Seb(this, BLANK_FRAMES, BLANK_PARTS, BLANK_SIZE);
 			for(int i = 0 ; i < sebNum ; i++) {
-				seb[i] = new Seb(this, BLANK_FRAMES, BLANK_PARTS, BLANK_SIZE);
+				seb[i] = blank;
 			}
 		}
 	}
