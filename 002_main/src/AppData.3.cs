@@ -397,9 +397,9 @@ namespace main
 				{
 					StageHuman stageHuman = null;
 					int id = StreamUtil.ReadInt(data2);
-					for (int j = 0; j < battleResidents_.Size(); j++)
+					for (int j = 0; j < battleHumans_.Size(); j++)
 					{
-						StageHuman stageHuman2 = ((StageHuman) battleResidents_.ElementAt(j));
+						StageHuman stageHuman2 = ((StageHuman) battleHumans_.ElementAt(j));
 						if (id == stageHuman2.id_)
 						{
 							stageHuman = stageHuman2;

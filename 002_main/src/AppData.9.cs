@@ -335,7 +335,7 @@ namespace main
                     {
                         continue;
                     }
-                    num += building.GetModel().GetPrice();
+                    num += building.children_[j].GetModel().GetPrice();
                 }
             }
             return num;
@@ -821,7 +821,7 @@ namespace main
                 }
                 return defaultZone;
             }
-            defaultZone = java.util.JTimeZone.GetDefault();
+            defaultZone = java.util.JTimeZone.GetTimeZone(data.sysSave_.strs[5]);
             return defaultZone;
         }
 
@@ -1000,7 +1000,7 @@ namespace main
 
         public void AddEquipLimitNum(int add)
         {
-            this.save_.ints[41] = ClampMax(this.save_.ints[41] + add, 0x7fffffff);
+            this.save_.ints[41] = (int)System.Math.Min((long)this.save_.ints[41] + add, 0x7fffffff);
         }
 
         public bool IsSubscriptionBonus()

@@ -7,7 +7,8 @@ namespace main
 {
 /// <summary>
 /// The start. There is no engine here, so this does the engine's part and no more: it creates the
-/// application, the form stack, AppData, the system save, the blank resources and the forms, then
+/// application, the form stack, AppData, the system save, the blank resources and the forms, signs
+/// in to the online service, then
 /// loads the current slot (or starts a new game), lets time pass, draws one town frame, saves and
 /// prints a summary.
 /// </summary>
@@ -68,16 +69,18 @@ public static class Program
 		app.frmTitle_ = new form.TitleForm();
 		app.frmGame_ = new form.GameForm();
 		app.frmStage_ = new form.StageForm();
+		system.BririlinService.GetInstance().Init();
 		return app;
 	}
 
 	/// <summary>
-	/// Loads the current slot if the record store holds it, else starts a new game; then opens the
-	/// town screen. Returns true when a save was loaded.
+	/// Opens the town screen, then loads the current slot if the record store holds it (a saved
+	/// stage screen opens over the town), else starts a new game. Returns true when a save was loaded.
 	/// </summary>
 	public static bool StartGame(AppData app)
 	{
 		int slot = app.sysSave_.ints[AppData.SYSSAVEI_CURRENT_SAVE];
+		app.Push(app.frmGame_);
 		bool loaded = RecordStore.ReadRecord(0, 1 + slot) != null;
 		if (loaded)
 		{
@@ -90,7 +93,6 @@ public static class Program
 			app.NewData();
 			app.NewVariable();
 		}
-		app.Push(app.frmGame_);
 		app.frmGame_.MakeZSortZimen();
 		return loaded;
 	}
@@ -133,6 +135,8 @@ public static class Program
 			game.Building b = map.buildings_.ElementAt(i);
 			sb.Append("building " + b.modelId_ + " at " + b.xi_ + "," + b.yi_ + ": " + (b.IsConstructing() ? "constructing " + b.buildSecond_ + "s" : "built"));
 			if (b.IsSaikutsu()) { sb.Append(", mining " + b.saikutsuSecond_ + "s"); }
+			if (b.GetModel().taihouSecond_ > 0) { sb.Append(", cannon " + b.taihouSecond_ + "s"); }
+			if (b.earningSecond_ > 0) { sb.Append(", earning " + b.earningSecond_ + "s"); }
 			for (int j = 0; j < b.syouhin_.Size(); j++)
 			{
 				game.SyouhinObject s = b.syouhin_.ElementAt(j);

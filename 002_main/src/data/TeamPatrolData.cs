@@ -10,10 +10,10 @@ namespace data
 		public int id_;
 		public long second_;
 
-		/** パトロール中か */
+		/** パトロール中か (0 is its last second; it ends below 0, so AddSecond ends it once) */
 		public bool IsRunPatrol()
 		{
-			return second_ > 0;
+			return second_ >= 0;
 		}
 
 		public void Serialize(java.io.ByteArrayOutputStream os)

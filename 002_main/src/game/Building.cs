@@ -18,6 +18,7 @@ namespace game
         public long buildSecond_;       //工事の残り秒
         public long saikutsuSecond_;    //次の採掘までの秒
         public long taihouSecond_;      //大砲の装填までの秒
+        public const int EARNING_SECOND = 3600;   //稼ぎがお金に入る間隔
         public long earningSecond_;     //稼いだ秒
         public bool zidouHojuu_;        //商品の自動補充
         private int residentId_ = -1;
@@ -94,8 +95,15 @@ namespace game
             taihouSecond_ = System.Math.Max(taihouSecond_-second, 0);
         }
 
+        /** 稼ぎを進める。EARNING_SECONDたつごとに稼ぎ(earnMoney_)がお金に入る(上限まで) */
         public void AddEarningSecond(long second){
             earningSecond_ += second;
+            long money = earningSecond_/EARNING_SECOND*GetModel().earnMoney_;
+            earningSecond_ %= EARNING_SECOND;
+            if(money>0){
+                main.AppData app = main.AppData.GetInstance();
+                app.money_.Set(System.Math.Max(app.GetMoney(), System.Math.Min(app.GetMoney()+money, app.GetMoneyMax())));
+            }
         }
 
         /** 自動補充: 住人がいて棚が空いていれば、素材を1つずつ使って商品を1つ作り始める */
