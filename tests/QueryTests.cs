@@ -8,12 +8,6 @@ namespace tests {
 	using main;
 
 	public class QueryTests {
-		/** The store answering paid (monthly bought now) */
-		private class PaidStore : billing.Store {
-			public override bool IsPurchased(string productId) { return true; }
-			public override long GetPurchaseTime(string productId) { return java.lang.JSystem.CurrentTimeMillis(); }
-		}
-
 		private static string Ids<T>(java.util.Vector<T> v) {
 			string s = "";
 			for (int i = 0; i < v.Size(); i++) {
@@ -152,7 +146,7 @@ namespace tests {
 		[Fact]
 		public void PaidSubscriptionTurnsAdsOff() {
 			AppData app = Game.Start();
-			billing.Store.instance_ = new PaidStore();
+			billing.Store.instance_ = new Game.PaidStore();
 			try {
 				system.BririlinService.GetInstance().Init();
 				Assert.True(app.IsSubscriptionBonus() && app.IsAdmobOff());

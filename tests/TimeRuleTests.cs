@@ -8,12 +8,6 @@ namespace tests {
 	using main;
 
 	public class TimeRuleTests {
-		/** A store that says the monthly item was bought just now */
-		private class PaidStore : billing.Store {
-			public override bool IsPurchased(string productId) { return true; }
-			public override long GetPurchaseTime(string productId) { return java.lang.JSystem.CurrentTimeMillis(); }
-		}
-
 		private static Building At(AppData app, int xi, int yi) {
 			return app.scene_.GetTownMap().mapchips_[yi][xi].GetBuilding();
 		}
@@ -126,7 +120,7 @@ namespace tests {
 			Assert.False(app.IsFriendCostOK(true));
 			Assert.Equal(10 - 4, app.GetFriendCostOver(true));
 			billing.Store old = billing.Store.instance_;
-			billing.Store.instance_ = new PaidStore();
+			billing.Store.instance_ = new Game.PaidStore();
 			system.BririlinService.GetInstance().Init();
 			try {
 				Assert.Equal(30 + 25, app.GetCostMax(2));

@@ -13,7 +13,6 @@ namespace form
 	{
 		public const int ID = 2;
 		public const int STATE_NORMAL = 0;
-		public const int STATE_BUILD = 8;	// 建物を置く
 
 		public int state_ = STATE_NORMAL;
 		/** 置こうとしているChipModel */

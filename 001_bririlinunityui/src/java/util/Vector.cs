@@ -12,10 +12,6 @@ namespace java.util {
 			return list_.Count;
 		}
 
-		public bool IsEmpty() {
-			return list_.Count == 0;
-		}
-
 		public T ElementAt(int index) {
 			return list_[index];
 		}
@@ -24,20 +20,12 @@ namespace java.util {
 			return list_[0];
 		}
 
-		public T LastElement() {
-			return list_[list_.Count - 1];
-		}
-
 		public void AddElement(T obj) {
 			list_.Add(obj);
 		}
 
 		public void InsertElementAt(T obj, int index) {
 			list_.Insert(index, obj);
-		}
-
-		public void SetElementAt(T obj, int index) {
-			list_[index] = obj;
 		}
 
 		public void RemoveElementAt(int index) {
