@@ -138,8 +138,11 @@ namespace tests {
 		public void AnalyticsPathForEnglishDebug() {
 			Game.Start();
 			Language.english_ = Config.DEBUG = true;
-			AppData.SendAnalytics("dir", "name");
-			Language.english_ = Config.DEBUG = false;
+			try {
+				AppData.SendAnalytics("dir", "name");
+			} finally {
+				Language.english_ = Config.DEBUG = false;
+			}
 			Assert.Equal("debug/en/dir/name", analytics.AnalyticsTracker.pages_[analytics.AnalyticsTracker.pages_.Count - 1]);
 		}
 
@@ -148,7 +151,6 @@ namespace tests {
 			AppData app = Game.Start();
 			billing.Store.instance_ = new Game.PaidStore();
 			try {
-				system.BririlinService.GetInstance().Init();
 				Assert.True(app.IsSubscriptionBonus() && app.IsAdmobOff());
 			} finally {
 				billing.Store.instance_ = new billing.Store();

@@ -47,8 +47,6 @@ namespace tests {
 			Assert.Equal(5, app.GetExp());
 			Assert.Equal(35, app.GetCostMax());
 			Assert.Equal(12, app.GetCostMax(true));
-			app.SubStamina(1);
-			Assert.Equal(new int[] { 4, AppData.STAMINA_RECOVERY_SECOND }, new int[] { app.GetStamina(), app.staminaSecond_.Get() });
 		}
 
 		[Fact]

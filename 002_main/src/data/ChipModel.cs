@@ -21,7 +21,6 @@ namespace data
 		public int price_;
 		public int bonusMoney_;
 		public int bonusNiku_;
-		public int buildSecond_;	//建設にかかる秒数
 		public int saikutsuSecond_;	//採掘間隔(0は採掘しない)
 		public int saikutsuSozai_;
 		public int taihouSecond_;	//大砲の間隔(0は大砲なし)

@@ -11,7 +11,6 @@ namespace game
         public int y_;
         public float z_;            //地面からの高さ
         public int dir_;
-        public int hp_;
         public int powerGauge_;     //たまった力(フレーム)
         public bool big_;           //巨大化中
         public java.util.Vector<long[]> kouka_ = new java.util.Vector<long[]>();  //スキル効果{種類ビット, 残りフレーム}
@@ -74,7 +73,6 @@ namespace game
             StreamUtil.WriteInt(os, y_);
             StreamUtil.WriteInt(os, (int)z_);
             StreamUtil.WriteInt(os, dir_);
-            StreamUtil.WriteInt(os, hp_);
             StreamUtil.WriteInt(os, powerGauge_);
             StreamUtil.WriteBool(os, big_);
             StreamUtil.WriteInt(os, kouka_.Size());
@@ -90,7 +88,6 @@ namespace game
             y_ = StreamUtil.ReadInt(@is);
             z_ = StreamUtil.ReadInt(@is);
             dir_ = StreamUtil.ReadInt(@is);
-            hp_ = StreamUtil.ReadInt(@is);
             powerGauge_ = StreamUtil.ReadInt(@is);
             big_ = StreamUtil.ReadBool(@is);
             int num = StreamUtil.ReadInt(@is);
