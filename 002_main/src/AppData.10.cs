@@ -290,6 +290,14 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 	}
 
 	/// <summary>
+	/// Adds money up to GetMoneyMax; money already over the maximum is not lowered.
+	/// </summary>
+	public void AddMoney(long add)
+	{
+		money_.Set(Math.Max(GetMoney(), Math.Min(GetMoney() + add, GetMoneyMax())));
+	}
+
+	/// <summary>
 	/// The buildings' money bonus, plus GETSUGAKU_MONEY_BONUS with the subscription.
 	/// </summary>
 	public long GetMoneyMax()

@@ -7,7 +7,7 @@ namespace main
 public partial class AppData : bririlin.unity.ui.SaveRecorder
 {
 	/// <summary>
-	/// Builds every data table from the text tables shipped in data/. LoadGame deserializes into
+	/// Builds every data table the game reads from the text tables shipped in data/. LoadGame deserializes into
 	/// these fresh entries, so all run-time state starts from the table values.
 	/// </summary>
 	public void NewData()
@@ -19,18 +19,12 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 		companyData_ = LoadTable<data.CompanyData>("CompanyData");
 		companySkillData_ = LoadTable<data.CompanySkillData>("CompanySkillData");
 		equipData_ = LoadTable<data.EquipData>("EquipData");
-		equipKyoukaData_ = LoadTable<data.EquipKyoukaData>("EquipKyoukaData");
-		equipShinkaData_ = LoadTable<data.EquipShinkaData>("EquipShinkaData");
-		equipCMBData_ = LoadTable<data.EquipCMBData>("EquipCMBData");
 		itemData_ = LoadTable<data.ItemData>("ItemData");
 		kichiEquipData_ = LoadTable<data.KichiEquipData>("KichiEquipData");
 		sozaiData_ = LoadTable<data.SozaiData>("SozaiData");
-		stageGroupData_ = LoadTable<data.StageGroupData>("StageGroupData");
 		stageData_ = LoadTable<data.StageData>("StageData");
 		stageShopData_ = LoadTable<data.StageShopData>("StageShopData");
 		syouhinData_ = LoadTable<data.SyouhinData>("SyouhinData");
-		skillData_ = LoadTable<data.SkillData>("SkillData");
-		koseiData_ = LoadTable<data.KoseiData>("KoseiData");
 		syumiData_ = LoadTable<data.SyumiData>("SyumiData");
 		mapData_ = LoadTable<data.MapData>("MapData");
 		vehicleData_ = LoadTable<data.VehicleData>("VehicleData");
@@ -38,12 +32,9 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 		teamBattleData_ = LoadTable<data.TeamBattleData>("TeamBattleData");
 		teamPatrolData_ = LoadTable<data.TeamPatrolData>("TeamPatrolData");
 		rankData_ = LoadTable<data.RankData>("RankData");
-		rouletteData_ = LoadTable<data.RouletteData>("RouletteData");
-		timeCapsulData_ = LoadTable<data.TimeCapsulData>("TimeCapsulData");
 		fukubikiData_ = LoadTable<data.FukubikiData>("FukubikiData");
 		zissekiData_ = LoadTable<data.ZissekiData>("ZissekiData");
 		yuudouTextData_ = LoadTable<data.YuudouTextData>("YuudouTextData");
-		nameData_ = LoadTable<data.NameData>("NameData");
 		battleBonusData_ = LoadTable<data.BattleBonusData>("BattleBonusData");
 		eventData_ = LoadTable<data.EventData>("EventData");
 	}

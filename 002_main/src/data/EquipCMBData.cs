@@ -1,10 +1,9 @@
 namespace data
 {
 	/// <summary>
-	/// An equip combination (one table row). The code reads only its id_ so far.
+	/// An equip combination (one table row). AppData holds a table of them; nothing reads it yet, so none are loaded.
 	/// </summary>
 	public class EquipCMBData
 	{
-		public int id_;
 	}
 }

@@ -1,10 +1,9 @@
 namespace data
 {
 	/// <summary>
-	/// A personality (one table row). The code reads only its id_ so far.
+	/// A personality (one table row). AppData holds a table of them; nothing reads it yet, so none are loaded.
 	/// </summary>
 	public class KoseiData
 	{
-		public int id_;
 	}
 }

@@ -1,10 +1,9 @@
 namespace data
 {
 	/// <summary>
-	/// A name part (one table row). The code reads only its id_ so far.
+	/// A name part (one table row). AppData holds a table of them; nothing reads it yet, so none are loaded.
 	/// </summary>
 	public class NameData
 	{
-		public int id_;
 	}
 }

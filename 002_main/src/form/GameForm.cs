@@ -55,8 +55,7 @@ namespace form
 				}
 				if (drop.sozaiId_ == -1)
 				{
-					// 上限まで (上限を超えて持っていても減らさない)
-					app.money_.Set(Math.Max(app.money_.Get(), Math.Min(app.money_.Get() + drop.num_, app.GetMoneyMax())));
+					app.AddMoney(drop.num_);
 					app.effect_.AddElement(new int[] { AppData.EFF_MONEY, 0, 0, drop.x_, drop.y_, drop.num_ });
 				}
 				else if (app.sozaiData_[drop.sozaiId_].type_ == 3)

@@ -101,8 +101,7 @@ namespace game
             long money = earningSecond_/EARNING_SECOND*GetModel().earnMoney_;
             earningSecond_ %= EARNING_SECOND;
             if(money>0){
-                main.AppData app = main.AppData.GetInstance();
-                app.money_.Set(System.Math.Max(app.GetMoney(), System.Math.Min(app.GetMoney()+money, app.GetMoneyMax())));
+                main.AppData.GetInstance().AddMoney(money);
             }
         }
 
