@@ -112,6 +112,8 @@ namespace tests {
 			app.scene_.GetTownMap().yuudouHistory_.AddElement(2);	// state 2, no condition
 			app.scene_.GetTownMap().yuudouHistory_.AddElement(5);	// state 2, rank 9
 			app.scene_.GetTownMap().yuudouHistory_.AddElement(15);	// goes once a resident has a friend
+			app.scene_.GetTownMap().yuudouHistory_.AddElement(14);	// state 2, rank 2: goes at the saved rank 3
+			app.rank_ = new SecureInt(3);
 			app.haveChipModels_[1] = 2;
 			app.haveChipModels_[2] = 5;	// chips 1 and 2 are a pair
 			app.OnSaveGame(false);

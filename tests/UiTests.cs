@@ -22,6 +22,8 @@ namespace tests {
 			Assert.True(m.Reset().IsIdentity());
 			Assert.True(m.Equals(m));
 			Assert.False(m.Equals(Matrix.Translate(1, 0)));
+			Assert.True(Matrix.Translate(1, 2).Equals(Matrix.Translate(1, 2)));
+			Assert.False(m.Equals(null));
 		}
 
 		[Fact]

@@ -467,8 +467,9 @@ namespace bririlin.unity.ui {
 						return false;
 					}
 				}
+				return true;
 			}
-			return base.Equals(obj);
+			return false;
 		}
 	
 		public override int GetHashCode() {

@@ -42,7 +42,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 
 	static AppData()
 	{
-		// The save defaults: zeros, empty strings and empty byte arrays, so that any record
+		// The save defaults: zeros (full drawing quality aside), empty strings and empty byte arrays, so that any record
 		// written by OnSaveGame parses.
 		defSaveP_ = new Property[SAVEP_END];
 		for (int i = 0; i < SAVEP_END; i++)
@@ -50,6 +50,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 			defSaveP_[i] = new Property(new Property[0], new int[0], new long[0], new string[0], new byte[0][]);
 		}
 		defSaveI_ = new int[SAVEI_END];
+		defSaveI_[SAVEI_QUALITY] = 1;
 		defSaveL_ = new long[SAVEL_END];
 		defSaveS_ = new string[SAVES_END];
 		for (int i = 0; i < SAVES_END; i++)
@@ -219,7 +220,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 	}
 
 	/// <summary>
-	/// A finish condition: "rank N" (rank at least N) or "event N" (event N has run). An empty
+	/// A finish condition: "rank N" (the saved rank at least N) or "event N" (event N has run). An empty
 	/// script always holds.
 	/// </summary>
 	public bool CheckTermScript(string script)
@@ -232,7 +233,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 		int value = int.Parse(words[words.Length - 1]);
 		if (words[0] == "rank")
 		{
-			return GetRank() >= value;
+			return save_.ints[SAVEI_HONBU_RANK] >= value;
 		}
 		if (words[0] == "event")
 		{

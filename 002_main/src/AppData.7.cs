@@ -291,7 +291,7 @@ namespace main
 		}
 		
 		public void DrawTopInfo(Graphics g, int left, int width) {
-			DrawTopInfo(g, 0, surface.GameView.GetInstance().GetGameWidth(), FormManager.GetInstance().GetTopForm());
+			DrawTopInfo(g, left, width, FormManager.GetInstance().GetTopForm());
 		}
 		
 		public void DrawTopInfo(Graphics g, int left, int width, bririlin.unity.form.FormBase form) {
