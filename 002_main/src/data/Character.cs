@@ -5,10 +5,8 @@ namespace data
 	/// <summary>
 	/// A character (resident or battle figure). Only state_ changes and is saved.
 	/// </summary>
-	public class Character
+	public class Character : StateData
 	{
-		public int id_;
-		public int state_;
 		public int height_;
 		public int scale_;			//表示倍率(%)
 		public int shadowFrame_;
@@ -30,16 +28,6 @@ namespace data
 		{
 			bririlin.unity.ui.ResourceManager res = main.AppData.GetInstance().GetBodyResource(id_);
 			res.seb[seb].DrawFrame(g, (float)x, (float)y, res.img, frame, -1);
-		}
-
-		public void Serialize(java.io.ByteArrayOutputStream os)
-		{
-			StreamUtil.WriteInt(os, state_);
-		}
-
-		public void Deserialize(java.io.ByteArrayInputStream @is)
-		{
-			state_ = StreamUtil.ReadInt(@is);
 		}
 	}
 }

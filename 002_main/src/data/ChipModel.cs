@@ -1,17 +1,13 @@
-using bririlin.unity.util;
-
 namespace data
 {
 	/// <summary>
 	/// A map chip model: ground, road or building. type_ 8 is the robot base, 16 a building with
 	/// child slots. Only state_ changes and is saved.
 	/// </summary>
-	public class ChipModel
+	public class ChipModel : StateData
 	{
-		public int id_;
 		public int type_;
 		public int flag_;
-		public int state_;
 		public int rotateRefId_;	//回転違いの相方(-1なし)
 		public int hatakeType_;
 		public int frame_;
@@ -43,16 +39,6 @@ namespace data
 		public int GetPrice()
 		{
 			return price_;
-		}
-
-		public void Serialize(java.io.ByteArrayOutputStream os)
-		{
-			StreamUtil.WriteInt(os, state_);
-		}
-
-		public void Deserialize(java.io.ByteArrayInputStream @is)
-		{
-			state_ = StreamUtil.ReadInt(@is);
 		}
 	}
 }

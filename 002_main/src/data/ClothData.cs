@@ -1,16 +1,12 @@
-using bririlin.unity.util;
-
 namespace data
 {
 	/// <summary>
 	/// A piece of clothing. gender_ 2 fits either gender; state_ 1 means made. Only state_ is saved.
 	/// </summary>
-	public class ClothData
+	public class ClothData : StateData
 	{
-		public int id_;
 		public int type_;
 		public int gender_;
-		public int state_;
 		public int flag_;
 		public int[] data_;		//0:シート 1:顔
 
@@ -22,16 +18,6 @@ namespace data
 		public int GetData(int index)
 		{
 			return data_[index];
-		}
-
-		public void Serialize(java.io.ByteArrayOutputStream os)
-		{
-			StreamUtil.WriteInt(os, state_);
-		}
-
-		public void Deserialize(java.io.ByteArrayInputStream @is)
-		{
-			state_ = StreamUtil.ReadInt(@is);
 		}
 	}
 }

@@ -1,23 +1,9 @@
-using bririlin.unity.util;
-
 namespace data
 {
 	/// <summary>
 	/// A building combination; state_ is raised once it is found. Only state_ changes and is saved.
 	/// </summary>
-	public class CombinationData
+	public class CombinationData : StateData
 	{
-		public int id_;
-		public int state_;
-
-		public void Serialize(java.io.ByteArrayOutputStream os)
-		{
-			StreamUtil.WriteInt(os, state_);
-		}
-
-		public void Deserialize(java.io.ByteArrayInputStream @is)
-		{
-			state_ = StreamUtil.ReadInt(@is);
-		}
 	}
 }

@@ -1,15 +1,11 @@
-using bririlin.unity.util;
-
 namespace data
 {
 	/// <summary>
 	/// A battle stage: secondLimit_ seconds, killNum_ enemies to beat, map_ -1 for no map. Only
 	/// state_ is saved.
 	/// </summary>
-	public class StageData
+	public class StageData : StateData
 	{
-		public int id_;
-		public int state_;
 		public int map_;
 		public int secondLimit_;
 		public int killNum_;
@@ -30,16 +26,6 @@ namespace data
 		public int GetRestNum()
 		{
 			return System.Math.Max(killNum_ - main.AppData.GetInstance().save_.ints[main.AppData.SAVEI_KILL_ENEMY_NUM], 0);
-		}
-
-		public void Serialize(java.io.ByteArrayOutputStream os)
-		{
-			StreamUtil.WriteInt(os, state_);
-		}
-
-		public void Deserialize(java.io.ByteArrayInputStream @is)
-		{
-			state_ = StreamUtil.ReadInt(@is);
 		}
 	}
 }
