@@ -56,6 +56,14 @@ namespace tests {
 				shadow |= (c & 0xffffff) == 0 && (c >> 24 & 0xff) > 0 && (c >> 24 & 0xff) < 255;
 			}
 			Assert.True(shadow);
+			// A shadow in its own second colour
+			g = new Graphics(100, 40);
+			new TextContents("HH", Graphics.GetColorOfRGB(255, 255, 255), TextContents.Styles.Shadow, Graphics.GetColorOfRGB(255, 0, 0), 20).Draw(g, 0, 0);
+			bool red = false;
+			for(int i = 0 ; i < 100 * 40 ; i++) {
+				red |= g.GetPixel(i % 100, i / 100) == Graphics.GetColorOfRGB(255, 0, 0);
+			}
+			Assert.True(red);
 		}
 
 		[Fact]

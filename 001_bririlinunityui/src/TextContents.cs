@@ -347,7 +347,7 @@ namespace bririlin.unity.ui {
 			}
 			g.PushFont(fsize);
 			if(IsShadow) {
-				g.SetColor(0, 0, 0, 0x40);
+				g.SetColor(Color2);
 				g.DrawString(Text, x + 1, y, anchor);
 				g.DrawString(Text, x + 1, y + 1, anchor);
 				g.DrawString(Text, x * 1, y + 1, anchor);
