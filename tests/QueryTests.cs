@@ -90,6 +90,9 @@ namespace tests {
 			app.scene_.GetTownMap().buildings_.ElementAt(1).be_destruct_ = true;
 			Assert.Equal(2 + 3 + 10, app.GetBuildParamAll(1));
 			Assert.Equal(0, app.GetBuildBonusNiku());
+			// A facility with no child array is listed alone
+			app.GetBuildingList().ElementAt(1).children_ = null;
+			Assert.Equal("3,8", Ids(app.GetBuildingList()));
 		}
 
 		[Fact]

@@ -571,7 +571,7 @@ namespace main
 					}
 				}
 				
-				saveLine_ = 350;
+				loadLine_ = 350;
 				
 				data2 = new ByteArrayInputStream(save_.bins[31]);
 				num = StreamUtil.ReadInt(data2);

@@ -171,7 +171,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 			}
 			else if (data[0] == 7) {
 				int x = 0;
-				x += StringEx.Length (JString.ValueOf (data[4])) * 8;
+				x += StringEx.Length (JString.ValueOf (data[5])) * 8;
 
 				int posX = data[3] - camX;
 				int posY = data[4] - Graph.Easing(2, 20, 10, data[1], 80) - 2 - camY;
@@ -537,7 +537,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 					strOfs = - 17;
 					
 					StrLen += extra;
-					strOfs -= extra / StrLen;
+					strOfs -= extra / 2;
 				}
 				int[] caption = FillCaption(g, x - 25 + strOfs, y, StrLen, 16, bririlin.unity.ui.Graphics.GetColorOfRGB(28, 72, 234));
 				DrawGradation(g, caption[0] + 1, caption[1] + 1, caption[2] - 2, caption[3] - 2,

@@ -130,7 +130,7 @@ namespace main
                     for(int i=map.drops_.Size()-1; i>=0; i--){
                         if(i>=map.drops_.Size() || i<0){continue;}
                         DropObject drop = map.drops_.ElementAt(i);
-                        if(drop.building_!=null && drop.building_.IsSaikutsu()){
+                        if(drop.building_!=null){
                             if(drop.building_.IsSaikutsu() || drop.building_.IsConstructing() || drop.building_.be_destruct_){
                                 continue;
                             }

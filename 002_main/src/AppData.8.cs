@@ -579,7 +579,7 @@ namespace main
             // imgId replaces each sprite's own image index, so any image laid out like seb[101]
             // can be used. The frame 8 background is stretched first so the frame pieces drawn
             // after it cover its edge.
-            g.DrawScaledImage(this.resInterface_.img[imgId], (float)(left + 3), (float)(top + 3), (float)(boxW - 6), (float)(height + 3), ary[2], ary[3], ary[4], ary[5]);
+            g.DrawScaledImage(this.resInterface_.img[imgId], (float)(left + 3), (float)(top + 3), (float)(boxW - 6), (float)(boxH - 6), ary[2], ary[3], ary[4], ary[5]);
             ary = this.resInterface_.seb[101].GetSprite(0, 0);
             // The flip is applied only for this corner and reset to 0 afterwards so it does not
             // carry into the next draw.

@@ -888,6 +888,10 @@ namespace main
                     continue;
                 }
                 list.AddElement(item);
+                if (item.children_ == null)
+                {
+                    continue;
+                }
                 for (int j = 0; j < item.children_.Length; j++)
                 {
                     Building building = item.children_[j];
