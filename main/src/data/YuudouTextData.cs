@@ -1,4 +1,4 @@
-// AppData.3.cs names YuudouTextData without importing data.
+// AppData.Load.cs names YuudouTextData without importing data.
 global using YuudouTextData = data.YuudouTextData;
 
 namespace data

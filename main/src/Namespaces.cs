@@ -1,5 +1,5 @@
 // Names the AppData files import or use that no type of their own supplies.
-// AppData.7.cs names FormManager without importing bririlin.unity.form.
+// AppData.Boxes.cs names FormManager without importing bririlin.unity.form.
 global using FormManager = bririlin.unity.form.FormManager;
 
 namespace util { }
