@@ -2079,7 +2079,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 	private int _tmp_chip_find_num;
 	private int _tmp_item_find_num;
 	private int _tmp_suit_num;
-	private int _tmp_soubi_kaihtasu_ok_num;
+	private int _tmp_soubi_kaihatsu_ok_num;
 	private int _tmp_resident_friend_num;
 	private int _tmp_resident_num;
 	private int _tmp_youbi;
@@ -2089,8 +2089,8 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 	private int[] playSeFinal_table;
 	private const int SENDSTATE_WAIT = 0;					//なにも送信していない
 	private const int SENDSTATE_CONNECTING = 1;					//送信中
-	private int[] transormTopView_tmp = null;
-	private int[] transormIsometricView_tmp = null;
+	private int[] transformTopView_tmp = null;
+	private int[] transformIsometricView_tmp = null;
 	/// <summary>
 	/// Holds one of the two SENDSTATE_ values and starts at 0, SENDSTATE_WAIT.
 	/// </summary>
@@ -2392,7 +2392,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 	public int _effAutoSave = 0;
 	private static int _effClockReceiver;
 
-	public static bool enableColckReceiver_;
+	public static bool enableClockReceiver_;
 
 	/// <summary>
 	/// Static, so every AppData instance shares these five ints. Whoever fills the array next
