@@ -110,7 +110,7 @@ namespace bririlin.unity.ui {
 					IsShadow = true;
 					Color2 = Graphics.GetColorOfRGB(0, 0, 0, 0x40);
 				}
-				if(value == default(Styles)) {
+				if(value == Styles.Plain) {
 					IsShadow = IsBold = false;
 					Color2 = 0;
 				}
