@@ -350,7 +350,7 @@ namespace bririlin.unity.ui {
 				g.SetColor(Color2);
 				g.DrawString(Text, x + 1, y, anchor);
 				g.DrawString(Text, x + 1, y + 1, anchor);
-				g.DrawString(Text, x * 1, y + 1, anchor);
+				g.DrawString(Text, x, y + 1, anchor);
 			}
 			g.SetColor(Color);
 			if(IsBold) {
