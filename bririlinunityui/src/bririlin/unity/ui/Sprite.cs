@@ -167,15 +167,15 @@ namespace bririlin.unity.ui {
 			return new Sprite(sprite);
 		}
 	
-		public static bool operator ==(Sprite z, object w) {
-			if(w != null && w is Sprite) {
-				return z.value_ == ((Sprite)w).value_;
+		public static bool operator ==(Sprite sprite, object other) {
+			if(other != null && other is Sprite) {
+				return sprite.value_ == ((Sprite)other).value_;
 			}
-			return z.value_ == w;
+			return sprite.value_ == other;
 		}
 	
-		public static bool operator !=(Sprite z, object w) {
-			return !(z == w);
+		public static bool operator !=(Sprite sprite, object other) {
+			return !(sprite == other);
 		}
 	
 		public static bool operator true(Sprite x) {
