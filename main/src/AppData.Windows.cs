@@ -36,17 +36,17 @@ namespace main
             // In these sprite arrays index 1 picks the image, 2 to 5 are the source rectangle (x,
             // y, width, height), 6 and 7 a draw offset, and 8 and 9 flip flags. Frames 0, 2, 5 and
             // 7 are the corners, 1, 3, 4 and 6 the edges, 8 the background tile and 9 the tail.
-            int[] ary = this.resInterface_.seb[103].GetSprite(0, 0);
+            int[] ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].GetSprite(0, 0);
             int topLeftW = ary[4];
             int topLeftH = ary[5];
-            ary = this.resInterface_.seb[103].GetSprite(2, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].GetSprite(2, 0);
             int topRightW = ary[4];
             int topRightH = ary[5];
-            ary = this.resInterface_.seb[103].GetSprite(5, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].GetSprite(5, 0);
             int bottomLeftH = ary[5];
-            ary = this.resInterface_.seb[103].GetSprite(7, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].GetSprite(7, 0);
             int bottomRightW = ary[4];
-            ary = this.resInterface_.seb[103].GetSprite(9, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].GetSprite(9, 0);
             int tailH = ary[5];
             // Here y is the point of the tail, not a box corner. The box is centred on x and its
             // bottom sits tailH - 1 px above y. Example: x 100, y 200, w 80, h 40 and tailH 10
@@ -60,24 +60,24 @@ namespace main
             h = bottom - top;
             // The tiled background goes first, inset 4 px, so the frame pieces drawn after it
             // cover its edges.
-            this.DrawSebRepeat(g, left + 4, top + 4, this.resInterface_.seb[103], 8, w - 8, h - 8);
-            this.resInterface_.seb[103].DrawFrame(g, (float)left, (float)top, this.resInterface_.img, 0, -1);
-            ary = this.resInterface_.seb[103].GetSprite(1, 0);
+            this.DrawSebRepeat(g, left + 4, top + 4, this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00], 8, w - 8, h - 8);
+            this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].DrawFrame(g, (float)left, (float)top, this.resInterface_.img, 0, -1);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].GetSprite(1, 0);
             // The stretch length includes +1, so the edge reaches one pixel into the right
             // corner's area and no gap shows. The corner drawn next covers that pixel.
             g.DrawScaledImage(this.resInterface_.img[ary[1]], (float)(left + topLeftW), (float)top, (float)(w - topLeftW - topRightW + 1), (float)ary[5], ary[2], ary[3], ary[4], ary[5]);
-            this.resInterface_.seb[103].DrawFrame(g, (float)(right - topRightW), (float)top, this.resInterface_.img, 2, -1);
-            ary = this.resInterface_.seb[103].GetSprite(3, 0);
+            this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].DrawFrame(g, (float)(right - topRightW), (float)top, this.resInterface_.img, 2, -1);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].GetSprite(3, 0);
             g.DrawScaledImage(this.resInterface_.img[ary[1]], (float)left, (float)(top + topLeftH), (float)ary[4], (float)(h - topLeftH - topRightH + 1), ary[2], ary[3], ary[4], ary[5]);
-            ary = this.resInterface_.seb[103].GetSprite(4, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].GetSprite(4, 0);
             g.DrawScaledImage(this.resInterface_.img[ary[1]], (float)(right - topRightW), (float)(top + topLeftH), (float)ary[4], (float)(h - topLeftH - topRightH + 1), ary[2], ary[3], ary[4], ary[5]);
-            this.resInterface_.seb[103].DrawFrame(g, (float)left, (float)(bottom - bottomLeftH), this.resInterface_.img, 5, -1);
-            ary = this.resInterface_.seb[103].GetSprite(6, 0);
+            this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].DrawFrame(g, (float)left, (float)(bottom - bottomLeftH), this.resInterface_.img, 5, -1);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].GetSprite(6, 0);
             g.DrawScaledImage(this.resInterface_.img[ary[1]], (float)(left + topLeftW), (float)(bottom - bottomLeftH), (float)(w - topLeftW - bottomRightW + 1), (float)ary[5], ary[2], ary[3], ary[4], ary[5]);
-            this.resInterface_.seb[103].DrawFrame(g, (float)(right - bottomRightW), (float)(bottom - bottomLeftH), this.resInterface_.img, 7, -1);
+            this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].DrawFrame(g, (float)(right - bottomRightW), (float)(bottom - bottomLeftH), this.resInterface_.img, 7, -1);
             // The tail is anchored at x, one pixel inside the bottom edge so it joins the frame.
             // It lies outside the returned rectangle, which covers the body only.
-            this.resInterface_.seb[103].DrawFrame(g, (float)x, (float)(bottom - 1), this.resInterface_.img, 9, -1);
+            this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].DrawFrame(g, (float)x, (float)(bottom - 1), this.resInterface_.img, 9, -1);
 
             _srect[_srectIndex][0] = left;
             _srect[_srectIndex][1] = top;
@@ -93,15 +93,15 @@ namespace main
         /// </summary>
         public int[] DrawWaku2(Graphics g, int x, int y, int w, int h)
         {
-            int[] ary = this.resInterface_.seb[103].GetSprite(0, 0);
+            int[] ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].GetSprite(0, 0);
             int topLeftW = ary[4];
             int topLeftH = ary[5];
-            ary = this.resInterface_.seb[103].GetSprite(2, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].GetSprite(2, 0);
             int topRightW = ary[4];
             int topRightH = ary[5];
-            ary = this.resInterface_.seb[103].GetSprite(5, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].GetSprite(5, 0);
             int bottomLeftH = ary[5];
-            ary = this.resInterface_.seb[103].GetSprite(7, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].GetSprite(7, 0);
             int bottomRightW = ary[4];
             int left = x;
             int right = left + w;
@@ -109,19 +109,19 @@ namespace main
             int bottom = top + h;
             w = right - left;
             h = bottom - top;
-            this.DrawSebRepeat(g, left + 4, top + 4, this.resInterface_.seb[103], 8, w - 8, h - 8);
-            this.resInterface_.seb[103].DrawFrame(g, (float)left, (float)top, this.resInterface_.img, 0, -1);
-            ary = this.resInterface_.seb[103].GetSprite(1, 0);
+            this.DrawSebRepeat(g, left + 4, top + 4, this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00], 8, w - 8, h - 8);
+            this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].DrawFrame(g, (float)left, (float)top, this.resInterface_.img, 0, -1);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].GetSprite(1, 0);
             g.DrawScaledImage(this.resInterface_.img[ary[1]], (float)(left + topLeftW), (float)top, (float)(w - topLeftW - topRightW + 1), (float)ary[5], ary[2], ary[3], ary[4], ary[5]);
-            this.resInterface_.seb[103].DrawFrame(g, (float)(right - topRightW), (float)top, this.resInterface_.img, 2, -1);
-            ary = this.resInterface_.seb[103].GetSprite(3, 0);
+            this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].DrawFrame(g, (float)(right - topRightW), (float)top, this.resInterface_.img, 2, -1);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].GetSprite(3, 0);
             g.DrawScaledImage(this.resInterface_.img[ary[1]], (float)left, (float)(top + topLeftH), (float)ary[4], (float)(h - topLeftH - topRightH + 1), ary[2], ary[3], ary[4], ary[5]);
-            ary = this.resInterface_.seb[103].GetSprite(4, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].GetSprite(4, 0);
             g.DrawScaledImage(this.resInterface_.img[ary[1]], (float)(right - topRightW), (float)(top + topLeftH), (float)ary[4], (float)(h - topLeftH - topRightH + 1), ary[2], ary[3], ary[4], ary[5]);
-            this.resInterface_.seb[103].DrawFrame(g, (float)left, (float)(bottom - bottomLeftH), this.resInterface_.img, 5, -1);
-            ary = this.resInterface_.seb[103].GetSprite(6, 0);
+            this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].DrawFrame(g, (float)left, (float)(bottom - bottomLeftH), this.resInterface_.img, 5, -1);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].GetSprite(6, 0);
             g.DrawScaledImage(this.resInterface_.img[ary[1]], (float)(left + topLeftW), (float)(bottom - bottomLeftH), (float)(w - topLeftW - bottomRightW + 1), (float)ary[5], ary[2], ary[3], ary[4], ary[5]);
-            this.resInterface_.seb[103].DrawFrame(g, (float)(right - bottomRightW), (float)(bottom - bottomLeftH), this.resInterface_.img, 7, -1);
+            this.resInterface_.seb[AppData.RESINTERFACE_SEB_WAKU00].DrawFrame(g, (float)(right - bottomRightW), (float)(bottom - bottomLeftH), this.resInterface_.img, 7, -1);
 
             _srect[_srectIndex][0] = left;
             _srect[_srectIndex][1] = top;
@@ -133,19 +133,19 @@ namespace main
         }
 
         /// <summary>
-        /// Draws a frame from seb[3] with no background fill.
+        /// Draws a frame from seb[RESINTERFACE_SEB_MARKER] with no background fill.
         /// </summary>
         public int[] DrawMarker(Graphics g, int x, int y, int w, int h)
         {
-            int[] ary = this.resInterface_.seb[3].GetSprite(0, 0);
+            int[] ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_MARKER].GetSprite(0, 0);
             int topLeftW = ary[4];
             int topLeftH = ary[5];
-            ary = this.resInterface_.seb[3].GetSprite(2, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_MARKER].GetSprite(2, 0);
             int topRightW = ary[4];
             int topRightH = ary[5];
-            ary = this.resInterface_.seb[3].GetSprite(5, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_MARKER].GetSprite(5, 0);
             int bottomLeftH = ary[5];
-            ary = this.resInterface_.seb[3].GetSprite(7, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_MARKER].GetSprite(7, 0);
             int bottomRightW = ary[4];
             int left = x;
             int right = left + w;
@@ -153,20 +153,20 @@ namespace main
             int bottom = top + h;
             w = right - left;
             h = bottom - top;
-            this.resInterface_.seb[3].DrawFrame(g, (float)left, (float)top, this.resInterface_.img, 0, -1);
-            ary = this.resInterface_.seb[3].GetSprite(1, 0);
+            this.resInterface_.seb[AppData.RESINTERFACE_SEB_MARKER].DrawFrame(g, (float)left, (float)top, this.resInterface_.img, 0, -1);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_MARKER].GetSprite(1, 0);
             g.DrawScaledImage(this.resInterface_.img[ary[1]], (float)(left + topLeftW), (float)top, (float)(w - topLeftW - topRightW + 1), (float)ary[5], ary[2], ary[3], ary[4], ary[5]);
             // The right and bottom pieces sit one pixel further out than in DrawWaku2, so the
             // drawing reaches one pixel past the right and bottom of the returned rectangle.
-            this.resInterface_.seb[3].DrawFrame(g, (float)(right - topRightW) + 1f, (float)top, this.resInterface_.img, 2, -1);
-            ary = this.resInterface_.seb[3].GetSprite(3, 0);
+            this.resInterface_.seb[AppData.RESINTERFACE_SEB_MARKER].DrawFrame(g, (float)(right - topRightW) + 1f, (float)top, this.resInterface_.img, 2, -1);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_MARKER].GetSprite(3, 0);
             g.DrawScaledImage(this.resInterface_.img[ary[1]], (float)left, (float)(top + topLeftH), (float)ary[4], (float)(h - topLeftH - topRightH + 1), ary[2], ary[3], ary[4], ary[5]);
-            ary = this.resInterface_.seb[3].GetSprite(4, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_MARKER].GetSprite(4, 0);
             g.DrawScaledImage(this.resInterface_.img[ary[1]], (float)(right - topRightW) + 1f, (float)(top + topLeftH), (float)ary[4], (float)(h - topLeftH - topRightH + 1), ary[2], ary[3], ary[4], ary[5]);
-            this.resInterface_.seb[3].DrawFrame(g, (float)left, (float)(bottom - bottomLeftH) + 1f, this.resInterface_.img, 5, -1);
-            ary = this.resInterface_.seb[3].GetSprite(6, 0);
+            this.resInterface_.seb[AppData.RESINTERFACE_SEB_MARKER].DrawFrame(g, (float)left, (float)(bottom - bottomLeftH) + 1f, this.resInterface_.img, 5, -1);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_MARKER].GetSprite(6, 0);
             g.DrawScaledImage(this.resInterface_.img[ary[1]], (float)(left + topLeftW), (float)(bottom - bottomLeftH) + 1f, (float)(w - topLeftW - bottomRightW + 1), (float)ary[5], ary[2], ary[3], ary[4], ary[5]);
-            this.resInterface_.seb[3].DrawFrame(g, (float)(right - bottomRightW) + 1f, (float)(bottom - bottomLeftH) + 1f, this.resInterface_.img, 7, -1);
+            this.resInterface_.seb[AppData.RESINTERFACE_SEB_MARKER].DrawFrame(g, (float)(right - bottomRightW) + 1f, (float)(bottom - bottomLeftH) + 1f, this.resInterface_.img, 7, -1);
 
             _srect[_srectIndex][0] = left;
             _srect[_srectIndex][1] = top;
@@ -569,18 +569,18 @@ namespace main
             int bottom = y + height;
             int boxW = right - left;
             int boxH = bottom - top;
-            int[] ary = this.resInterface_.seb[101].GetSprite(0, 0);
+            int[] ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WINDOW00].GetSprite(0, 0);
             int leftW = ary[4];
             int leftH = ary[5];
-            ary = this.resInterface_.seb[101].GetSprite(2, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WINDOW00].GetSprite(2, 0);
             int rightW = ary[4];
             int rightH = ary[5];
-            ary = this.resInterface_.seb[101].GetSprite(8, 0);
-            // imgId replaces each sprite's own image index, so any image laid out like seb[101]
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WINDOW00].GetSprite(8, 0);
+            // imgId replaces each sprite's own image index, so any image laid out like seb[RESINTERFACE_SEB_WINDOW00]
             // can be used. The frame 8 background is stretched first so the frame pieces drawn
             // after it cover its edge.
             g.DrawScaledImage(this.resInterface_.img[imgId], (float)(left + 3), (float)(top + 3), (float)(boxW - 6), (float)(boxH - 6), ary[2], ary[3], ary[4], ary[5]);
-            ary = this.resInterface_.seb[101].GetSprite(0, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WINDOW00].GetSprite(0, 0);
             // The flip is applied only for this corner and reset to 0 afterwards so it does not
             // carry into the next draw.
             if (ary[9] != 0)
@@ -592,11 +592,11 @@ namespace main
             {
                 g.SetFlipMode(0);
             }
-            ary = this.resInterface_.seb[101].GetSprite(1, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WINDOW00].GetSprite(1, 0);
             // The top edge is tiled rather than stretched. It fills the width between the two
             // corners at the frame 1 height.
-            this.DrawSebRepeat2(g, left + leftW, top, this.resInterface_.seb[101], 1, boxW - (leftW + rightW), ary[5], imgId);
-            ary = this.resInterface_.seb[101].GetSprite(2, 0);
+            this.DrawSebRepeat2(g, left + leftW, top, this.resInterface_.seb[AppData.RESINTERFACE_SEB_WINDOW00], 1, boxW - (leftW + rightW), ary[5], imgId);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WINDOW00].GetSprite(2, 0);
             if (ary[9] != 0)
             {
                 g.SetFlipMode(2);
@@ -606,9 +606,9 @@ namespace main
             {
                 g.SetFlipMode(0);
             }
-            ary = this.resInterface_.seb[101].GetSprite(3, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WINDOW00].GetSprite(3, 0);
             g.DrawScaledImage(this.resInterface_.img[imgId], (float)left, (float)(top + leftH), (float)ary[4], (float)(boxH - leftH), ary[2], ary[3], ary[4], ary[5]);
-            ary = this.resInterface_.seb[101].GetSprite(4, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WINDOW00].GetSprite(4, 0);
             g.DrawScaledImage(this.resInterface_.img[imgId], (float)(right - rightW), (float)(top + leftH), (float)ary[4], (float)(boxH - rightH), ary[2], ary[3], ary[4], ary[5]);
             // Returns the rectangle as passed, not the inset area.
             _srect[_srectIndex][0] = x;
@@ -684,7 +684,7 @@ namespace main
             int bottom = y + height;
             int boxW = right - left;
             int boxH = bottom - top;
-            int[] ary = this.resInterface_.seb[102].GetSprite(0, 0);
+            int[] ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WINDOW01].GetSprite(0, 0);
             if (ary[9] != 0)
             {
                 g.SetFlipMode(2);
@@ -694,11 +694,11 @@ namespace main
             {
                 g.SetFlipMode(0);
             }
-            ary = this.resInterface_.seb[102].GetSprite(1, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WINDOW01].GetSprite(1, 0);
             // The middle is stretched between fixed 3 px offsets and the right cap is drawn at
             // left + boxW - 3, so the pieces line up only when the cap sprites are 3 px wide.
             g.DrawScaledImage(this.resInterface_.img[imgId], (float)(left + 3), (float)y, (float)(boxW - 6), (float)boxH, ary[2], ary[3], ary[4], ary[5]);
-            ary = this.resInterface_.seb[102].GetSprite(2, 0);
+            ary = this.resInterface_.seb[AppData.RESINTERFACE_SEB_WINDOW01].GetSprite(2, 0);
             if (ary[9] != 0)
             {
                 g.SetFlipMode(2);
