@@ -655,13 +655,9 @@ namespace main
                         {
                             g.SetFlipMode(2);
                         }
-                        int srcX = (int)ary[2];
-                        int srcY = (int)ary[3];
-                        int srcW = (int)ary[4];
-                        int srcH = (int)ary[5];
                         // Every sprite is drawn from manager.img[imgId] rather than its own image
                         // index, so one frame layout can be reused with another image.
-                        g.DrawImage(manager.img[imgId], (float)(i + ary[6]), (float)(j + ary[7]), srcX, srcY, srcW, srcH);
+                        g.DrawImage(manager.img[imgId], (float)(i + ary[6]), (float)(j + ary[7]), ary[2], ary[3], ary[4], ary[5]);
                         if (ary[8] != 0)
                         {
                             g.SetFlipMode(0);
