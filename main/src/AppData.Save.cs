@@ -120,11 +120,11 @@ namespace main
                 saveLine_ = 40;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, chipModels_.Length);
-                for (int j = 0; j < chipModels_.Length; j++)
+                for (int i = 0; i < chipModels_.Length; i++)
                 {
-                    if (chipModels_[j] != null)
+                    if (chipModels_[i] != null)
                     {
-                        chipModels_[j].Serialize(byteArrayOutputStream);
+                        chipModels_[i].Serialize(byteArrayOutputStream);
                     }
                 }
 
@@ -133,11 +133,11 @@ namespace main
                 saveLine_ = 50;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, clothData_.Length);
-                for (int k = 0; k < clothData_.Length; k++)
+                for (int i = 0; i < clothData_.Length; i++)
                 {
-                    if (clothData_[k] != null)
+                    if (clothData_[i] != null)
                     {
-                        clothData_[k].Serialize(byteArrayOutputStream);
+                        clothData_[i].Serialize(byteArrayOutputStream);
                     }
                 }
 
@@ -146,11 +146,11 @@ namespace main
                 saveLine_ = 60;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, combinationData_.Length);
-                for (int l = 0; l < combinationData_.Length; l++)
+                for (int i = 0; i < combinationData_.Length; i++)
                 {
-                    if (combinationData_[l] != null)
+                    if (combinationData_[i] != null)
                     {
-                        combinationData_[l].Serialize(byteArrayOutputStream);
+                        combinationData_[i].Serialize(byteArrayOutputStream);
                     }
                 }
 
@@ -159,11 +159,11 @@ namespace main
                 saveLine_ = 70;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, companyData_.Length);
-                for (int m = 0; m < companyData_.Length; m++)
+                for (int i = 0; i < companyData_.Length; i++)
                 {
-                    if (companyData_[m] != null)
+                    if (companyData_[i] != null)
                     {
-                        companyData_[m].Serialize(byteArrayOutputStream);
+                        companyData_[i].Serialize(byteArrayOutputStream);
                     }
                 }
 
@@ -172,11 +172,11 @@ namespace main
                 saveLine_ = 80;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, companySkillData_.Length);
-                for (int n = 0; n < companySkillData_.Length; n++)
+                for (int i = 0; i < companySkillData_.Length; i++)
                 {
-                    if (companySkillData_[n] != null)
+                    if (companySkillData_[i] != null)
                     {
-                        companySkillData_[n].Serialize(byteArrayOutputStream);
+                        companySkillData_[i].Serialize(byteArrayOutputStream);
                     }
                 }
 
@@ -185,11 +185,11 @@ namespace main
                 saveLine_ = 90;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, equipData_.Length);
-                for (int num = 0; num < equipData_.Length; num++)
+                for (int i = 0; i < equipData_.Length; i++)
                 {
-                    if (equipData_[num] != null)
+                    if (equipData_[i] != null)
                     {
-                        equipData_[num].Serialize(byteArrayOutputStream);
+                        equipData_[i].Serialize(byteArrayOutputStream);
                     }
                 }
 
@@ -198,11 +198,11 @@ namespace main
                 saveLine_ = 100;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, itemData_.Length);
-                for (int num2 = 0; num2 < itemData_.Length; num2++)
+                for (int i = 0; i < itemData_.Length; i++)
                 {
-                    if (itemData_[num2] != null)
+                    if (itemData_[i] != null)
                     {
-                        itemData_[num2].Serialize(byteArrayOutputStream);
+                        itemData_[i].Serialize(byteArrayOutputStream);
                     }
                 }
 
@@ -211,11 +211,11 @@ namespace main
                 saveLine_ = 110;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, kichiEquipData_.Length);
-                for (int num3 = 0; num3 < kichiEquipData_.Length; num3++)
+                for (int i = 0; i < kichiEquipData_.Length; i++)
                 {
-                    if (kichiEquipData_[num3] != null)
+                    if (kichiEquipData_[i] != null)
                     {
-                        kichiEquipData_[num3].Serialize(byteArrayOutputStream);
+                        kichiEquipData_[i].Serialize(byteArrayOutputStream);
                     }
                 }
 
@@ -224,11 +224,11 @@ namespace main
                 saveLine_ = 120;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, sozaiData_.Length);
-                for (int num4 = 0; num4 < sozaiData_.Length; num4++)
+                for (int i = 0; i < sozaiData_.Length; i++)
                 {
-                    if (sozaiData_[num4] != null)
+                    if (sozaiData_[i] != null)
                     {
-                        sozaiData_[num4].Serialize(byteArrayOutputStream);
+                        sozaiData_[i].Serialize(byteArrayOutputStream);
                     }
                 }
 
@@ -237,11 +237,11 @@ namespace main
                 saveLine_ = 130;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, stageData_.Length);
-                for (int num5 = 0; num5 < stageData_.Length; num5++)
+                for (int i = 0; i < stageData_.Length; i++)
                 {
-                    if (stageData_[num5] != null)
+                    if (stageData_[i] != null)
                     {
-                        stageData_[num5].Serialize(byteArrayOutputStream);
+                        stageData_[i].Serialize(byteArrayOutputStream);
                     }
                 }
 
@@ -250,11 +250,11 @@ namespace main
                 saveLine_ = 140;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, stageShopData_.Length);
-                for (int num6 = 0; num6 < stageShopData_.Length; num6++)
+                for (int i = 0; i < stageShopData_.Length; i++)
                 {
-                    if (stageShopData_[num6] != null)
+                    if (stageShopData_[i] != null)
                     {
-                        stageShopData_[num6].Serialize(byteArrayOutputStream);
+                        stageShopData_[i].Serialize(byteArrayOutputStream);
                     }
                 }
 
@@ -263,11 +263,11 @@ namespace main
                 saveLine_ = 150;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, syouhinData_.Length);
-                for (int num7 = 0; num7 < syouhinData_.Length; num7++)
+                for (int i = 0; i < syouhinData_.Length; i++)
                 {
-                    if (syouhinData_[num7] != null)
+                    if (syouhinData_[i] != null)
                     {
-                        syouhinData_[num7].Serialize(byteArrayOutputStream);
+                        syouhinData_[i].Serialize(byteArrayOutputStream);
                     }
                 }
 
@@ -276,11 +276,11 @@ namespace main
                 saveLine_ = 160;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, syumiData_.Length);
-                for (int num8 = 0; num8 < syumiData_.Length; num8++)
+                for (int i = 0; i < syumiData_.Length; i++)
                 {
-                    if (syumiData_[num8] != null)
+                    if (syumiData_[i] != null)
                     {
-                        syumiData_[num8].Serialize(byteArrayOutputStream);
+                        syumiData_[i].Serialize(byteArrayOutputStream);
                     }
                 }
 
@@ -289,11 +289,11 @@ namespace main
                 saveLine_ = 170;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, teamBattleData_.Length);
-                for (int num9 = 0; num9 < teamBattleData_.Length; num9++)
+                for (int i = 0; i < teamBattleData_.Length; i++)
                 {
-                    if (teamBattleData_[num9] != null)
+                    if (teamBattleData_[i] != null)
                     {
-                        teamBattleData_[num9].Serialize(byteArrayOutputStream);
+                        teamBattleData_[i].Serialize(byteArrayOutputStream);
                     }
                 }
 
@@ -302,11 +302,11 @@ namespace main
                 saveLine_ = 180;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, teamPatrolData_.Length);
-                for (int num10 = 0; num10 < teamPatrolData_.Length; num10++)
+                for (int i = 0; i < teamPatrolData_.Length; i++)
                 {
-                    if (teamPatrolData_[num10] != null)
+                    if (teamPatrolData_[i] != null)
                     {
-                        teamPatrolData_[num10].Serialize(byteArrayOutputStream);
+                        teamPatrolData_[i].Serialize(byteArrayOutputStream);
                     }
                 }
 
@@ -315,11 +315,11 @@ namespace main
                 saveLine_ = 190;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, zissekiData_.Length);
-                for (int num11 = 0; num11 < zissekiData_.Length; num11++)
+                for (int i = 0; i < zissekiData_.Length; i++)
                 {
-                    if (zissekiData_[num11] != null)
+                    if (zissekiData_[i] != null)
                     {
-                        zissekiData_[num11].Serialize(byteArrayOutputStream);
+                        zissekiData_[i].Serialize(byteArrayOutputStream);
                     }
                 }
 
@@ -328,11 +328,11 @@ namespace main
                 saveLine_ = 200;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, yuudouTextData_.Length);
-                for (int num12 = 0; num12 < yuudouTextData_.Length; num12++)
+                for (int i = 0; i < yuudouTextData_.Length; i++)
                 {
-                    if (yuudouTextData_[num12] != null)
+                    if (yuudouTextData_[i] != null)
                     {
-                        yuudouTextData_[num12].Serialize(byteArrayOutputStream);
+                        yuudouTextData_[i].Serialize(byteArrayOutputStream);
                     }
                 }
 
@@ -341,11 +341,11 @@ namespace main
                 saveLine_ = 210;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, fukubikiData_.Length);
-                for (int num13 = 0; num13 < fukubikiData_.Length; num13++)
+                for (int i = 0; i < fukubikiData_.Length; i++)
                 {
-                    if (fukubikiData_[num13] != null)
+                    if (fukubikiData_[i] != null)
                     {
-                        fukubikiData_[num13].Serialize(byteArrayOutputStream);
+                        fukubikiData_[i].Serialize(byteArrayOutputStream);
                     }
                 }
 
@@ -356,9 +356,9 @@ namespace main
                 // Entries are not null-checked here, unlike the data tables. Every element must be
                 // a live Equip.
                 StreamUtil.WriteInt(byteArrayOutputStream, equips_.Size());
-                for (int num14 = 0; num14 < equips_.Size(); num14++)
+                for (int i = 0; i < equips_.Size(); i++)
                 {
-                    Equip equip = equips_.ElementAt(num14);
+                    Equip equip = equips_.ElementAt(i);
                     equip.Serialize(byteArrayOutputStream);
                 }
 
@@ -395,9 +395,9 @@ namespace main
                 else
                 {
                     StreamUtil.WriteInt(byteArrayOutputStream, battleHumans_.Size());
-                    for (int num15 = 0; num15 < battleHumans_.Size(); num15++)
+                    for (int i = 0; i < battleHumans_.Size(); i++)
                     {
-                        StageHuman stageHuman = battleHumans_.ElementAt(num15);
+                        StageHuman stageHuman = battleHumans_.ElementAt(i);
                         stageHuman.Serialize(byteArrayOutputStream);
                     }
                 }
@@ -415,10 +415,10 @@ namespace main
                     // Only id_ is stored for each resident, not the full Serialize output used for
                     // battleHumans_ in bins[27].
                     StreamUtil.WriteInt(byteArrayOutputStream, battleResidents_.Size());
-                    for (int num16 = 0; num16 < battleResidents_.Size(); num16++)
+                    for (int i = 0; i < battleResidents_.Size(); i++)
                     {
-                        StageHuman stageHuman2 = battleResidents_.ElementAt(num16);
-                        StreamUtil.WriteInt(byteArrayOutputStream, stageHuman2.id_);
+                        StageHuman resident = battleResidents_.ElementAt(i);
+                        StreamUtil.WriteInt(byteArrayOutputStream, resident.id_);
                     }
                 }
 
@@ -430,13 +430,13 @@ namespace main
                 // each Human's id_. Groups are not null-checked, so every slot of editResidents_
                 // must hold a Vector.
                 StreamUtil.WriteInt(byteArrayOutputStream, editResidents_.Length);
-                for (int num17 = 0; num17 < editResidents_.Length; num17++)
+                for (int i = 0; i < editResidents_.Length; i++)
                 {
-                    Vector<Human> vector = editResidents_[num17];
-                    StreamUtil.WriteInt(byteArrayOutputStream, vector.Size());
-                    for (int num18 = 0; num18 < vector.Size(); num18++)
+                    Vector<Human> group = editResidents_[i];
+                    StreamUtil.WriteInt(byteArrayOutputStream, group.Size());
+                    for (int j = 0; j < group.Size(); j++)
                     {
-                        Human human = vector.ElementAt(num18);
+                        Human human = group.ElementAt(j);
                         StreamUtil.WriteInt(byteArrayOutputStream, human.id_);
                     }
                 }
@@ -446,9 +446,9 @@ namespace main
                 saveLine_ = 290;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, kichiEquips_.Length);
-                for (int num19 = 0; num19 < kichiEquips_.Length; num19++)
+                for (int i = 0; i < kichiEquips_.Length; i++)
                 {
-                    if (kichiEquips_[num19] == null)
+                    if (kichiEquips_[i] == null)
                     {
                         // A null slot is written as -1 instead of being skipped. This keeps one
                         // int per slot, so positions survive the round trip. For example, [A,
@@ -457,7 +457,7 @@ namespace main
                     }
                     else
                     {
-                        StreamUtil.WriteInt(byteArrayOutputStream, kichiEquips_[num19].id_);
+                        StreamUtil.WriteInt(byteArrayOutputStream, kichiEquips_[i].id_);
                     }
                 }
 
@@ -466,21 +466,21 @@ namespace main
                 saveLine_ = 300;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 // -1 means there is no current stage.
-                int num20 = -1;
+                int stageId = -1;
                 if (currentStage_ != null)
                 {
-                    num20 = currentStage_.id_;
+                    stageId = currentStage_.id_;
                 }
 
-                StreamUtil.WriteInt(byteArrayOutputStream, num20);
+                StreamUtil.WriteInt(byteArrayOutputStream, stageId);
                 save_.bins[31] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 310;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, treasures_.Size());
-                for (int num21 = 0; num21 < treasures_.Size(); num21++)
+                for (int i = 0; i < treasures_.Size(); i++)
                 {
-                    Treasure treasure = treasures_.ElementAt(num21);
+                    Treasure treasure = treasures_.ElementAt(i);
                     treasure.Serialize(byteArrayOutputStream);
                 }
 
@@ -492,13 +492,13 @@ namespace main
                 // holding {3, 7} and {9} is written as 1 count plus 2, 3, 7, 1, 9. The sennou and
                 // kaizou lists use the same layout.
                 StreamUtil.WriteInt(byteArrayOutputStream, reward_equip_list_.Size());
-                for (int num22 = 0; num22 < reward_equip_list_.Size(); num22++)
+                for (int i = 0; i < reward_equip_list_.Size(); i++)
                 {
-                    int[] array = reward_equip_list_.ElementAt(num22);
-                    StreamUtil.WriteInt(byteArrayOutputStream, array.Length);
-                    for (int num23 = 0; num23 < array.Length; num23++)
+                    int[] reward = reward_equip_list_.ElementAt(i);
+                    StreamUtil.WriteInt(byteArrayOutputStream, reward.Length);
+                    for (int j = 0; j < reward.Length; j++)
                     {
-                        StreamUtil.WriteInt(byteArrayOutputStream, array[num23]);
+                        StreamUtil.WriteInt(byteArrayOutputStream, reward[j]);
                     }
                 }
 
@@ -507,13 +507,13 @@ namespace main
                 saveLine_ = 330;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, reward_sennou_list_.Size());
-                for (int num24 = 0; num24 < reward_sennou_list_.Size(); num24++)
+                for (int i = 0; i < reward_sennou_list_.Size(); i++)
                 {
-                    int[] array2 = reward_sennou_list_.ElementAt(num24);
-                    StreamUtil.WriteInt(byteArrayOutputStream, array2.Length);
-                    for (int num25 = 0; num25 < array2.Length; num25++)
+                    int[] reward = reward_sennou_list_.ElementAt(i);
+                    StreamUtil.WriteInt(byteArrayOutputStream, reward.Length);
+                    for (int j = 0; j < reward.Length; j++)
                     {
-                        StreamUtil.WriteInt(byteArrayOutputStream, array2[num25]);
+                        StreamUtil.WriteInt(byteArrayOutputStream, reward[j]);
                     }
                 }
 
@@ -522,13 +522,13 @@ namespace main
                 saveLine_ = 340;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, reward_kaizou_list_.Size());
-                for (int num26 = 0; num26 < reward_kaizou_list_.Size(); num26++)
+                for (int i = 0; i < reward_kaizou_list_.Size(); i++)
                 {
-                    int[] array3 = reward_kaizou_list_.ElementAt(num26);
-                    StreamUtil.WriteInt(byteArrayOutputStream, array3.Length);
-                    for (int num27 = 0; num27 < array3.Length; num27++)
+                    int[] reward = reward_kaizou_list_.ElementAt(i);
+                    StreamUtil.WriteInt(byteArrayOutputStream, reward.Length);
+                    for (int j = 0; j < reward.Length; j++)
                     {
-                        StreamUtil.WriteInt(byteArrayOutputStream, array3[num27]);
+                        StreamUtil.WriteInt(byteArrayOutputStream, reward[j]);
                     }
                 }
 
@@ -540,17 +540,17 @@ namespace main
                 // with its length first. The elements are cast to int[], so any other element type
                 // throws and aborts the save.
                 StreamUtil.WriteInt(byteArrayOutputStream, battleBonusLog_.Length);
-                for (int num28 = 0; num28 < battleBonusLog_.Length; num28++)
+                for (int i = 0; i < battleBonusLog_.Length; i++)
                 {
-                    Vector vector2 = battleBonusLog_[num28];
-                    StreamUtil.WriteInt(byteArrayOutputStream, vector2.Size());
-                    for (int num29 = 0; num29 < vector2.Size(); num29++)
+                    Vector log = battleBonusLog_[i];
+                    StreamUtil.WriteInt(byteArrayOutputStream, log.Size());
+                    for (int j = 0; j < log.Size(); j++)
                     {
-                        int[] array4 = (int[])vector2.ElementAt(num29);
-                        StreamUtil.WriteInt(byteArrayOutputStream, array4.Length);
-                        for (int num30 = 0; num30 < array4.Length; num30++)
+                        int[] bonus = (int[])log.ElementAt(j);
+                        StreamUtil.WriteInt(byteArrayOutputStream, bonus.Length);
+                        for (int k = 0; k < bonus.Length; k++)
                         {
-                            StreamUtil.WriteInt(byteArrayOutputStream, array4[num30]);
+                            StreamUtil.WriteInt(byteArrayOutputStream, bonus[k]);
                         }
                     }
                 }
@@ -564,9 +564,9 @@ namespace main
                 saveLine_ = 370;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, delayEvents_.Size());
-                for (int num31 = 0; num31 < delayEvents_.Size(); num31++)
+                for (int i = 0; i < delayEvents_.Size(); i++)
                 {
-                    DelayEvent delayEvent = (DelayEvent)delayEvents_.ElementAt(num31);
+                    DelayEvent delayEvent = (DelayEvent)delayEvents_.ElementAt(i);
                     delayEvent.Serialize(byteArrayOutputStream);
                 }
 
@@ -575,9 +575,9 @@ namespace main
                 saveLine_ = 380;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, strTable_.Size());
-                for (int num32 = 0; num32 < strTable_.Size(); num32++)
+                for (int i = 0; i < strTable_.Size(); i++)
                 {
-                    StreamUtil.WriteString(byteArrayOutputStream, (string)strTable_.ElementAt(num32));
+                    StreamUtil.WriteString(byteArrayOutputStream, (string)strTable_.ElementAt(i));
                 }
 
                 save_.bins[1] = byteArrayOutputStream.ToByteArray();
@@ -604,12 +604,12 @@ namespace main
                 save_.lngs[2] = GetTimeMillis();
                 saveLine_ = 420;
                 recordStore = RecordStore.OpenRecordStore(0);
-                byte[] array5 = save_.ToByteArray();
+                byte[] record = save_.ToByteArray();
                 // The record number is 1 + currentSaveSlot_, so slot 0 goes to record 1, the
                 // record copied into 3 above. Record 5 gets the same bytes on every save,
                 // whichever slot is active.
-                recordStore.WriteRecord(1 + currentSaveSlot_, array5);
-                recordStore.WriteRecord(5, array5);
+                recordStore.WriteRecord(1 + currentSaveSlot_, record);
+                recordStore.WriteRecord(5, record);
                 saveLine_ = 430;
                 // Updates the slot summary in sysSave_: the ints[6 + slot] flag, the money as
                 // text, and save_.strs[0].
@@ -625,13 +625,13 @@ namespace main
                 {
                     // The property is serialized a second time only to measure it, and only when
                     // PRINT is set.
-                    int num33 = save_.ToByteArray().Length;
+                    int size = save_.ToByteArray().Length;
                     if (Config.PRINT)
                     {
                         // Integer-only kilobyte text. For example, 5000 bytes gives 5000/1024 = 4
                         // and 904*100/1024 = 88, so "4.88kb". The fraction is not zero-padded, so
                         // 1050 bytes gives "1.2kb", not "1.02kb".
-                        Log.Info("save:" + num33 + "byte (" + num33 / 1024 + "." + num33 % 1024 * 100 / 1024 + "kb)", (Exception)null);
+                        Log.Info("save:" + size + "byte (" + size / 1024 + "." + size % 1024 * 100 / 1024 + "kb)", (Exception)null);
                     }
                 }
 
@@ -639,9 +639,9 @@ namespace main
                 // The section buffers are emptied only after a successful write. Bins 0 to 36 are
                 // all rebuilt on every save, so clearing loses nothing. If an exception occurs,
                 // the bins keep this save's data.
-                for (int num34 = 0; num34 < save_.bins.Length; num34++)
+                for (int i = 0; i < save_.bins.Length; i++)
                 {
-                    save_.bins[num34] = new byte[0];
+                    save_.bins[i] = new byte[0];
                 }
             }
             catch (Exception t)
