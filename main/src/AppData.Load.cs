@@ -31,7 +31,7 @@ namespace main
 		{
 			loadLine_ = 0;
 			RecordStore recordStore = null;
-			ByteArrayInputStream data2 = null;
+			ByteArrayInputStream stream = null;
 			
 			loadLine_ = 10;
 			
@@ -69,7 +69,7 @@ namespace main
 				
 				loadLine_ = 50;
 				
-				int num;
+				int count;
 				
 				system.BririlinService service = system.BririlinService.GetInstance();
 				service.LoadGame(save_.bins[0]);
@@ -78,331 +78,331 @@ namespace main
 				// The string table is optional; an empty bin leaves it empty.
 				if (save_.bins[1].Length > 0)
 				{
-					data2 = new ByteArrayInputStream(save_.bins[1]);
-					num = StreamUtil.ReadInt(data2);
-					for (int i = 0; i < num; i++)
+					stream = new ByteArrayInputStream(save_.bins[1]);
+					count = StreamUtil.ReadInt(stream);
+					for (int i = 0; i < count; i++)
 					{
-						strTable_.AddElement(StreamUtil.ReadString(data2));
+						strTable_.AddElement(StreamUtil.ReadString(stream));
 					}
-					data2.Close();
+					stream.Close();
 					// Each bin is read once, then dropped to release its bytes.
 					save_.bins[1] = null;
 				}
 				loadLine_ = 60;
 				
-				data2 = new ByteArrayInputStream(save_.bins[4]);
-				num = StreamUtil.ReadInt(data2);
+				stream = new ByteArrayInputStream(save_.bins[4]);
+				count = StreamUtil.ReadInt(stream);
 				// Block layout: a leading count, then one record per table index in order. The
 				// loop stops at the smaller of that count and the table length, or when the stream
 				// runs out. A null slot reads no bytes, so the writer must skip the same slots or
 				// later records shift onto the wrong index.
-				for (int i = 0; i < num && i < characters_.Length && data2.Available() > 0; i++)
+				for (int i = 0; i < count && i < characters_.Length && stream.Available() > 0; i++)
 				{
 					if (characters_[i] != null)
 					{
-						characters_[i].Deserialize(data2);
+						characters_[i].Deserialize(stream);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[4] = null;
 				
 				loadLine_ = 70;
 				
-				data2 = new ByteArrayInputStream(save_.bins[5]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num && i < chipModels_.Length && data2.Available() > 0; i++)
+				stream = new ByteArrayInputStream(save_.bins[5]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count && i < chipModels_.Length && stream.Available() > 0; i++)
 				{
 					if (chipModels_[i] != null)
 					{
-						chipModels_[i].Deserialize(data2);
+						chipModels_[i].Deserialize(stream);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[5] = null;
 				
 				loadLine_ = 80;
 				
-				data2 = new ByteArrayInputStream(save_.bins[6]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num && i < clothData_.Length && data2.Available() > 0; i++)
+				stream = new ByteArrayInputStream(save_.bins[6]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count && i < clothData_.Length && stream.Available() > 0; i++)
 				{
 					if (clothData_[i] != null)
 					{
-						clothData_[i].Deserialize(data2);
+						clothData_[i].Deserialize(stream);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[6] = null;
 				
 				loadLine_ = 90;
 				
-				data2 = new ByteArrayInputStream(save_.bins[7]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num && i < combinationData_.Length && data2.Available() > 0; i++)
+				stream = new ByteArrayInputStream(save_.bins[7]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count && i < combinationData_.Length && stream.Available() > 0; i++)
 				{
 					if (combinationData_[i] != null)
 					{
-						combinationData_[i].Deserialize(data2);
+						combinationData_[i].Deserialize(stream);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[7] = null;
 				
 				loadLine_ = 100;
 				
-				data2 = new ByteArrayInputStream(save_.bins[8]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num && i < companyData_.Length && data2.Available() > 0; i++)
+				stream = new ByteArrayInputStream(save_.bins[8]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count && i < companyData_.Length && stream.Available() > 0; i++)
 				{
 					if (companyData_[i] != null)
 					{
-						companyData_[i].Deserialize(data2);
+						companyData_[i].Deserialize(stream);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[8] = null;
 				
 				loadLine_ = 110;
 				
-				data2 = new ByteArrayInputStream(save_.bins[9]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num && i < companySkillData_.Length && data2.Available() > 0; i++)
+				stream = new ByteArrayInputStream(save_.bins[9]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count && i < companySkillData_.Length && stream.Available() > 0; i++)
 				{
 					if (companySkillData_[i] != null)
 					{
-						companySkillData_[i].Deserialize(data2);
+						companySkillData_[i].Deserialize(stream);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[9] = null;
 				
 				loadLine_ = 120;
 				
-				data2 = new ByteArrayInputStream(save_.bins[10]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num && i < equipData_.Length && data2.Available() > 0; i++)
+				stream = new ByteArrayInputStream(save_.bins[10]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count && i < equipData_.Length && stream.Available() > 0; i++)
 				{
 					if (equipData_[i] != null)
 					{
-						equipData_[i].Deserialize(data2);
+						equipData_[i].Deserialize(stream);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[10] = null;
 				
 				loadLine_ = 130;
 				
-				data2 = new ByteArrayInputStream(save_.bins[11]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num && i < itemData_.Length; i++)
+				stream = new ByteArrayInputStream(save_.bins[11]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count && i < itemData_.Length; i++)
 				{
 					if (itemData_[i] != null)
 					{
-						itemData_[i].Deserialize(data2);
+						itemData_[i].Deserialize(stream);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				
 				loadLine_ = 140;
 				
-				data2 = new ByteArrayInputStream(save_.bins[12]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num && i < kichiEquipData_.Length && data2.Available() > 0; i++)
+				stream = new ByteArrayInputStream(save_.bins[12]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count && i < kichiEquipData_.Length && stream.Available() > 0; i++)
 				{
 					if (kichiEquipData_[i] != null)
 					{
-						kichiEquipData_[i].Deserialize(data2);
+						kichiEquipData_[i].Deserialize(stream);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[12] = null;
 				
 				loadLine_ = 150;
 				
-				data2 = new ByteArrayInputStream(save_.bins[13]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num && i < sozaiData_.Length && data2.Available() > 0; i++)
+				stream = new ByteArrayInputStream(save_.bins[13]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count && i < sozaiData_.Length && stream.Available() > 0; i++)
 				{
 					if (sozaiData_[i] != null)
 					{
-						sozaiData_[i].Deserialize(data2);
+						sozaiData_[i].Deserialize(stream);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[13] = null;
 				
 				loadLine_ = 160;
 				
-				data2 = new ByteArrayInputStream(save_.bins[14]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num && i < stageData_.Length && data2.Available() > 0; i++)
+				stream = new ByteArrayInputStream(save_.bins[14]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count && i < stageData_.Length && stream.Available() > 0; i++)
 				{
 					if (stageData_[i] != null)
 					{
-						stageData_[i].Deserialize(data2);
+						stageData_[i].Deserialize(stream);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[14] = null;
 				
 				loadLine_ = 170;
 				
-				data2 = new ByteArrayInputStream(save_.bins[15]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num && i < stageShopData_.Length && data2.Available() > 0; i++)
+				stream = new ByteArrayInputStream(save_.bins[15]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count && i < stageShopData_.Length && stream.Available() > 0; i++)
 				{
 					if (stageShopData_[i] != null)
 					{
-						stageShopData_[i].Deserialize(data2);
+						stageShopData_[i].Deserialize(stream);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[15] = null;
 				
 				loadLine_ =  main.AppData.RESCOM_SEB_STR_RAIVAL;
 				
-				data2 = new ByteArrayInputStream(save_.bins[16]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num && i < syouhinData_.Length && data2.Available() > 0; i++)
+				stream = new ByteArrayInputStream(save_.bins[16]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count && i < syouhinData_.Length && stream.Available() > 0; i++)
 				{
 					if (syouhinData_[i] != null)
 					{
-						syouhinData_[i].Deserialize(data2);
+						syouhinData_[i].Deserialize(stream);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[16] = null;
 				
 				loadLine_ = 190;
 				
-				data2 = new ByteArrayInputStream(save_.bins[17]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num && i < syumiData_.Length && data2.Available() > 0; i++)
+				stream = new ByteArrayInputStream(save_.bins[17]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count && i < syumiData_.Length && stream.Available() > 0; i++)
 				{
 					if (syumiData_[i] != null)
 					{
-						syumiData_[i].Deserialize(data2);
+						syumiData_[i].Deserialize(stream);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[17] = null;
 				
 				loadLine_ = 200;
 				
-				data2 = new ByteArrayInputStream(save_.bins[18]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num && i < teamBattleData_.Length && data2.Available() > 0; i++)
+				stream = new ByteArrayInputStream(save_.bins[18]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count && i < teamBattleData_.Length && stream.Available() > 0; i++)
 				{
 					if (teamBattleData_[i] != null)
 					{
-						teamBattleData_[i].Deserialize(data2);
+						teamBattleData_[i].Deserialize(stream);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[18] = null;
 				
 				loadLine_ = 210;
 				
-				data2 = new ByteArrayInputStream(save_.bins[20]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num && i < zissekiData_.Length && data2.Available() > 0; i++)
+				stream = new ByteArrayInputStream(save_.bins[20]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count && i < zissekiData_.Length && stream.Available() > 0; i++)
 				{
 					if (zissekiData_[i] != null)
 					{
-						zissekiData_[i].Deserialize(data2);
+						zissekiData_[i].Deserialize(stream);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[20] = null;
 				
 				loadLine_ =  main.AppData.RESCOM_SEB_FUKIDASHI_ICON_A;
 				
-				data2 = new ByteArrayInputStream(save_.bins[21]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num && i < yuudouTextData_.Length && data2.Available() > 0; i++)
+				stream = new ByteArrayInputStream(save_.bins[21]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count && i < yuudouTextData_.Length && stream.Available() > 0; i++)
 				{
 					if (yuudouTextData_[i] != null)
 					{
-						yuudouTextData_[i].Deserialize(data2);
+						yuudouTextData_[i].Deserialize(stream);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[21] = null;
 				
 				loadLine_ =  main.AppData.RESCOM_SEB_SWEAT;
 				
-				data2 = new ByteArrayInputStream(save_.bins[22]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num && i < fukubikiData_.Length && data2.Available() > 0; i++)
+				stream = new ByteArrayInputStream(save_.bins[22]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count && i < fukubikiData_.Length && stream.Available() > 0; i++)
 				{
 					if (fukubikiData_[i] != null)
 					{
-						fukubikiData_[i].Deserialize(data2);
+						fukubikiData_[i].Deserialize(stream);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[22] = null;
 				
 				loadLine_ =  main.AppData.FRAME_TIME;
 				
-				data2 = new ByteArrayInputStream(save_.bins[25]);
-				num = StreamUtil.ReadInt(data2);
+				stream = new ByteArrayInputStream(save_.bins[25]);
+				count = StreamUtil.ReadInt(stream);
 				// Equips are rebuilt in saved order, and robotEquip_ is later picked by index into
 				// this list, so the order must be kept.
 				equips_ = new java.util.Vector<Equip>();
-				for (int i = 0; i < num && data2.Available() > 0; i++)
+				for (int i = 0; i < count && stream.Available() > 0; i++)
 				{
 					Equip equip = new Equip();
-					equip.Deserialize(data2);
+					equip.Deserialize(stream);
 					equips_.AddElement(equip);
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[25] = null;
 				
 				loadLine_ = 250;
 				
-				data2 = new ByteArrayInputStream(save_.bins[23]);
-				humans_ = DeserializeHumans(data2);
-				data2.Close();
+				stream = new ByteArrayInputStream(save_.bins[23]);
+				humans_ = DeserializeHumans(stream);
+				stream.Close();
 				save_.bins[23] = null;
 				
 				loadLine_ = 260;
 				
-				data2 = new ByteArrayInputStream(save_.bins[24]);
+				stream = new ByteArrayInputStream(save_.bins[24]);
 				scene_ = new game.Scene();
-				scene_.Deserialize(data2);
-				data2.Close();
+				scene_.Deserialize(stream);
+				stream.Close();
 				save_.bins[24] = null;
 				
 				loadLine_ = 270;
 				
-				data2 = new ByteArrayInputStream(save_.bins[27]);
-				num = StreamUtil.ReadInt(data2);
+				stream = new ByteArrayInputStream(save_.bins[27]);
+				count = StreamUtil.ReadInt(stream);
 				battleHumans_ = new java.util.Vector<StageHuman>();
-				for (int i = 0; i < num && data2.Available() > 0; i++)
+				for (int i = 0; i < count && stream.Available() > 0; i++)
 				{
 					StageHuman stageHuman = new StageHuman();
-					stageHuman.Deserialize(data2);
+					stageHuman.Deserialize(stream);
 					battleHumans_.AddElement(stageHuman);
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[27] = null;
 				
 				loadLine_ = 280;
 				
-				data2 = new ByteArrayInputStream(save_.bins[28]);
-				num = StreamUtil.ReadInt(data2);
+				stream = new ByteArrayInputStream(save_.bins[28]);
+				count = StreamUtil.ReadInt(stream);
 				battleResidents_ = new java.util.Vector<StageHuman>();
-				for (int i = 0; i < num && data2.Available() > 0; i++)
+				for (int i = 0; i < count && stream.Available() > 0; i++)
 				{
 					StageHuman stageHuman = null;
-					int id = StreamUtil.ReadInt(data2);
+					int id = StreamUtil.ReadInt(stream);
 					for (int j = 0; j < battleHumans_.Size(); j++)
 					{
-						StageHuman stageHuman2 = ((StageHuman) battleHumans_.ElementAt(j));
-						if (id == stageHuman2.id_)
+						StageHuman battleHuman = ((StageHuman) battleHumans_.ElementAt(j));
+						if (id == battleHuman.id_)
 						{
-							stageHuman = stageHuman2;
+							stageHuman = battleHuman;
 							break;
 						}
 					}
@@ -411,23 +411,23 @@ namespace main
 						battleResidents_.AddElement(stageHuman);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[28] = null;
 				
 				loadLine_ = 290;
 				
-				data2 = new ByteArrayInputStream(save_.bins[29]);
-				num = StreamUtil.ReadInt(data2);
+				stream = new ByteArrayInputStream(save_.bins[29]);
+				count = StreamUtil.ReadInt(stream);
 				// The group count sizes the array. If the stream ends early, the remaining groups
 				// stay null.
-				editResidents_ = new java.util.Vector<Human>[num];
-				for (int i = 0; i < num && data2.Available() > 0; i++)
+				editResidents_ = new java.util.Vector<Human>[count];
+				for (int i = 0; i < count && stream.Available() > 0; i++)
 				{
-					int num2 = StreamUtil.ReadInt(data2);
+					int groupSize = StreamUtil.ReadInt(stream);
 					editResidents_[i] = new java.util.Vector<Human>();
-					for (int j = 0; j < num2; j++)
+					for (int j = 0; j < groupSize; j++)
 					{
-						int id = StreamUtil.ReadInt(data2);
+						int id = StreamUtil.ReadInt(stream);
 						Human human = GetHuman(id);
 						// Ids that GetHuman cannot resolve are dropped from the group.
 						if (human != null)
@@ -437,101 +437,101 @@ namespace main
 					}
 				}
 				
-				data2 = new ByteArrayInputStream(save_.bins[19]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num && i < teamPatrolData_.Length && data2.Available() > 0; i++)
+				stream = new ByteArrayInputStream(save_.bins[19]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count && i < teamPatrolData_.Length && stream.Available() > 0; i++)
 				{
 					if (teamPatrolData_[i] != null)
 					{
-						teamPatrolData_[i].Deserialize(data2);
+						teamPatrolData_[i].Deserialize(stream);
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[19] = null;
 				
 				loadLine_ = 300;
 				
-				data2 = new ByteArrayInputStream(save_.bins[30]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num && data2.Available() > 0; i++)
+				stream = new ByteArrayInputStream(save_.bins[30]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count && stream.Available() > 0; i++)
 				{
-					int num2 = StreamUtil.ReadInt(data2);
+					int kichiEquipId = StreamUtil.ReadInt(stream);
 					// -1 leaves kichiEquips_[i] untouched; any other value indexes
 					// kichiEquipData_.
-					if (num2 != -1)
+					if (kichiEquipId != -1)
 					{
-						kichiEquips_[i] = kichiEquipData_[num2];
+						kichiEquips_[i] = kichiEquipData_[kichiEquipId];
 					}
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[30] = null;
 				
 				loadLine_ = 310;
 				
-				data2 = new ByteArrayInputStream(save_.bins[32]);
-				num = StreamUtil.ReadInt(data2);
+				stream = new ByteArrayInputStream(save_.bins[32]);
+				count = StreamUtil.ReadInt(stream);
 				treasures_ = new java.util.Vector<Treasure>();
-				for (int i = 0; i < num && data2.Available() > 0; i++)
+				for (int i = 0; i < count && stream.Available() > 0; i++)
 				{
 					Treasure treasure = new Treasure();
-					treasure.Deserialize(data2);
+					treasure.Deserialize(stream);
 					treasures_.AddElement(treasure);
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[32] = null;
 				
 				loadLine_ = 320;
 				
-				data2 = new ByteArrayInputStream(save_.bins[33]);
-				num = StreamUtil.ReadInt(data2);
+				stream = new ByteArrayInputStream(save_.bins[33]);
+				count = StreamUtil.ReadInt(stream);
 				reward_equip_list_ = new java.util.Vector<int[]>();
-				for (int i = 0; i < num && data2.Available() > 0; i++)
+				for (int i = 0; i < count && stream.Available() > 0; i++)
 				{
-					int num2 = StreamUtil.ReadInt(data2);
-					int[] ary = new int[num2];
-					for (int j = 0; j < num2; j++)
+					int length = StreamUtil.ReadInt(stream);
+					int[] ary = new int[length];
+					for (int j = 0; j < length; j++)
 					{
-						ary[j] = StreamUtil.ReadInt(data2);
+						ary[j] = StreamUtil.ReadInt(stream);
 					}
 					reward_equip_list_.AddElement(ary);
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[33] = null;
 				
 				loadLine_ = 330;
 				
-				data2 = new ByteArrayInputStream(save_.bins[34]);
-				num = StreamUtil.ReadInt(data2);
+				stream = new ByteArrayInputStream(save_.bins[34]);
+				count = StreamUtil.ReadInt(stream);
 				reward_sennou_list_ = new java.util.Vector<int[]>();
-				for (int i = 0; i < num && data2.Available() > 0; i++)
+				for (int i = 0; i < count && stream.Available() > 0; i++)
 				{
-					int num2 = StreamUtil.ReadInt(data2);
-					int[] ary = new int[num2];
-					for (int j = 0; j < num2; j++)
+					int length = StreamUtil.ReadInt(stream);
+					int[] ary = new int[length];
+					for (int j = 0; j < length; j++)
 					{
-						ary[j] = StreamUtil.ReadInt(data2);
+						ary[j] = StreamUtil.ReadInt(stream);
 					}
 					reward_sennou_list_.AddElement(ary);
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[34] = null;
 				
 				loadLine_ = 340;
 				
-				data2 = new ByteArrayInputStream(save_.bins[35]);
-				num = StreamUtil.ReadInt(data2);
+				stream = new ByteArrayInputStream(save_.bins[35]);
+				count = StreamUtil.ReadInt(stream);
 				reward_kaizou_list_ = new java.util.Vector<int[]>();
-				for (int i = 0; i < num && data2.Available() > 0; i++)
+				for (int i = 0; i < count && stream.Available() > 0; i++)
 				{
-					int num2 = StreamUtil.ReadInt(data2);
-					int[] ary = new int[num2];
-					for (int j = 0; j < num2; j++)
+					int length = StreamUtil.ReadInt(stream);
+					int[] ary = new int[length];
+					for (int j = 0; j < length; j++)
 					{
-						ary[j] = StreamUtil.ReadInt(data2);
+						ary[j] = StreamUtil.ReadInt(stream);
 					}
 					reward_kaizou_list_.AddElement(ary);
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[35] = null;
 				
 				loadLine_ = 345;
@@ -541,25 +541,25 @@ namespace main
 				// follow the editResidents_ block.
 				if (save_.bins[36].Length > 0)
 				{
-					data2 = new ByteArrayInputStream(save_.bins[36]);
-					num = StreamUtil.ReadInt(data2);
-					battleBonusLog_ = new java.util.Vector[num];
-					for (int i = 0; i < num && data2.Available() > 0; i++)
+					stream = new ByteArrayInputStream(save_.bins[36]);
+					count = StreamUtil.ReadInt(stream);
+					battleBonusLog_ = new java.util.Vector[count];
+					for (int i = 0; i < count && stream.Available() > 0; i++)
 					{
-						int num2 = StreamUtil.ReadInt(data2);
+						int entryCount = StreamUtil.ReadInt(stream);
 						battleBonusLog_[i] = new java.util.Vector();
-						for (int j = 0; j < num2; j++)
+						for (int j = 0; j < entryCount; j++)
 						{
-							int num3 = StreamUtil.ReadInt(data2);
-							int[] ary = new int[num3];
-							for (int k = 0; k < num3; k++)
+							int length = StreamUtil.ReadInt(stream);
+							int[] ary = new int[length];
+							for (int k = 0; k < length; k++)
 							{
-								ary[k] = StreamUtil.ReadInt(data2);
+								ary[k] = StreamUtil.ReadInt(stream);
 							}
 							battleBonusLog_[i].AddElement(ary);
 						}
 					}
-					data2.Close();
+					stream.Close();
 					save_.bins[36] = null;
 				}
 				else
@@ -573,14 +573,14 @@ namespace main
 				
 				loadLine_ = 350;
 				
-				data2 = new ByteArrayInputStream(save_.bins[31]);
-				num = StreamUtil.ReadInt(data2);
+				stream = new ByteArrayInputStream(save_.bins[31]);
+				int stageId = StreamUtil.ReadInt(stream);
 				// -1 means no current stage; any other value indexes stageData_.
-				if (num != - 1)
+				if (stageId != - 1)
 				{
-					currentStage_ = stageData_[num];
+					currentStage_ = stageData_[stageId];
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[31] = null;
 				
 				loadLine_ = 355;
@@ -593,15 +593,15 @@ namespace main
 				loadLine_ = 360;
 				
 				delayEvents_ = new java.util.Vector();
-				data2 = new ByteArrayInputStream(save_.bins[2]);
-				num = StreamUtil.ReadInt(data2);
-				for (int i = 0; i < num; i++)
+				stream = new ByteArrayInputStream(save_.bins[2]);
+				count = StreamUtil.ReadInt(stream);
+				for (int i = 0; i < count; i++)
 				{
 					game.DelayEvent delayEvent = new game.DelayEvent();
-					delayEvent.Deserialize(data2);
+					delayEvent.Deserialize(stream);
 					delayEvents_.AddElement(delayEvent);
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[2] = null;
 				
 				loadLine_ = 370;
@@ -644,15 +644,15 @@ namespace main
 				
 				loadLine_ = 420;
 				
-				data2 = new ByteArrayInputStream(save_.bins[26]);
+				stream = new ByteArrayInputStream(save_.bins[26]);
 				// The stage map is present only if the game was saved during a stage. An empty bin
 				// leaves stageMap_ as it was.
-				if (data2.Available() > 0)
+				if (stream.Available() > 0)
 				{
 					stageMap_ = new game.StageMap();
-					stageMap_.Deserialize(data2);
+					stageMap_.Deserialize(stream);
 				}
-				data2.Close();
+				stream.Close();
 				save_.bins[26] = null;
 				
 				loadLine_ = 430;
@@ -711,9 +711,9 @@ namespace main
 			{
 				// Closes the stream and the record store even when loading throws. The exception
 				// still propagates, so the post-load steps below run only after a full load.
-				if (data2 != null)
-					data2.Close();
-				data2 = null;
+				if (stream != null)
+					stream.Close();
+				stream = null;
 				if (recordStore != null)
 					recordStore.CloseRecordStore();
 				recordStore = null;
