@@ -259,7 +259,7 @@ namespace main
 				stream.Close();
 				save_.bins[15] = null;
 				
-				loadLine_ =  main.AppData.RESCOM_SEB_STR_RAIVAL;
+				loadLine_ = 180;
 				
 				stream = new ByteArrayInputStream(save_.bins[16]);
 				count = StreamUtil.ReadInt(stream);
@@ -315,7 +315,7 @@ namespace main
 				stream.Close();
 				save_.bins[20] = null;
 				
-				loadLine_ =  main.AppData.RESCOM_SEB_FUKIDASHI_ICON_A;
+				loadLine_ = 220;
 				
 				stream = new ByteArrayInputStream(save_.bins[21]);
 				count = StreamUtil.ReadInt(stream);
@@ -329,7 +329,7 @@ namespace main
 				stream.Close();
 				save_.bins[21] = null;
 				
-				loadLine_ =  main.AppData.RESCOM_SEB_SWEAT;
+				loadLine_ = 230;
 				
 				stream = new ByteArrayInputStream(save_.bins[22]);
 				count = StreamUtil.ReadInt(stream);
@@ -343,7 +343,7 @@ namespace main
 				stream.Close();
 				save_.bins[22] = null;
 				
-				loadLine_ =  main.AppData.FRAME_TIME;
+				loadLine_ = 240;
 				
 				stream = new ByteArrayInputStream(save_.bins[25]);
 				count = StreamUtil.ReadInt(stream);
@@ -622,7 +622,7 @@ namespace main
 					Human human = (Human) humans_.ElementAt(i);
 					human.Deserialize2();
 				}
-				loadLine_ =  main.AppData.EVENT_STAGE_CLEAR_1_1;
+				loadLine_ = 400;
 				
 				for (int i = 0; i < battleHumans_.Size(); i++)
 				{
