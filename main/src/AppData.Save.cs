@@ -32,13 +32,13 @@ namespace main
 
         /// <summary>
         /// Writes the whole game state into the current slot. An auto save is dropped when
-        /// save_.ints[49] is 1, but a manual save always goes through. Exceptions are logged and
+        /// save_.ints[SAVEI_AUTO_SAVE_DISABLE] is 1, but a manual save always goes through. Exceptions are logged and
         /// never rethrown, so the caller cannot tell whether the save succeeded; saveLine_ shows
         /// how far it got.
         /// </summary>
         public override void OnSaveGame(bool auto)
         {
-            if (save_.ints[49] == 1)
+            if (save_.ints[SAVEI_AUTO_SAVE_DISABLE] == 1)
             {
                 if (auto)
                 {
@@ -54,11 +54,11 @@ namespace main
                 // made only if record 1 parses as a Property built from the defSave defaults. A
                 // record that fails to load throws before WriteRecord, so it never replaces the
                 // copy already in record 3.
-                recordStore = RecordStore.OpenRecordStore(0);
-                byte[] data = recordStore.ReadRecord(1);
+                recordStore = RecordStore.OpenRecordStore(RS_SYSTEM);
+                byte[] data = recordStore.ReadRecord(RSSYS_SAVE1);
                 Property property = new Property(defSaveP_, defSaveI_, defSaveL_, defSaveS_, defSaveB_);
                 property.Load(data);
-                recordStore.WriteRecord(3, data);
+                recordStore.WriteRecord(RSSYS_SAVE_BACKUP, data);
             }
             catch (Exception)
             {
@@ -80,21 +80,21 @@ namespace main
                 // unique per step so a failure can be located.
                 saveLine_ = 0;
                 // The same value is written to both save_ and sysSave_. Change the two together.
-                save_.ints[20] = 212;
-                sysSave_.ints[18] = 212;
-                save_.lngs[0] = money_.Get();
-                save_.ints[17] = researchPoint_.Get();
-                save_.ints[34] = friendPoint_.Get();
-                save_.ints[24] = stamina_.Get();
-                save_.ints[25] = staminaSecond_.Get();
-                save_.ints[22] = rank_.Get();
-                save_.ints[23] = exp_.Get();
+                save_.ints[SAVEI_SAVEDATA_VERSION] = APPLI_VERSION;
+                sysSave_.ints[SYSSAVEI_SAVEAPPLI_VERSION] = APPLI_VERSION;
+                save_.lngs[SAVEL_MONEY] = money_.Get();
+                save_.ints[SAVEI_RESEARCH_POINT] = researchPoint_.Get();
+                save_.ints[SAVEI_FRIEND_POINT] = friendPoint_.Get();
+                save_.ints[SAVEI_STAMINA] = stamina_.Get();
+                save_.ints[SAVEI_STAMINA_SECOND] = staminaSecond_.Get();
+                save_.ints[SAVEI_HONBU_RANK] = rank_.Get();
+                save_.ints[SAVEI_EXP] = exp_.Get();
                 saveLine_ = 10;
                 // The array is assigned, not copied, so save_ shares eventNum_ until the next
                 // save.
-                save_.pros[0].ints = eventNum_;
+                save_.pros[SAVEP_EVENT_NUM].ints = eventNum_;
                 saveLine_ = 20;
-                // The table is cleared here and written into bins[1] only after every other
+                // The table is cleared here and written into bins[SAVEB_STRTBLE] only after every other
                 // section. Anything added to it in between therefore ends up in this save, and
                 // nothing from an earlier save carries over.
                 strTable_ = new Vector();
@@ -114,8 +114,8 @@ namespace main
 
                 // Each section gets its own stream and its own fixed bins index. The index, not
                 // the order of the code, is what a reader must match. For example, equips_ goes to
-                // bins[25] even though it is written before bins[23] and bins[24].
-                save_.bins[4] = byteArrayOutputStream.ToByteArray();
+                // bins[SAVEB_EQUIP] even though it is written before bins[SAVEB_HUMANS] and bins[SAVEB_MAP].
+                save_.bins[SAVEB_CHARAS] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 40;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -128,7 +128,7 @@ namespace main
                     }
                 }
 
-                save_.bins[5] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_CHIP_MODELS] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 50;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -141,7 +141,7 @@ namespace main
                     }
                 }
 
-                save_.bins[6] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_CLOTH] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 60;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -154,7 +154,7 @@ namespace main
                     }
                 }
 
-                save_.bins[7] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_COMBINATIONS] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 70;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -167,7 +167,7 @@ namespace main
                     }
                 }
 
-                save_.bins[8] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_COMPANY] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 80;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -180,7 +180,7 @@ namespace main
                     }
                 }
 
-                save_.bins[9] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_COMPANY_SKILL] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 90;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -193,7 +193,7 @@ namespace main
                     }
                 }
 
-                save_.bins[10] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_EQUIP_DATA] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 100;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -206,7 +206,7 @@ namespace main
                     }
                 }
 
-                save_.bins[11] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_ITEMS] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 110;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -219,7 +219,7 @@ namespace main
                     }
                 }
 
-                save_.bins[12] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_KICHI_EQUIP] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 120;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -232,7 +232,7 @@ namespace main
                     }
                 }
 
-                save_.bins[13] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_SOZAI] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 130;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -245,7 +245,7 @@ namespace main
                     }
                 }
 
-                save_.bins[14] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_STAGE] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 140;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -258,7 +258,7 @@ namespace main
                     }
                 }
 
-                save_.bins[15] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_STAGE_SHOP] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 150;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -271,7 +271,7 @@ namespace main
                     }
                 }
 
-                save_.bins[16] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_SYOUHIN] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 160;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -284,7 +284,7 @@ namespace main
                     }
                 }
 
-                save_.bins[17] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_SYUMI] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 170;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -297,7 +297,7 @@ namespace main
                     }
                 }
 
-                save_.bins[18] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_TEAM_BATTLE] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 180;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -310,7 +310,7 @@ namespace main
                     }
                 }
 
-                save_.bins[19] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_TEAM_PATROL] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 190;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -323,7 +323,7 @@ namespace main
                     }
                 }
 
-                save_.bins[20] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_ZISSEKI] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 200;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -336,7 +336,7 @@ namespace main
                     }
                 }
 
-                save_.bins[21] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_YUUDOU_TEXT] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 210;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -349,7 +349,7 @@ namespace main
                     }
                 }
 
-                save_.bins[22] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_FUKUBIKI] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 220;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -362,17 +362,17 @@ namespace main
                     equip.Serialize(byteArrayOutputStream);
                 }
 
-                save_.bins[25] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_EQUIP] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 230;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 SerializeHumans(byteArrayOutputStream, (Vector)humans_);
-                save_.bins[23] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_HUMANS] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 240;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 scene_.Serialize(byteArrayOutputStream);
-                save_.bins[24] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_MAP] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 250;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -383,7 +383,7 @@ namespace main
                     stageMap_.Serialize(byteArrayOutputStream);
                 }
 
-                save_.bins[26] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_STAGE_MAP] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 260;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -402,7 +402,7 @@ namespace main
                     }
                 }
 
-                save_.bins[27] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_BATTLE_HUMANS] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 270;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -413,7 +413,7 @@ namespace main
                 else
                 {
                     // Only id_ is stored for each resident, not the full Serialize output used for
-                    // battleHumans_ in bins[27].
+                    // battleHumans_ in bins[SAVEB_BATTLE_HUMANS].
                     StreamUtil.WriteInt(byteArrayOutputStream, battleResidents_.Size());
                     for (int i = 0; i < battleResidents_.Size(); i++)
                     {
@@ -422,7 +422,7 @@ namespace main
                     }
                 }
 
-                save_.bins[28] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_BATTLE_RESIDENTS] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 280;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -441,7 +441,7 @@ namespace main
                     }
                 }
 
-                save_.bins[29] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_EDIT_RESIDENTS] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 290;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -461,7 +461,7 @@ namespace main
                     }
                 }
 
-                save_.bins[30] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_KICHI_EQUIPS] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 300;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -473,7 +473,7 @@ namespace main
                 }
 
                 StreamUtil.WriteInt(byteArrayOutputStream, stageId);
-                save_.bins[31] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_CURRENT_STAGE] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 310;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -484,7 +484,7 @@ namespace main
                     treasure.Serialize(byteArrayOutputStream);
                 }
 
-                save_.bins[32] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_STAGE_TREASURE] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 320;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -502,7 +502,7 @@ namespace main
                     }
                 }
 
-                save_.bins[33] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_STAGE_EQUIP_REWARD] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 330;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -517,7 +517,7 @@ namespace main
                     }
                 }
 
-                save_.bins[34] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_STAGE_SENNOU_REWARD] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 340;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -532,7 +532,7 @@ namespace main
                     }
                 }
 
-                save_.bins[35] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_STAGE_KAIZOU_REWARD] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 350;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -555,12 +555,12 @@ namespace main
                     }
                 }
 
-                save_.bins[36] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_BATTLE_BONUS_LOG] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 360;
                 // Unlike most sections, this one is built by IntToByteArray instead of being
                 // count-prefixed through a stream.
-                save_.bins[3] = IntToByteArray(haveChipModels_);
+                save_.bins[SAVEB_HAVE_CHIPS] = IntToByteArray(haveChipModels_);
                 saveLine_ = 370;
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 StreamUtil.WriteInt(byteArrayOutputStream, delayEvents_.Size());
@@ -570,7 +570,7 @@ namespace main
                     delayEvent.Serialize(byteArrayOutputStream);
                 }
 
-                save_.bins[2] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_DELAY_EVENTS] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 380;
                 byteArrayOutputStream = new ByteArrayOutputStream();
@@ -580,19 +580,19 @@ namespace main
                     StreamUtil.WriteString(byteArrayOutputStream, (string)strTable_.ElementAt(i));
                 }
 
-                save_.bins[1] = byteArrayOutputStream.ToByteArray();
+                save_.bins[SAVEB_STRTBLE] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
                 saveLine_ = 390;
                 if (robotEquip_ != null)
                 {
                     // The stored value is the position of robotEquip_ in equips_. That is also its
-                    // position in bins[25], so it stays valid only while equips_ keeps its order
+                    // position in bins[SAVEB_EQUIP], so it stays valid only while equips_ keeps its order
                     // between saving and loading. -1 also means there is no robot equip.
-                    save_.ints[42] = equips_.IndexOf(robotEquip_);
+                    save_.ints[SAVEI_ROBOT_EQUIP] = equips_.IndexOf(robotEquip_);
                 }
                 else
                 {
-                    save_.ints[42] = -1;
+                    save_.ints[SAVEI_ROBOT_EQUIP] = -1;
                 }
 
                 saveLine_ = 400;
@@ -601,21 +601,21 @@ namespace main
                 saveLine_ = 410;
                 // The save timestamp is set just before the record is written, so it reflects this
                 // write.
-                save_.lngs[2] = GetTimeMillis();
+                save_.lngs[SAVEL_LAST_SAVE_TIME] = GetTimeMillis();
                 saveLine_ = 420;
-                recordStore = RecordStore.OpenRecordStore(0);
+                recordStore = RecordStore.OpenRecordStore(RS_SYSTEM);
                 byte[] record = save_.ToByteArray();
-                // The record number is 1 + currentSaveSlot_, so slot 0 goes to record 1, the
+                // The record number is RSSYS_SAVE1 + currentSaveSlot_, so slot 0 goes to record 1, the
                 // record copied into 3 above. Record 5 gets the same bytes on every save,
                 // whichever slot is active.
-                recordStore.WriteRecord(1 + currentSaveSlot_, record);
-                recordStore.WriteRecord(5, record);
+                recordStore.WriteRecord(RSSYS_SAVE1 + currentSaveSlot_, record);
+                recordStore.WriteRecord(RSSYS_SAVE_MIRROR, record);
                 saveLine_ = 430;
-                // Updates the slot summary in sysSave_: the ints[6 + slot] flag, the money as
-                // text, and save_.strs[0].
-                sysSave_.ints[6 + currentSaveSlot_] = 0;
-                sysSave_.strs[3 + currentSaveSlot_] = string.Empty + GetMoney();
-                sysSave_.strs[2 + currentSaveSlot_] = save_.strs[0];
+                // Updates the slot summary in sysSave_: the ints[SYSSAVEI_SAVE1_DATE + slot] flag, the money as
+                // text, and save_.strs[SAVES_NAME].
+                sysSave_.ints[SYSSAVEI_SAVE1_DATE + currentSaveSlot_] = 0;
+                sysSave_.strs[SYSSAVES_SAVE1_MONEY + currentSaveSlot_] = string.Empty + GetMoney();
+                sysSave_.strs[SYSSAVES_SAVE1_NAME + currentSaveSlot_] = save_.strs[SAVES_NAME];
                 saveLine_ = 440;
                 // Runs after the summary fields are set, so they are in place when the system data
                 // is saved.
