@@ -38,7 +38,7 @@ namespace main
 			// The slot is written to the system save before loading starts, so it is recorded even
 			// if the load fails.
 			currentSaveSlot_ = slot;
-			sysSave_.ints[7] = slot;
+			sysSave_.ints[SYSSAVEI_CURRENT_SAVE] = slot;
 			SaveSystem();
 			
 			loadLine_ = 20;
@@ -51,14 +51,14 @@ namespace main
 				
 				if (data == null)
 				{
-					recordStore = RecordStore.OpenRecordStore(0);
+					recordStore = RecordStore.OpenRecordStore(RS_SYSTEM);
 					// Record ids start at 1: slot 0 is record 1.
-					int id = 1 + currentSaveSlot_;
-					data = RecordStore.ReadRecord(0, id);
+					int id = RSSYS_SAVE1 + currentSaveSlot_;
+					data = RecordStore.ReadRecord(RS_SYSTEM, id);
 				}
 				save_ = new Property(defSaveP_, defSaveI_, defSaveL_, defSaveS_, defSaveB_);
 				save_.Load(data);
-				Log.Info("save_.ints[AppData.SAVEI_SAVEDATA_VERSION]:" + save_.ints[20], null);
+				Log.Info("save_.ints[AppData.SAVEI_SAVEDATA_VERSION]:" + save_.ints[SAVEI_SAVEDATA_VERSION], null);
 				
 				loadLine_ = 40;
 				
@@ -76,9 +76,9 @@ namespace main
 				
 				strTable_ = new java.util.Vector();
 				// The string table is optional; an empty bin leaves it empty.
-				if (save_.bins[1].Length > 0)
+				if (save_.bins[SAVEB_STRTBLE].Length > 0)
 				{
-					stream = new ByteArrayInputStream(save_.bins[1]);
+					stream = new ByteArrayInputStream(save_.bins[SAVEB_STRTBLE]);
 					count = StreamUtil.ReadInt(stream);
 					for (int i = 0; i < count; i++)
 					{
@@ -86,11 +86,11 @@ namespace main
 					}
 					stream.Close();
 					// Each bin is read once, then dropped to release its bytes.
-					save_.bins[1] = null;
+					save_.bins[SAVEB_STRTBLE] = null;
 				}
 				loadLine_ = 60;
 				
-				stream = new ByteArrayInputStream(save_.bins[4]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_CHARAS]);
 				count = StreamUtil.ReadInt(stream);
 				// Block layout: a leading count, then one record per table index in order. The
 				// loop stops at the smaller of that count and the table length, or when the stream
@@ -104,11 +104,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[4] = null;
+				save_.bins[SAVEB_CHARAS] = null;
 				
 				loadLine_ = 70;
 				
-				stream = new ByteArrayInputStream(save_.bins[5]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_CHIP_MODELS]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count && i < chipModels_.Length && stream.Available() > 0; i++)
 				{
@@ -118,11 +118,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[5] = null;
+				save_.bins[SAVEB_CHIP_MODELS] = null;
 				
 				loadLine_ = 80;
 				
-				stream = new ByteArrayInputStream(save_.bins[6]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_CLOTH]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count && i < clothData_.Length && stream.Available() > 0; i++)
 				{
@@ -132,11 +132,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[6] = null;
+				save_.bins[SAVEB_CLOTH] = null;
 				
 				loadLine_ = 90;
 				
-				stream = new ByteArrayInputStream(save_.bins[7]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_COMBINATIONS]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count && i < combinationData_.Length && stream.Available() > 0; i++)
 				{
@@ -146,11 +146,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[7] = null;
+				save_.bins[SAVEB_COMBINATIONS] = null;
 				
 				loadLine_ = 100;
 				
-				stream = new ByteArrayInputStream(save_.bins[8]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_COMPANY]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count && i < companyData_.Length && stream.Available() > 0; i++)
 				{
@@ -160,11 +160,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[8] = null;
+				save_.bins[SAVEB_COMPANY] = null;
 				
 				loadLine_ = 110;
 				
-				stream = new ByteArrayInputStream(save_.bins[9]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_COMPANY_SKILL]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count && i < companySkillData_.Length && stream.Available() > 0; i++)
 				{
@@ -174,11 +174,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[9] = null;
+				save_.bins[SAVEB_COMPANY_SKILL] = null;
 				
 				loadLine_ = 120;
 				
-				stream = new ByteArrayInputStream(save_.bins[10]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_EQUIP_DATA]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count && i < equipData_.Length && stream.Available() > 0; i++)
 				{
@@ -188,11 +188,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[10] = null;
+				save_.bins[SAVEB_EQUIP_DATA] = null;
 				
 				loadLine_ = 130;
 				
-				stream = new ByteArrayInputStream(save_.bins[11]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_ITEMS]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count && i < itemData_.Length; i++)
 				{
@@ -205,7 +205,7 @@ namespace main
 				
 				loadLine_ = 140;
 				
-				stream = new ByteArrayInputStream(save_.bins[12]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_KICHI_EQUIP]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count && i < kichiEquipData_.Length && stream.Available() > 0; i++)
 				{
@@ -215,11 +215,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[12] = null;
+				save_.bins[SAVEB_KICHI_EQUIP] = null;
 				
 				loadLine_ = 150;
 				
-				stream = new ByteArrayInputStream(save_.bins[13]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_SOZAI]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count && i < sozaiData_.Length && stream.Available() > 0; i++)
 				{
@@ -229,11 +229,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[13] = null;
+				save_.bins[SAVEB_SOZAI] = null;
 				
 				loadLine_ = 160;
 				
-				stream = new ByteArrayInputStream(save_.bins[14]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_STAGE]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count && i < stageData_.Length && stream.Available() > 0; i++)
 				{
@@ -243,11 +243,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[14] = null;
+				save_.bins[SAVEB_STAGE] = null;
 				
 				loadLine_ = 170;
 				
-				stream = new ByteArrayInputStream(save_.bins[15]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_STAGE_SHOP]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count && i < stageShopData_.Length && stream.Available() > 0; i++)
 				{
@@ -257,11 +257,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[15] = null;
+				save_.bins[SAVEB_STAGE_SHOP] = null;
 				
 				loadLine_ = 180;
 				
-				stream = new ByteArrayInputStream(save_.bins[16]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_SYOUHIN]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count && i < syouhinData_.Length && stream.Available() > 0; i++)
 				{
@@ -271,11 +271,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[16] = null;
+				save_.bins[SAVEB_SYOUHIN] = null;
 				
 				loadLine_ = 190;
 				
-				stream = new ByteArrayInputStream(save_.bins[17]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_SYUMI]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count && i < syumiData_.Length && stream.Available() > 0; i++)
 				{
@@ -285,11 +285,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[17] = null;
+				save_.bins[SAVEB_SYUMI] = null;
 				
 				loadLine_ = 200;
 				
-				stream = new ByteArrayInputStream(save_.bins[18]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_TEAM_BATTLE]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count && i < teamBattleData_.Length && stream.Available() > 0; i++)
 				{
@@ -299,11 +299,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[18] = null;
+				save_.bins[SAVEB_TEAM_BATTLE] = null;
 				
 				loadLine_ = 210;
 				
-				stream = new ByteArrayInputStream(save_.bins[20]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_ZISSEKI]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count && i < zissekiData_.Length && stream.Available() > 0; i++)
 				{
@@ -313,11 +313,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[20] = null;
+				save_.bins[SAVEB_ZISSEKI] = null;
 				
 				loadLine_ = 220;
 				
-				stream = new ByteArrayInputStream(save_.bins[21]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_YUUDOU_TEXT]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count && i < yuudouTextData_.Length && stream.Available() > 0; i++)
 				{
@@ -327,11 +327,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[21] = null;
+				save_.bins[SAVEB_YUUDOU_TEXT] = null;
 				
 				loadLine_ = 230;
 				
-				stream = new ByteArrayInputStream(save_.bins[22]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_FUKUBIKI]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count && i < fukubikiData_.Length && stream.Available() > 0; i++)
 				{
@@ -341,11 +341,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[22] = null;
+				save_.bins[SAVEB_FUKUBIKI] = null;
 				
 				loadLine_ = 240;
 				
-				stream = new ByteArrayInputStream(save_.bins[25]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_EQUIP]);
 				count = StreamUtil.ReadInt(stream);
 				// Equips are rebuilt in saved order, and robotEquip_ is later picked by index into
 				// this list, so the order must be kept.
@@ -357,26 +357,26 @@ namespace main
 					equips_.AddElement(equip);
 				}
 				stream.Close();
-				save_.bins[25] = null;
+				save_.bins[SAVEB_EQUIP] = null;
 				
 				loadLine_ = 250;
 				
-				stream = new ByteArrayInputStream(save_.bins[23]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_HUMANS]);
 				humans_ = DeserializeHumans(stream);
 				stream.Close();
-				save_.bins[23] = null;
+				save_.bins[SAVEB_HUMANS] = null;
 				
 				loadLine_ = 260;
 				
-				stream = new ByteArrayInputStream(save_.bins[24]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_MAP]);
 				scene_ = new game.Scene();
 				scene_.Deserialize(stream);
 				stream.Close();
-				save_.bins[24] = null;
+				save_.bins[SAVEB_MAP] = null;
 				
 				loadLine_ = 270;
 				
-				stream = new ByteArrayInputStream(save_.bins[27]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_BATTLE_HUMANS]);
 				count = StreamUtil.ReadInt(stream);
 				battleHumans_ = new java.util.Vector<StageHuman>();
 				for (int i = 0; i < count && stream.Available() > 0; i++)
@@ -386,11 +386,11 @@ namespace main
 					battleHumans_.AddElement(stageHuman);
 				}
 				stream.Close();
-				save_.bins[27] = null;
+				save_.bins[SAVEB_BATTLE_HUMANS] = null;
 				
 				loadLine_ = 280;
 				
-				stream = new ByteArrayInputStream(save_.bins[28]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_BATTLE_RESIDENTS]);
 				count = StreamUtil.ReadInt(stream);
 				battleResidents_ = new java.util.Vector<StageHuman>();
 				for (int i = 0; i < count && stream.Available() > 0; i++)
@@ -412,11 +412,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[28] = null;
+				save_.bins[SAVEB_BATTLE_RESIDENTS] = null;
 				
 				loadLine_ = 290;
 				
-				stream = new ByteArrayInputStream(save_.bins[29]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_EDIT_RESIDENTS]);
 				count = StreamUtil.ReadInt(stream);
 				// The group count sizes the array. If the stream ends early, the remaining groups
 				// stay null.
@@ -437,7 +437,7 @@ namespace main
 					}
 				}
 				
-				stream = new ByteArrayInputStream(save_.bins[19]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_TEAM_PATROL]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count && i < teamPatrolData_.Length && stream.Available() > 0; i++)
 				{
@@ -447,11 +447,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[19] = null;
+				save_.bins[SAVEB_TEAM_PATROL] = null;
 				
 				loadLine_ = 300;
 				
-				stream = new ByteArrayInputStream(save_.bins[30]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_KICHI_EQUIPS]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count && stream.Available() > 0; i++)
 				{
@@ -464,11 +464,11 @@ namespace main
 					}
 				}
 				stream.Close();
-				save_.bins[30] = null;
+				save_.bins[SAVEB_KICHI_EQUIPS] = null;
 				
 				loadLine_ = 310;
 				
-				stream = new ByteArrayInputStream(save_.bins[32]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_STAGE_TREASURE]);
 				count = StreamUtil.ReadInt(stream);
 				treasures_ = new java.util.Vector<Treasure>();
 				for (int i = 0; i < count && stream.Available() > 0; i++)
@@ -478,11 +478,11 @@ namespace main
 					treasures_.AddElement(treasure);
 				}
 				stream.Close();
-				save_.bins[32] = null;
+				save_.bins[SAVEB_STAGE_TREASURE] = null;
 				
 				loadLine_ = 320;
 				
-				stream = new ByteArrayInputStream(save_.bins[33]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_STAGE_EQUIP_REWARD]);
 				count = StreamUtil.ReadInt(stream);
 				reward_equip_list_ = new java.util.Vector<int[]>();
 				for (int i = 0; i < count && stream.Available() > 0; i++)
@@ -496,11 +496,11 @@ namespace main
 					reward_equip_list_.AddElement(ary);
 				}
 				stream.Close();
-				save_.bins[33] = null;
+				save_.bins[SAVEB_STAGE_EQUIP_REWARD] = null;
 				
 				loadLine_ = 330;
 				
-				stream = new ByteArrayInputStream(save_.bins[34]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_STAGE_SENNOU_REWARD]);
 				count = StreamUtil.ReadInt(stream);
 				reward_sennou_list_ = new java.util.Vector<int[]>();
 				for (int i = 0; i < count && stream.Available() > 0; i++)
@@ -514,11 +514,11 @@ namespace main
 					reward_sennou_list_.AddElement(ary);
 				}
 				stream.Close();
-				save_.bins[34] = null;
+				save_.bins[SAVEB_STAGE_SENNOU_REWARD] = null;
 				
 				loadLine_ = 340;
 				
-				stream = new ByteArrayInputStream(save_.bins[35]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_STAGE_KAIZOU_REWARD]);
 				count = StreamUtil.ReadInt(stream);
 				reward_kaizou_list_ = new java.util.Vector<int[]>();
 				for (int i = 0; i < count && stream.Available() > 0; i++)
@@ -532,16 +532,16 @@ namespace main
 					reward_kaizou_list_.AddElement(ary);
 				}
 				stream.Close();
-				save_.bins[35] = null;
+				save_.bins[SAVEB_STAGE_KAIZOU_REWARD] = null;
 				
 				loadLine_ = 345;
 				
 				// Older saves have no bonus log. In that case, one empty log is made per
 				// edit-resident group, e.g. 3 groups give 3 empty vectors. This is why it must
 				// follow the editResidents_ block.
-				if (save_.bins[36].Length > 0)
+				if (save_.bins[SAVEB_BATTLE_BONUS_LOG].Length > 0)
 				{
-					stream = new ByteArrayInputStream(save_.bins[36]);
+					stream = new ByteArrayInputStream(save_.bins[SAVEB_BATTLE_BONUS_LOG]);
 					count = StreamUtil.ReadInt(stream);
 					battleBonusLog_ = new java.util.Vector[count];
 					for (int i = 0; i < count && stream.Available() > 0; i++)
@@ -560,7 +560,7 @@ namespace main
 						}
 					}
 					stream.Close();
-					save_.bins[36] = null;
+					save_.bins[SAVEB_BATTLE_BONUS_LOG] = null;
 				}
 				else
 				{
@@ -573,7 +573,7 @@ namespace main
 				
 				loadLine_ = 350;
 				
-				stream = new ByteArrayInputStream(save_.bins[31]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_CURRENT_STAGE]);
 				int stageId = StreamUtil.ReadInt(stream);
 				// -1 means no current stage; any other value indexes stageData_.
 				if (stageId != - 1)
@@ -581,19 +581,19 @@ namespace main
 					currentStage_ = stageData_[stageId];
 				}
 				stream.Close();
-				save_.bins[31] = null;
+				save_.bins[SAVEB_CURRENT_STAGE] = null;
 				
 				loadLine_ = 355;
 				
 				// eventNum_ is sized by eventData_, but the copy length comes from the save. A
 				// saved array longer than eventData_ makes the copy throw.
 				eventNum_ = new int[eventData_.Length];
-				JSystem.Arraycopy((System.Array)(save_.pros[0].ints), 0, (System.Array)eventNum_, 0, save_.pros[0].ints.Length);
+				JSystem.Arraycopy((System.Array)(save_.pros[SAVEP_EVENT_NUM].ints), 0, (System.Array)eventNum_, 0, save_.pros[SAVEP_EVENT_NUM].ints.Length);
 				
 				loadLine_ = 360;
 				
 				delayEvents_ = new java.util.Vector();
-				stream = new ByteArrayInputStream(save_.bins[2]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_DELAY_EVENTS]);
 				count = StreamUtil.ReadInt(stream);
 				for (int i = 0; i < count; i++)
 				{
@@ -602,12 +602,12 @@ namespace main
 					delayEvents_.AddElement(delayEvent);
 				}
 				stream.Close();
-				save_.bins[2] = null;
+				save_.bins[SAVEB_DELAY_EVENTS] = null;
 				
 				loadLine_ = 370;
 				
-				haveChipModels_ = SbyteArrayToInt(save_.bins[3], chipModels_.Length);
-				save_.bins[3] = null;
+				haveChipModels_ = SbyteArrayToInt(save_.bins[SAVEB_HAVE_CHIPS], chipModels_.Length);
+				save_.bins[SAVEB_HAVE_CHIPS] = null;
 				
 				loadLine_ = 380;
 				
@@ -633,9 +633,9 @@ namespace main
 				loadLine_ = 410;
 				
 				// -1 means no robot equip; any other value indexes equips_ as rebuilt above.
-				if (save_.ints[42] != - 1)
+				if (save_.ints[SAVEI_ROBOT_EQUIP] != - 1)
 				{
-					robotEquip_ = (Equip)equips_.ElementAt(save_.ints[42]);
+					robotEquip_ = (Equip)equips_.ElementAt(save_.ints[SAVEI_ROBOT_EQUIP]);
 				}
 				else
 				{
@@ -644,7 +644,7 @@ namespace main
 				
 				loadLine_ = 420;
 				
-				stream = new ByteArrayInputStream(save_.bins[26]);
+				stream = new ByteArrayInputStream(save_.bins[SAVEB_STAGE_MAP]);
 				// The stage map is present only if the game was saved during a stage. An empty bin
 				// leaves stageMap_ as it was.
 				if (stream.Available() > 0)
@@ -653,7 +653,7 @@ namespace main
 					stageMap_.Deserialize(stream);
 				}
 				stream.Close();
-				save_.bins[26] = null;
+				save_.bins[SAVEB_STAGE_MAP] = null;
 				
 				loadLine_ = 430;
 				
@@ -785,13 +785,13 @@ namespace main
 			destructSmokes_.RemoveAllElements();
 			
 			// Values are rewrapped from the raw save fields.
-			money_ = new SecureLong(save_.lngs[0]);
-			researchPoint_ = new SecureInt(save_.ints[17]);
-			friendPoint_ = new SecureInt(save_.ints[34]);
-			stamina_ = new SecureInt(save_.ints[24]);
-			staminaSecond_ = new SecureInt(save_.ints[25]);
-			rank_ = new SecureInt(save_.ints[22]);
-			exp_ = new SecureInt(save_.ints[23]);
+			money_ = new SecureLong(save_.lngs[SAVEL_MONEY]);
+			researchPoint_ = new SecureInt(save_.ints[SAVEI_RESEARCH_POINT]);
+			friendPoint_ = new SecureInt(save_.ints[SAVEI_FRIEND_POINT]);
+			stamina_ = new SecureInt(save_.ints[SAVEI_STAMINA]);
+			staminaSecond_ = new SecureInt(save_.ints[SAVEI_STAMINA_SECOND]);
+			rank_ = new SecureInt(save_.ints[SAVEI_HONBU_RANK]);
+			exp_ = new SecureInt(save_.ints[SAVEI_EXP]);
 			// Reopens the stage screen when a stage map was restored.
 			if (stageMap_ != null)
 			{
@@ -800,11 +800,11 @@ namespace main
 				Push(frmStage_);
 			}
 			
-			// Bit 16 of ints[6] marks the patrol explanation as shown, so it fires once. It waits
+			// Bit 16 of ints[SAVEI_FLAG] marks the patrol explanation as shown, so it fires once. It waits
 			// while delayed events are pending.
-			if (CheckAlreadyEvent(EVENT_PATROL_SETSUMEI) && !BitUtil.Check(save_.ints[6], 16) && delayEvents_.Size() == 0)
+			if (CheckAlreadyEvent(EVENT_PATROL_SETSUMEI) && !BitUtil.Check(save_.ints[SAVEI_FLAG], 16) && delayEvents_.Size() == 0)
 			{
-				save_.ints[6] = BitUtil.On(save_.ints[6], 16);
+				save_.ints[SAVEI_FLAG] = BitUtil.On(save_.ints[SAVEI_FLAG], 16);
 				ExecEvent(EVENT_PATROL_SETSUMEI);
 			}
 			
@@ -818,7 +818,7 @@ namespace main
 			for (int i = 0; i < list.Size(); i++)
 			{
 				Human human = (Human)list.ElementAt(i);
-				if (human.type_ != 1)
+				if (human.type_ != Human.TYPE_CUSTOMER)
 					continue;
 				if (human.friend_ == null)
 					continue;
