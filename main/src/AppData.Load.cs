@@ -53,8 +53,7 @@ namespace main
 				{
 					recordStore = RecordStore.OpenRecordStore(RS_SYSTEM);
 					// Record ids start at 1: slot 0 is record 1.
-					int id = RSSYS_SAVE1 + currentSaveSlot_;
-					data = RecordStore.ReadRecord(RS_SYSTEM, id);
+					data = RecordStore.ReadRecord(RS_SYSTEM, RSSYS_SAVE1 + currentSaveSlot_);
 				}
 				save_ = new Property(defSaveP_, defSaveI_, defSaveL_, defSaveS_, defSaveB_);
 				save_.Load(data);
@@ -399,7 +398,7 @@ namespace main
 					int id = StreamUtil.ReadInt(stream);
 					for (int j = 0; j < battleHumans_.Size(); j++)
 					{
-						StageHuman battleHuman = ((StageHuman) battleHumans_.ElementAt(j));
+						StageHuman battleHuman = battleHumans_.ElementAt(j);
 						if (id == battleHuman.id_)
 						{
 							stageHuman = battleHuman;
@@ -588,7 +587,7 @@ namespace main
 				// eventNum_ is sized by eventData_, but the copy length comes from the save. A
 				// saved array longer than eventData_ makes the copy throw.
 				eventNum_ = new int[eventData_.Length];
-				JSystem.Arraycopy((System.Array)(save_.pros[SAVEP_EVENT_NUM].ints), 0, (System.Array)eventNum_, 0, save_.pros[SAVEP_EVENT_NUM].ints.Length);
+				JSystem.Arraycopy(save_.pros[SAVEP_EVENT_NUM].ints, 0, eventNum_, 0, save_.pros[SAVEP_EVENT_NUM].ints.Length);
 				
 				loadLine_ = 360;
 				
@@ -619,14 +618,14 @@ namespace main
 				
 				for (int i = 0; i < humans_.Size(); i++)
 				{
-					Human human = (Human) humans_.ElementAt(i);
+					Human human = humans_.ElementAt(i);
 					human.Deserialize2();
 				}
 				loadLine_ = 400;
 				
 				for (int i = 0; i < battleHumans_.Size(); i++)
 				{
-					StageHuman stageHuman = ((StageHuman) battleHumans_.ElementAt(i));
+					StageHuman stageHuman = battleHumans_.ElementAt(i);
 					stageHuman.DeserializeHuman();
 				}
 				
@@ -635,7 +634,7 @@ namespace main
 				// -1 means no robot equip; any other value indexes equips_ as rebuilt above.
 				if (save_.ints[SAVEI_ROBOT_EQUIP] != - 1)
 				{
-					robotEquip_ = (Equip)equips_.ElementAt(save_.ints[SAVEI_ROBOT_EQUIP]);
+					robotEquip_ = equips_.ElementAt(save_.ints[SAVEI_ROBOT_EQUIP]);
 				}
 				else
 				{
@@ -817,7 +816,7 @@ namespace main
 			}
 			for (int i = 0; i < list.Size(); i++)
 			{
-				Human human = (Human)list.ElementAt(i);
+				Human human = list.ElementAt(i);
 				if (human.type_ != Human.TYPE_CUSTOMER)
 					continue;
 				if (human.friend_ == null)

@@ -631,7 +631,7 @@ namespace main
                         // Integer-only kilobyte text. For example, 5000 bytes gives 5000/1024 = 4
                         // and 904*100/1024 = 88, so "4.88kb". The fraction is not zero-padded, so
                         // 1050 bytes gives "1.2kb", not "1.02kb".
-                        Log.Info("save:" + size + "byte (" + size / 1024 + "." + size % 1024 * 100 / 1024 + "kb)", (Exception)null);
+                        Log.Info("save:" + size + "byte (" + size / 1024 + "." + size % 1024 * 100 / 1024 + "kb)", null);
                     }
                 }
 
@@ -672,7 +672,7 @@ namespace main
                     // The last saveLine_ value points to the step that was running when an
                     // exception escaped. For example, 260 means the failure came while writing
                     // battleHumans_.
-                    Log.Info("saveLine_" + saveLine_, (Exception)null);
+                    Log.Info("saveLine_" + saveLine_, null);
                 }
             }
         }
@@ -682,7 +682,7 @@ namespace main
         /// </summary>
         public void LoadGame(int slot)
         {
-            LoadGame(slot, false, (byte[])null);
+            LoadGame(slot, false, null);
         }
     }
 }
