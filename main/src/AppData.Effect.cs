@@ -58,13 +58,13 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				int posX = data[3] - camX;
 				int posY = data[4] - 12 - camY;
 				int dy = 0;
-				int tmp = data[1];
+				int frame = data[1];
 				// This is a 10-frame hop. The first 5 frames rise to 6 px and the next 5 fall
 				// back; negative dy is up.
-				if (tmp < 5) {
-					dy -= Graph.Easing(0, 6, 5, tmp, 2);
+				if (frame < 5) {
+					dy -= Graph.Easing(0, 6, 5, frame, 2);
 				} else {
-					dy -= Graph.Easing(6, 0, 5, tmp - 5, 2);
+					dy -= Graph.Easing(6, 0, 5, frame - 5, 2);
 				}
 				resCom_.seb[32].DrawFrame (g, posX - 20, posY + 4 + dy, resCom_.img, 0, -1);
 				DrawNumImage(g, 21, NUM_PLUS, data[5], string.Empty, posX, posY + 4 + dy);
@@ -73,11 +73,11 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				int posX = data[3] - camX;
 				int posY = data[4] - 12 - camY;
 				int dy = 0;
-				int tmp = data[1];
-				if (tmp < 5) {
-					dy -= Graph.Easing(0, 6, 5, tmp, 2);
+				int frame = data[1];
+				if (frame < 5) {
+					dy -= Graph.Easing(0, 6, 5, frame, 2);
 				} else {
-					dy -= Graph.Easing(6, 0, 5, tmp - 5, 2);
+					dy -= Graph.Easing(6, 0, 5, frame - 5, 2);
 				}
 				resCom_.seb[92].DrawFrame (g, posX - 18, posY + 4 + dy, resCom_.img, 0, -1);
 				DrawNumImage(g, 21, NUM_PLUS, data[5], string.Empty, posX, posY + 4 + dy);
@@ -130,11 +130,11 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				float py = p[1];
 				
 				int x = frame - 20;
-				int q = 100;
+				int scale = 100;
 				int alpha = Graph.Easing(255, 10, 10, x, 80);
 				
 				g.SetRenderMode(bririlin.unity.ui.Graphics.RM_ALPHA_ONLY, alpha, 255 - alpha);
-				DrawSebScale2 (g, px, py, resCom_.seb[strID], sebFrame, q, null, null);
+				DrawSebScale2 (g, px, py, resCom_.seb[strID], sebFrame, scale, null, null);
 				g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
 			}
 			else if (data[0] == 6) {
@@ -170,8 +170,8 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
 			}
 			else if (data[0] == 7) {
-				int x = 0;
-				x += StringEx.Length (JString.ValueOf (data[5])) * 8;
+				int textWidth = 0;
+				textWidth += StringEx.Length (JString.ValueOf (data[5])) * 8;
 
 				int posX = data[3] - camX;
 				int posY = data[4] - Graph.Easing(2, 20, 10, data[1], 80) - 2 - camY;
@@ -179,8 +179,8 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				int fontID = data[6];
 				int fig = GetFig(energy);
 				
-				if (posX - fig * x / 2 < 12)
-					posX += JMath.Abs (posX - fig * x / 2);
+				if (posX - fig * textWidth / 2 < 12)
+					posX += JMath.Abs (posX - fig * textWidth / 2);
 
 				int alpha;
 				alpha = 255;
@@ -253,31 +253,31 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				else
 					alpha = 255;
 				
-				int w = GetFig(value);
+				int fig = GetFig(value);
 				
 				if (alpha != 255)
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_ALPHA_ONLY, alpha, 255 - alpha);
 				if (value < 5) {
 					int sw;
-					sw = w*6 + 21 + 1;
+					sw = fig*6 + 21 + 1;
 
-					int xx = x - sw/2;
-					DrawNumImage(g, 36, string.Empty, value, string.Empty, xx, y, 0, 1);
-					resStageObj_.seb[27].DrawFrame (g, xx + w*6 + 1, y-1, resStageObj_.img, 0, -1);
+					int drawX = x - sw/2;
+					DrawNumImage(g, 36, string.Empty, value, string.Empty, drawX, y, 0, 1);
+					resStageObj_.seb[27].DrawFrame (g, drawX + fig*6 + 1, y-1, resStageObj_.img, 0, -1);
 				} else if (value < 10) {
 					int sw;
-					sw = w*8 + 21 + 1;
+					sw = fig*8 + 21 + 1;
 
-					int xx = x - sw/2;
-					DrawNumImage(g, 30, string.Empty, value, string.Empty, xx, y, 0, 1);
-					resStageObj_.seb[27].DrawFrame (g, xx + w*6 + 1, y + 2, resStageObj_.img, 0, -1);
+					int drawX = x - sw/2;
+					DrawNumImage(g, 30, string.Empty, value, string.Empty, drawX, y, 0, 1);
+					resStageObj_.seb[27].DrawFrame (g, drawX + fig*6 + 1, y + 2, resStageObj_.img, 0, -1);
 				} else {
 					int sw;
-					sw = w*9 + 21 + 1;
+					sw = fig*9 + 21 + 1;
 
-					int xx = x - sw/2;
-					DrawNumImage(g, 30, string.Empty, value, string.Empty, xx, y, 0, 1);
-					resStageObj_.seb[27].DrawFrame (g, xx + w*6 + 1, y + 3, resStageObj_.img, 0, -1);
+					int drawX = x - sw/2;
+					DrawNumImage(g, 30, string.Empty, value, string.Empty, drawX, y, 0, 1);
+					resStageObj_.seb[27].DrawFrame (g, drawX + fig*6 + 1, y + 3, resStageObj_.img, 0, -1);
 				}
 				if (alpha != 255)
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
@@ -299,14 +299,14 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 					int cx = 0;
 					int cy = 0;
 					
-					int wa = 1;
+					int sign = 1;
 					// Dir 1 flies to the left. Dir 2 tilts by 60 degrees and every other dir tilts
 					// by 300.
 					if (dir == 1)
-						wa = -1;
-					float ex1x = posX + 60*wa;
+						sign = -1;
+					float endX = posX + 60*sign;
 					int lv = frame;
-					float px = Graph.Easing(posX, ex1x, 40f, frame, 0f);
+					float px = Graph.Easing(posX, endX, 40f, frame, 0f);
 					float py = Graph.Easing(posY, posY - 20, 40, frame, 0) - GetParabolaValue(10.0f, 40, lv);
 					
 					bririlin.unity.ui.Matrix m = new bririlin.unity.ui.Matrix();
@@ -338,15 +338,15 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				}
 			}
 			else if (data[0] == 11) {
-				int kind = data[1];
+				int frame = data[1];
 				// This kind is placed with the caller's offX and offY instead of the camera.
-				// Data[1] is the frame counter, and kind / 4 % 2 moves the marker up 1 px every
+				// Data[1] is the frame counter, and frame / 4 % 2 moves the marker up 1 px every
 				// other 4 frames.
 				int posX = data[3] + offX;
 				int posY = data[4] + offY;
 				int syouhinNo = data[5];
 				resCom_.seb[171].DrawFrame (g, posX, posY, resCom_.img, syouhinData_[syouhinNo].icon_, 1);
-				resCom_.seb[200].DrawFrame (g, posX, posY - 34 - (kind / 4 % 2), resCom_.img, 0, -1);
+				resCom_.seb[200].DrawFrame (g, posX, posY - 34 - (frame / 4 % 2), resCom_.img, 0, -1);
 			}
 			else if (data[0] == 14) {
 				if (data[2] > 0)
@@ -362,16 +362,16 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				if (drawX < 12)
 					drawX = 12;
 				int div = 1;
-				for (int k = 0; k < fig - 1; k++)
+				for (int j = 0; j < fig - 1; j++)
 					div *= 10;
 				// Digits come out most significant first. For 305 with three figures, div starts
-				// at 100 and yields 3, 0, 5. The test frame >= k*2 can only fail for a k and
+				// at 100 and yields 3, 0, 5. The test frame >= j*2 can only fail for a j and
 				// everything after it, so stopping extraction there never mixes up the order.
-				for (int k = 0; k < fig && div > 0; k++) {
-					// Digit k appears 2 frames after digit k-1. Each digit then grows from 100 to
+				for (int j = 0; j < fig && div > 0; j++) {
+					// Digit j appears 2 frames after digit j-1. Each digit then grows from 100 to
 					// 200 scale and from alpha 128 to 255 over 4 frames.
-					if (frame >= k * 2) {
-						int t = frame - k * 2;
+					if (frame >= j * 2) {
+						int t = frame - j * 2;
 						int digit = value / div;
 						value -= digit * div;
 						div /= 10;
@@ -399,8 +399,8 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				int posY = data[4] - camY;
 				int count = 3;
 				int step = 90;
-				for (int n = 0; n < count; n++) {
-					double rad = JMath.ToRadians(step * n);
+				for (int j = 0; j < count; j++) {
+					double rad = JMath.ToRadians(step * j);
 					float startX = posX;
 					float startY = posY + 20;
 					int r = 60;
@@ -426,7 +426,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 						int alpha = Graph.Easing(255, 0, 10, frame - 16, 0);
 						g.SetRenderMode(bririlin.unity.ui.Graphics.RM_ALPHA_ONLY, alpha, 255 - alpha);
 					}
-					// The sprite phase is seeded from the effect's index i, not from n. All three
+					// The sprite phase is seeded from the effect's index i, not from j. All three
 					// pieces of one burst share a phase, and neighbouring bursts are offset from
 					// each other.
 					int animFrame = i * 3;
@@ -441,10 +441,10 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				int posY = data[4] - camY;
 				int leftNum = data[5];
 				int rightNum = data[6];
-				for (int n = 0; n < leftNum; n++)
-					resGame_.seb[24].DrawFrame(g, posX - 30 * n, posY - 15 * n, resGame_.img, frame, 0);
-				for (int n = 0; n < rightNum; n++)
-					resGame_.seb[24].DrawFrame(g, posX + 30 * n, posY - 15 * n, resGame_.img, frame, 1);
+				for (int j = 0; j < leftNum; j++)
+					resGame_.seb[24].DrawFrame(g, posX - 30 * j, posY - 15 * j, resGame_.img, frame, 0);
+				for (int j = 0; j < rightNum; j++)
+					resGame_.seb[24].DrawFrame(g, posX + 30 * j, posY - 15 * j, resGame_.img, frame, 1);
 			}
 			else if (data[0] == 18) {
 				int[] sprite = resNum_.seb[17].GetSprite(3, 0);
@@ -530,44 +530,44 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_ALPHA_ONLY, alpha, 255 - alpha);
 				
 				int extra = bririlin.unity.util.Language.English() ? 30 : 0;
-				int StrLen = 50;
+				int strLen = 50;
 				int strOfs = 0;
 				if (type == 4 || type == 5) {
-					StrLen = 84;
+					strLen = 84;
 					strOfs = - 17;
 					
-					StrLen += extra;
+					strLen += extra;
 					strOfs -= extra / 2;
 				}
-				int[] caption = FillCaption(g, x - 25 + strOfs, y, StrLen, 16, bririlin.unity.ui.Graphics.GetColorOfRGB(28, 72, 234));
+				int[] caption = FillCaption(g, x - 25 + strOfs, y, strLen, 16, bririlin.unity.ui.Graphics.GetColorOfRGB(28, 72, 234));
 				DrawGradation(g, caption[0] + 1, caption[1] + 1, caption[2] - 2, caption[3] - 2,
 					bririlin.unity.ui.Graphics.GetColorOfRGB(88, 191, 255), bririlin.unity.ui.Graphics.GetColorOfRGB(198, 248, 255));
 				
 				if (type == 0) {
-					int o = DrawNumImage(g, 21, NUM_PLUS, value, NUM_KO, caption[0] + caption[2] / 2 + 9, caption[1] + 3, 0, 2);
-					resCom_.seb[50].DrawFrame(g, o - 18, caption[1] + 1, resCom_.img, 0, -1);
+					int left = DrawNumImage(g, 21, NUM_PLUS, value, NUM_KO, caption[0] + caption[2] / 2 + 9, caption[1] + 3, 0, 2);
+					resCom_.seb[50].DrawFrame(g, left - 18, caption[1] + 1, resCom_.img, 0, -1);
 				}
 				if (type == 1) {
-					int o = DrawNumImage(g, 21, NUM_PLUS, value, NUM_PERCENT, caption[0] + caption[2] / 2 + 9, caption[1] + 3, 0, 2);
-					resCom_.seb[92].DrawFrame(g, o - 18, caption[1] + 2, resCom_.img, 0, -1);
+					int left = DrawNumImage(g, 21, NUM_PLUS, value, NUM_PERCENT, caption[0] + caption[2] / 2 + 9, caption[1] + 3, 0, 2);
+					resCom_.seb[92].DrawFrame(g, left - 18, caption[1] + 2, resCom_.img, 0, -1);
 				}
 				if (type == 2) {
-					int o = DrawNumImage(g, 21, NUM_MINUS, value, NUM_PERCENT, caption[0] + caption[2] / 2 + 9, caption[1] + 3, 0, 2);
-					resCom_.seb[189].DrawFrame(g, o - 18, caption[1] + 1, resCom_.img, 0, -1);
+					int left = DrawNumImage(g, 21, NUM_MINUS, value, NUM_PERCENT, caption[0] + caption[2] / 2 + 9, caption[1] + 3, 0, 2);
+					resCom_.seb[189].DrawFrame(g, left - 18, caption[1] + 1, resCom_.img, 0, -1);
 				}
 				if (type == 3) {
-					int o = DrawNumImage(g, 21, NUM_PLUS, value, NUM_KO, caption[0] + caption[2] / 2 + 6, caption[1] + 3, 0, 2);
-					resCom_.seb[189].DrawFrame(g, o - 18, caption[1] + 2, resCom_.img, 1, -1);
+					int left = DrawNumImage(g, 21, NUM_PLUS, value, NUM_KO, caption[0] + caption[2] / 2 + 6, caption[1] + 3, 0, 2);
+					resCom_.seb[189].DrawFrame(g, left - 18, caption[1] + 2, resCom_.img, 1, -1);
 				}
 				if (type == 4) {
-					int o = DrawNumImage(g, 21, NUM_PLUS, value, string.Empty, caption[0] + caption[2] / 2 + 6 + 17 + extra / 2, caption[1] + 3, 0, 2);
-					resCom_.seb[165].DrawFrame(g, o - 35 - 14 - extra, caption[1] + 1, resCom_.img, 5, -1);
-					resCom_.seb[RESCOM_SEB_STR_KENCHIKU_EFFECT].DrawFrame(g, o - 35 - extra, caption[1] + 1 + 2, resCom_.img, 5, -1);
+					int left = DrawNumImage(g, 21, NUM_PLUS, value, string.Empty, caption[0] + caption[2] / 2 + 6 + 17 + extra / 2, caption[1] + 3, 0, 2);
+					resCom_.seb[165].DrawFrame(g, left - 35 - 14 - extra, caption[1] + 1, resCom_.img, 5, -1);
+					resCom_.seb[RESCOM_SEB_STR_KENCHIKU_EFFECT].DrawFrame(g, left - 35 - extra, caption[1] + 1 + 2, resCom_.img, 5, -1);
 				}
 				if (type == 5) {
-					int o = DrawNumImage(g, 21, NUM_PLUS, value, NUM_PERCENT, caption[0] + caption[2] / 2 + 6 + 17 + extra / 2, caption[1] + 3, 0, 2);
-					resCom_.seb[165].DrawFrame(g, o - 35 - 14 - extra, caption[1] + 1, resCom_.img, 8, -1);
-					resCom_.seb[RESCOM_SEB_STR_KENCHIKU_EFFECT].DrawFrame(g, o - 35 - extra, caption[1] + 1 + 2, resCom_.img, 8, -1);
+					int left = DrawNumImage(g, 21, NUM_PLUS, value, NUM_PERCENT, caption[0] + caption[2] / 2 + 6 + 17 + extra / 2, caption[1] + 3, 0, 2);
+					resCom_.seb[165].DrawFrame(g, left - 35 - 14 - extra, caption[1] + 1, resCom_.img, 8, -1);
+					resCom_.seb[RESCOM_SEB_STR_KENCHIKU_EFFECT].DrawFrame(g, left - 35 - extra, caption[1] + 1 + 2, resCom_.img, 8, -1);
 				}
 				
 				if (alpha != 255)
