@@ -129,9 +129,8 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				float px = p[0];
 				float py = p[1];
 				
-				int x = frame - 20;
 				int scale = 100;
-				int alpha = Graph.Easing(255, 10, 10, x, 80);
+				int alpha = Graph.Easing(255, 10, 10, frame - 20, 80);
 				
 				g.SetRenderMode(bririlin.unity.ui.Graphics.RM_ALPHA_ONLY, alpha, 255 - alpha);
 				DrawSebScale2 (g, px, py, resCom_.seb[strID], sebFrame, scale, null, null);
@@ -305,9 +304,8 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 					if (dir == 1)
 						sign = -1;
 					float endX = posX + 60*sign;
-					int lv = frame;
 					float px = Graph.Easing(posX, endX, 40f, frame, 0f);
-					float py = Graph.Easing(posY, posY - 20, 40, frame, 0) - GetParabolaValue(10.0f, 40, lv);
+					float py = Graph.Easing(posY, posY - 20, 40, frame, 0) - GetParabolaValue(10.0f, 40, frame);
 					
 					bririlin.unity.ui.Matrix m = new bririlin.unity.ui.Matrix();
 					m.PostRotate(dir == 2 ? 60 : 300, px, py);
