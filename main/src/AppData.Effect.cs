@@ -25,8 +25,8 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 {
 	/// <summary>
 	/// Each entry is an int[] with kind in [0], frame counter in [1], delay in [2] and
-	/// kind-specific fields after that. Kinds 8 and 25 carry absolute start and end points and
-	/// ignore the camera.
+	/// kind-specific fields after that. Kinds EFF_TREASURE_GET and EFF_GET_OBJECT carry absolute
+	/// start and end points and ignore the camera.
 	/// </summary>
 	public void DrawEffect(bririlin.unity.ui.Graphics g, int offX, int offY, java.util.Vector effects)
 	{
@@ -54,7 +54,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 		bririlin.unity.graphics.MeshManager mm = g.GetMeshManager ();
 		for (int i = 0; i < effects.Size(); i++) {
 			int[] data = (int[])effects.ElementAt(i);
-			if (data[0] == 0) {
+			if (data[0] == EFF_EXP) {
 				int posX = data[3] - camX;
 				int posY = data[4] - 12 - camY;
 				int dy = 0;
@@ -69,7 +69,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				resCom_.seb[32].DrawFrame (g, posX - 20, posY + 4 + dy, resCom_.img, 0, -1);
 				DrawNumImage(g, 21, NUM_PLUS, data[5], string.Empty, posX, posY + 4 + dy);
 			}
-			else if (data[0] == 1) {
+			else if (data[0] == EFF_MONEY) {
 				int posX = data[3] - camX;
 				int posY = data[4] - 12 - camY;
 				int dy = 0;
@@ -82,12 +82,12 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				resCom_.seb[92].DrawFrame (g, posX - 18, posY + 4 + dy, resCom_.img, 0, -1);
 				DrawNumImage(g, 21, NUM_PLUS, data[5], string.Empty, posX, posY + 4 + dy);
 			}
-			else if (data[0] == 3) {
+			else if (data[0] == EFF_MINUS_NUM) {
 				int posX = data[3] - camX;
 				int posY = data[4] - Graph.Easing(2, 10, 4, data[1], 100) - 2 - camY;
 				DrawNumImagePlusMinus(g, data[6], data[5], string.Empty, posX, posY, 0, 2);
 			}
-			else if (data[0] == 2) {
+			else if (data[0] == EFF_EFFECT00) {
 				int posX = data[3] - camX;
 				int posY = data[4] - camY;
 				// Frames 12 to 15 of the 16-frame life draw nothing.
@@ -95,12 +95,12 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 					resCom_.seb[60].DrawFrame (g, posX, posY, resCom_.img, data[1], -1);
 				}
 			}
-			else if (data[0] == 4) {
+			else if (data[0] == EFF_FUKIDASHI) {
 				int posX = data[3] - camX;
 				int posY = data[4] - camY;
 				DrawFukidashi(g, posX, posY, (FUKI)data[5], true);
 			}
-			else if (data[0] == 5) {
+			else if (data[0] == EFF_COM_ANIM) {
 				if (data[2] > 0)
 					continue;
 				int frame = data[1];
@@ -109,7 +109,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				int posY = data[6];
 				resCom_.seb[strID].DrawFrame (g, posX - camX, posY - camY, resCom_.img, frame, -1);
 			}
-			else if (data[0] == 8) {
+			else if (data[0] == EFF_TREASURE_GET) {
 				if (data[2] > 0)
 					continue;
 				int frame = data[1];
@@ -136,7 +136,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				DrawSebScale2 (g, px, py, resCom_.seb[strID], sebFrame, scale, null, null);
 				g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
 			}
-			else if (data[0] == 6) {
+			else if (data[0] == EFF_GAME_ANIM) {
 				if (data[2] > 0)
 					continue;
 				int frame = data[1];
@@ -145,7 +145,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				int posY = data[6] - camY;
 				DrawSebScale2 (g, posX, posY, resGame_.seb[strID], frame, data[7], null, null);
 			}
-			else if (data[0] == 15) {
+			else if (data[0] == EFF_STAGEOBJ_ANIM) {
 				if (data[2] > 0)
 					continue;
 				int frame = data[1];
@@ -154,7 +154,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				int posY = data[6] - camY;
 				DrawSebScale2 (g, posX, posY, resStageObj_.seb[strID], frame, data[7], null, null);
 			}
-			else if (data[0] == 9) {
+			else if (data[0] == EFF_SP_FUKI) {
 				int posX = data[3] - camX;
 				int posY = data[4] - camY;
 				int alpha = Graph.Easing(255, 10, 16, data[1], -80);
@@ -168,7 +168,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				mm.SetDepthLayer(0);
 				g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
 			}
-			else if (data[0] == 7) {
+			else if (data[0] == EFF_DAMAGE) {
 				int textWidth = 0;
 				textWidth += StringEx.Length (JString.ValueOf (data[5])) * 8;
 
@@ -194,7 +194,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				if (alpha != 255)
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
 			}
-			else if (data[0] == 12) {
+			else if (data[0] == EFF_KAIHUKU) {
 				if (data[2] > 0)
 					continue;
 				int posX = data[3] - camX;
@@ -216,7 +216,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				if (alpha != 255)
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
 			}
-			else if (data[0] == 13) {
+			else if (data[0] == EFF_GUARD) {
 				if (data[2] > 0)
 					continue;
 				int x = data[3] - camX;
@@ -239,7 +239,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				if (alpha != 255)
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
 			}
-			else if (data[0] == 26) {
+			else if (data[0] == EFF_COMBO) {
 				if (data[2] > 0)
 					continue;
 				int x = data[3] - camX;
@@ -281,7 +281,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				if (alpha != 255)
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
 			}
-			else if (data[0] == 10) {
+			else if (data[0] == EFF_NUDE) {
 				int frame = data[1];
 				int posX = data[3] - camX;
 				int posY = data[4] - camY;
@@ -335,7 +335,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 					g.SetMatrix(oldM);
 				}
 			}
-			else if (data[0] == 11) {
+			else if (data[0] == EFF_SYOUHIN_HANBAI) {
 				int frame = data[1];
 				// This kind is placed with the caller's offX and offY instead of the camera.
 				// Data[1] is the frame counter, and frame / 4 % 2 moves the marker up 1 px every
@@ -346,7 +346,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				resCom_.seb[171].DrawFrame (g, posX, posY, resCom_.img, syouhinData_[syouhinNo].icon_, 1);
 				resCom_.seb[200].DrawFrame (g, posX, posY - 34 - (frame / 4 % 2), resCom_.img, 0, -1);
 			}
-			else if (data[0] == 14) {
+			else if (data[0] == EFF_DAMAGE_CRITICAL) {
 				if (data[2] > 0)
 					continue;
 				int frame = data[1];
@@ -391,7 +391,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 					}
 				}
 			}
-			else if (data[0] == 16) {
+			else if (data[0] == EFF_STAR) {
 				int frame = data[1];
 				int posX = data[3] - camX;
 				int posY = data[4] - camY;
@@ -433,7 +433,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
 				}
 			}
-			else if (data[0] == 17) {
+			else if (data[0] == EFF_BUILD) {
 				int frame = data[1];
 				int posX = data[3] - camX;
 				int posY = data[4] - camY;
@@ -444,7 +444,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				for (int j = 0; j < rightNum; j++)
 					resGame_.seb[24].DrawFrame(g, posX + 30 * j, posY - 15 * j, resGame_.img, frame, 1);
 			}
-			else if (data[0] == 18) {
+			else if (data[0] == EFF_VISIT_TIME) {
 				int[] sprite = resNum_.seb[17].GetSprite(3, 0);
 				int unitWidth = sprite[4];
 				int frame = data[1];
@@ -462,7 +462,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				drawX = drawX + GetFig(value) * numWidth + 8;
 				resNum_.seb[17].DrawFrame(g, drawX, posY, resNum_.img, 3, -1);
 			}
-			else if (data[0] == 19) {
+			else if (data[0] == EFF_COMBINATION) {
 				int frame = data[1];
 				int delay = data[2];
 				int posX = data[3] - camX;
@@ -489,7 +489,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				if (alpha != 255)
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
 			}
-			else if (data[0] == 20) {
+			else if (data[0] == EFF_FIND_COMBINATION) {
 				int frame = data[1];
 				int delay = data[2];
 				int posX = data[3] - camX;
@@ -508,7 +508,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				if (clipY != posY)
 					g.PopImageClip();
 			}
-			else if (data[0] == 22) {
+			else if (data[0] == EFF_CHIP_BONUS) {
 				int frame = data[1];
 				int delay = data[2];
 				int x = data[3] - camX;
@@ -571,7 +571,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				if (alpha != 255)
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
 			}
-			else if (data[0] == 21) {
+			else if (data[0] == EFF_FIND_CHIP_BONUS) {
 				int frame = data[1];
 				int delay = data[2];
 				int posX = data[3] - camX;
@@ -588,7 +588,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				if (clipX != posX)
 					g.PopImageClip();
 			}
-			else if (data[0] == 23) {
+			else if (data[0] == EFF_SYUMI) {
 				int frame = data[1];
 				int delay = data[2];
 				int posX = data[3] - camX;
@@ -616,7 +616,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				if (alpha != 255)
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
 			}
-			else if (data[0] == 24) {
+			else if (data[0] == EFF_HENSHIN) {
 				if (data[2] > 0)
 					continue;
 				int frame = data[1];
@@ -633,7 +633,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
 				DrawSebScale2(g, posX, posY, resStageObj_.seb[22], frame, 1, data[5], null);
 			}
-			else if (data[0] == 25) {
+			else if (data[0] == EFF_GET_OBJECT) {
 				int frame = data[1];
 				int startX = data[3];
 				int startY = data[4];
@@ -654,7 +654,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				float py = p[1];
 				DrawSebScale2(g, px, py, resCom_.seb[170], sozaiData_[sozaiNo].icon_, 1, 100, null);
 			}
-			else if (data[0] == 27) {
+			else if (data[0] == EFF_TAIHOU004) {
 				if (data[2] > 0)
 					continue;
 				int frame = data[1];
@@ -686,55 +686,57 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				continue;
 			}
 			int duration = 30;
-			if (data[0] == 2) {
+			if (data[0] == EFF_EFFECT00) {
 				duration = 16;
-			} else if (data[0] == 4) {
+			} else if (data[0] == EFF_FUKIDASHI) {
 				duration = 30;
-			} else if (data[0] == 7) {
+			} else if (data[0] == EFF_DAMAGE) {
 				duration = 22;
-			} else if (data[0] == 12) {
+			} else if (data[0] == EFF_KAIHUKU) {
 				duration = 22;
-			} else if (data[0] == 13) {
+			} else if (data[0] == EFF_GUARD) {
 				duration = 20;
-			} else if (data[0] == 26) {
+			} else if (data[0] == EFF_COMBO) {
 				duration = 20;
-			} else if (data[0] == 9) {
+			} else if (data[0] == EFF_SP_FUKI) {
 				duration = 16;
-			} else if (data[0] == 10) {
+			} else if (data[0] == EFF_NUDE) {
 				duration = 30;
-			} else if (data[0] == 14) {
+			} else if (data[0] == EFF_DAMAGE_CRITICAL) {
 				duration = 36;
-			} else if (data[0] == 16) {
+			} else if (data[0] == EFF_STAR) {
 				duration = 36;
-			} else if (data[0] == 17) {
+			} else if (data[0] == EFF_BUILD) {
 				duration = 12;
-			} else if (data[0] == 19) {
+			} else if (data[0] == EFF_COMBINATION) {
 				duration = 30;
-			} else if (data[0] == 22) {
+			} else if (data[0] == EFF_CHIP_BONUS) {
 				duration = 70;
-			} else if (data[0] == 21) {
+			} else if (data[0] == EFF_FIND_CHIP_BONUS) {
 				duration = 80;
-			} else if (data[0] == 23) {
+			} else if (data[0] == EFF_SYUMI) {
 				duration = 60;
-			} else if (data[0] == 20) {
+			} else if (data[0] == EFF_FIND_COMBINATION) {
 				duration = data[5];
-			} else if (data[0] == 24) {
+			} else if (data[0] == EFF_HENSHIN) {
 				duration = 20;
-			} else if (data[0] == 25) {
+			} else if (data[0] == EFF_GET_OBJECT) {
 				duration = 10;
-			} else if (data[0] == 11) {
+			} else if (data[0] == EFF_SYOUHIN_HANBAI) {
 				duration = 60;
-			} else if (data[0] == 27) {
+			} else if (data[0] == EFF_TAIHOU004) {
 				duration = 20;
 			}
 			
-			// Kinds 5, 6 and 15 carry their own length in data[4]. Kind 20 reads its length from
-			// data[5]. Kinds with no branch above (0, 1, 3, 8, 18) keep the default of 30.
-			if (data[0] == 5 || data[0] == 6 || data[0] == 15) {
+			// Kinds EFF_COM_ANIM, EFF_GAME_ANIM and EFF_STAGEOBJ_ANIM carry their own length in
+			// data[4]. Kind EFF_FIND_COMBINATION reads its length from data[5]. Kinds with no branch
+			// above (EFF_EXP, EFF_MONEY, EFF_MINUS_NUM, EFF_TREASURE_GET, EFF_VISIT_TIME) keep the
+			// default of 30.
+			if (data[0] == EFF_COM_ANIM || data[0] == EFF_GAME_ANIM || data[0] == EFF_STAGEOBJ_ANIM) {
 				duration = data[4];
 			}
 			data[1]++;
-			if (data[0] == 15) {
+			if (data[0] == EFF_STAGEOBJ_ANIM) {
 				// Data[1] is 1 right after the first undelayed increment, so the sound fires
 				// exactly once per effect. A data[8] of -1 means silent.
 				if (data[1] == 1) {
