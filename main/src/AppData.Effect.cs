@@ -32,16 +32,16 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 	{
 		int camX = 0, camY = 0;
 		FormManager fmMan = FormManager.GetInstance();
-		// Scans from the last form down. The first form with id 2 or 7 supplies the camera; with
-		// neither, the camera stays at 0,0.
+		// Scans from the last form down. The first form with id FORMID_GAME or FORMID_STAGE
+		// supplies the camera; with neither, the camera stays at 0,0.
 		for (int i = fmMan.GetFormsNum() - 1; i >= 0; i--) {
 			bririlin.unity.form.FormBase form = fmMan.GetForm(i);
-			if (form.GetId() == 2) {
+			if (form.GetId() == FORMID_GAME) {
 				camX = frmGame_.camX_;
 				camY = frmGame_.camY_;
 				break;
 			}
-			if (form.GetId() == 7) {
+			if (form.GetId() == FORMID_STAGE) {
 				camX = frmStage_.camX_;
 				camY = frmStage_.camY_;
 				// In capture mode the view is shifted left by half the extra width beyond
