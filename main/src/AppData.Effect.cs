@@ -66,7 +66,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				} else {
 					dy -= Graph.Easing(6, 0, 5, frame - 5, 2);
 				}
-				resCom_.seb[32].DrawFrame (g, posX - 20, posY + 4 + dy, resCom_.img, 0, -1);
+				resCom_.seb[RESCOM_SEB_STR_EXP].DrawFrame (g, posX - 20, posY + 4 + dy, resCom_.img, 0, -1);
 				DrawNumImage(g, 21, NUM_PLUS, data[5], string.Empty, posX, posY + 4 + dy);
 			}
 			else if (data[0] == EFF_MONEY) {
@@ -79,7 +79,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				} else {
 					dy -= Graph.Easing(6, 0, 5, frame - 5, 2);
 				}
-				resCom_.seb[92].DrawFrame (g, posX - 18, posY + 4 + dy, resCom_.img, 0, -1);
+				resCom_.seb[RESCOM_SEB_ICON_MONEY].DrawFrame (g, posX - 18, posY + 4 + dy, resCom_.img, 0, -1);
 				DrawNumImage(g, 21, NUM_PLUS, data[5], string.Empty, posX, posY + 4 + dy);
 			}
 			else if (data[0] == EFF_MINUS_NUM) {
@@ -92,7 +92,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				int posY = data[4] - camY;
 				// Frames 12 to 15 of the 16-frame life draw nothing.
 				if (data[1] < 12) {
-					resCom_.seb[60].DrawFrame (g, posX, posY, resCom_.img, data[1], -1);
+					resCom_.seb[RESCOM_SEB_EFFECT00].DrawFrame (g, posX, posY, resCom_.img, data[1], -1);
 				}
 			}
 			else if (data[0] == EFF_FUKIDASHI) {
@@ -235,7 +235,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				}
 				if (alpha != 255)
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_ALPHA_ONLY, alpha, 255 - alpha);
-				DrawSebScale2(g, x, y, resStageObj_.seb[30], 1, scale, null, null);
+				DrawSebScale2(g, x, y, resStageObj_.seb[RESSTAGEOBJ_SEB_STR_GUARD], 1, scale, null, null);
 				if (alpha != 255)
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
 			}
@@ -262,21 +262,21 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 
 					int drawX = x - sw/2;
 					DrawNumImage(g, 36, string.Empty, value, string.Empty, drawX, y, 0, 1);
-					resStageObj_.seb[27].DrawFrame (g, drawX + fig*6 + 1, y-1, resStageObj_.img, 0, -1);
+					resStageObj_.seb[RESSTAGEOBJ_SEB_STR_COMBO].DrawFrame (g, drawX + fig*6 + 1, y-1, resStageObj_.img, 0, -1);
 				} else if (value < 10) {
 					int sw;
 					sw = fig*8 + 21 + 1;
 
 					int drawX = x - sw/2;
 					DrawNumImage(g, 30, string.Empty, value, string.Empty, drawX, y, 0, 1);
-					resStageObj_.seb[27].DrawFrame (g, drawX + fig*6 + 1, y + 2, resStageObj_.img, 0, -1);
+					resStageObj_.seb[RESSTAGEOBJ_SEB_STR_COMBO].DrawFrame (g, drawX + fig*6 + 1, y + 2, resStageObj_.img, 0, -1);
 				} else {
 					int sw;
 					sw = fig*9 + 21 + 1;
 
 					int drawX = x - sw/2;
 					DrawNumImage(g, 30, string.Empty, value, string.Empty, drawX, y, 0, 1);
-					resStageObj_.seb[27].DrawFrame (g, drawX + fig*6 + 1, y + 3, resStageObj_.img, 0, -1);
+					resStageObj_.seb[RESSTAGEOBJ_SEB_STR_COMBO].DrawFrame (g, drawX + fig*6 + 1, y + 3, resStageObj_.img, 0, -1);
 				}
 				if (alpha != 255)
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
@@ -343,8 +343,8 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				int posX = data[3] + offX;
 				int posY = data[4] + offY;
 				int syouhinNo = data[5];
-				resCom_.seb[171].DrawFrame (g, posX, posY, resCom_.img, syouhinData_[syouhinNo].icon_, 1);
-				resCom_.seb[200].DrawFrame (g, posX, posY - 34 - (frame / 4 % 2), resCom_.img, 0, -1);
+				resCom_.seb[RESCOM_SEB_ICON_SYOUHIN0].DrawFrame (g, posX, posY, resCom_.img, syouhinData_[syouhinNo].icon_, 1);
+				resCom_.seb[RESCOM_SEB_STR_KOUNYUU].DrawFrame (g, posX, posY - 34 - (frame / 4 % 2), resCom_.img, 0, -1);
 			}
 			else if (data[0] == EFF_DAMAGE_CRITICAL) {
 				if (data[2] > 0)
@@ -428,8 +428,8 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 					// pieces of one burst share a phase, and neighbouring bursts are offset from
 					// each other.
 					int animFrame = i * 3;
-					animFrame = (animFrame + frame) % resCom_.seb[29].GetMaxFrame();
-					resCom_.seb[29].DrawFrame(g, drawX, drawY - jump, resCom_.img, animFrame, -1);
+					animFrame = (animFrame + frame) % resCom_.seb[RESCOM_SEB_EFFECT_STAR].GetMaxFrame();
+					resCom_.seb[RESCOM_SEB_EFFECT_STAR].DrawFrame(g, drawX, drawY - jump, resCom_.img, animFrame, -1);
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
 				}
 			}
@@ -440,19 +440,19 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				int leftNum = data[5];
 				int rightNum = data[6];
 				for (int j = 0; j < leftNum; j++)
-					resGame_.seb[24].DrawFrame(g, posX - 30 * j, posY - 15 * j, resGame_.img, frame, 0);
+					resGame_.seb[RESGAME_SEB_EFFECT_BUILD00].DrawFrame(g, posX - 30 * j, posY - 15 * j, resGame_.img, frame, 0);
 				for (int j = 0; j < rightNum; j++)
-					resGame_.seb[24].DrawFrame(g, posX + 30 * j, posY - 15 * j, resGame_.img, frame, 1);
+					resGame_.seb[RESGAME_SEB_EFFECT_BUILD00].DrawFrame(g, posX + 30 * j, posY - 15 * j, resGame_.img, frame, 1);
 			}
 			else if (data[0] == EFF_VISIT_TIME) {
-				int[] sprite = resNum_.seb[17].GetSprite(3, 0);
+				int[] sprite = resNum_.seb[RESNUM_SEB_STR_UNIT].GetSprite(3, 0);
 				int unitWidth = sprite[4];
 				int frame = data[1];
 				int posX = data[3] - camX;
 				int posY = data[4] - camY;
 				int value = data[5];
 				posY += Graph.Easing(0, -16, 20, frame, 80);
-				sprite = resNum_.seb[20].GetSprite(0, 0);
+				sprite = resNum_.seb[RESNUM_SEB_BLUE].GetSprite(0, 0);
 				int numWidth = sprite[4];
 				// The total width is the digits plus an 8 px gap plus the unit sprite. Half of it
 				// is taken off posX to centre the group.
@@ -460,7 +460,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				int drawX = posX - totalWidth / 2;
 				DrawNumImage(g, 20, NUM_MINUS, value, string.Empty, drawX, posY, 0, 1);
 				drawX = drawX + GetFig(value) * numWidth + 8;
-				resNum_.seb[17].DrawFrame(g, drawX, posY, resNum_.img, 3, -1);
+				resNum_.seb[RESNUM_SEB_STR_UNIT].DrawFrame(g, drawX, posY, resNum_.img, 3, -1);
 			}
 			else if (data[0] == EFF_COMBINATION) {
 				int frame = data[1];
@@ -483,7 +483,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				int[] caption = FillCaption(g, posX - 25 - 17 - extra / 2, posY, 84 + extra, 16, bririlin.unity.ui.Graphics.GetColorOfRGB(255, 63, 230));
 				DrawGradation(g, caption[0] + 1, caption[1] + 1, caption[2] - 2, caption[3] - 2,
 					bririlin.unity.ui.Graphics.GetColorOfRGB(255, 187, 246), bririlin.unity.ui.Graphics.GetColorOfRGB(255, 250, 254));
-				resCom_.seb[165].DrawFrame(g, caption[0] + 1, caption[1] + 1, resCom_.img, type, -1);
+				resCom_.seb[RESCOM_SEB_ICON_PARA_KENCHIKU].DrawFrame(g, caption[0] + 1, caption[1] + 1, resCom_.img, type, -1);
 				resCom_.seb[RESCOM_SEB_STR_KENCHIKU_EFFECT].DrawFrame(g, caption[0] + 1 + 14, caption[1] + 1 + 1, resCom_.img, type, -1);
 				DrawNumImage(g, 21, NUM_PLUS, value, string.Empty, caption[0] + 32 + 34 + extra, caption[1] + 3, 0, 2);
 				if (alpha != 255)
@@ -504,7 +504,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				// test, so pushes and pops stay paired.
 				if (clipY != posY)
 					g.PushImageClip(0, clipY, 1024, clipH);
-				resGame_.seb[26].DrawFrame(g, posX, posY, resGame_.img, frame % resGame_.seb[26].GetMaxFrame(), -1);
+				resGame_.seb[RESGAME_SEB_EFFECT_BUILD03].DrawFrame(g, posX, posY, resGame_.img, frame % resGame_.seb[RESGAME_SEB_EFFECT_BUILD03].GetMaxFrame(), -1);
 				if (clipY != posY)
 					g.PopImageClip();
 			}
@@ -543,28 +543,28 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				
 				if (type == 0) {
 					int left = DrawNumImage(g, 21, NUM_PLUS, value, NUM_KO, caption[0] + caption[2] / 2 + 9, caption[1] + 3, 0, 2);
-					resCom_.seb[50].DrawFrame(g, left - 18, caption[1] + 1, resCom_.img, 0, -1);
+					resCom_.seb[RESCOM_SEB_ICON_RESEARCH].DrawFrame(g, left - 18, caption[1] + 1, resCom_.img, 0, -1);
 				}
 				if (type == 1) {
 					int left = DrawNumImage(g, 21, NUM_PLUS, value, NUM_PERCENT, caption[0] + caption[2] / 2 + 9, caption[1] + 3, 0, 2);
-					resCom_.seb[92].DrawFrame(g, left - 18, caption[1] + 2, resCom_.img, 0, -1);
+					resCom_.seb[RESCOM_SEB_ICON_MONEY].DrawFrame(g, left - 18, caption[1] + 2, resCom_.img, 0, -1);
 				}
 				if (type == 2) {
 					int left = DrawNumImage(g, 21, NUM_MINUS, value, NUM_PERCENT, caption[0] + caption[2] / 2 + 9, caption[1] + 3, 0, 2);
-					resCom_.seb[189].DrawFrame(g, left - 18, caption[1] + 1, resCom_.img, 0, -1);
+					resCom_.seb[RESCOM_SEB_ICON_SHISETSU_BONUS].DrawFrame(g, left - 18, caption[1] + 1, resCom_.img, 0, -1);
 				}
 				if (type == 3) {
 					int left = DrawNumImage(g, 21, NUM_PLUS, value, NUM_KO, caption[0] + caption[2] / 2 + 6, caption[1] + 3, 0, 2);
-					resCom_.seb[189].DrawFrame(g, left - 18, caption[1] + 2, resCom_.img, 1, -1);
+					resCom_.seb[RESCOM_SEB_ICON_SHISETSU_BONUS].DrawFrame(g, left - 18, caption[1] + 2, resCom_.img, 1, -1);
 				}
 				if (type == 4) {
 					int left = DrawNumImage(g, 21, NUM_PLUS, value, string.Empty, caption[0] + caption[2] / 2 + 6 + 17 + extra / 2, caption[1] + 3, 0, 2);
-					resCom_.seb[165].DrawFrame(g, left - 35 - 14 - extra, caption[1] + 1, resCom_.img, 5, -1);
+					resCom_.seb[RESCOM_SEB_ICON_PARA_KENCHIKU].DrawFrame(g, left - 35 - 14 - extra, caption[1] + 1, resCom_.img, 5, -1);
 					resCom_.seb[RESCOM_SEB_STR_KENCHIKU_EFFECT].DrawFrame(g, left - 35 - extra, caption[1] + 1 + 2, resCom_.img, 5, -1);
 				}
 				if (type == 5) {
 					int left = DrawNumImage(g, 21, NUM_PLUS, value, NUM_PERCENT, caption[0] + caption[2] / 2 + 6 + 17 + extra / 2, caption[1] + 3, 0, 2);
-					resCom_.seb[165].DrawFrame(g, left - 35 - 14 - extra, caption[1] + 1, resCom_.img, 8, -1);
+					resCom_.seb[RESCOM_SEB_ICON_PARA_KENCHIKU].DrawFrame(g, left - 35 - 14 - extra, caption[1] + 1, resCom_.img, 8, -1);
 					resCom_.seb[RESCOM_SEB_STR_KENCHIKU_EFFECT].DrawFrame(g, left - 35 - extra, caption[1] + 1 + 2, resCom_.img, 8, -1);
 				}
 				
@@ -584,7 +584,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				int clipX = posX - clipW / 2;
 				if (clipX != posX)
 					g.PushImageClip(clipX, 0, clipW, 1024);
-				resGame_.seb[27].DrawFrame(g, posX, posY, resGame_.img, frame % resGame_.seb[27].GetMaxFrame(), -1);
+				resGame_.seb[RESGAME_SEB_EFFECT_BUILD04].DrawFrame(g, posX, posY, resGame_.img, frame % resGame_.seb[RESGAME_SEB_EFFECT_BUILD04].GetMaxFrame(), -1);
 				if (clipX != posX)
 					g.PopImageClip();
 			}
@@ -628,10 +628,10 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				}
 				// Only layer 0 fades. Layer 1 is drawn after the mode is reset, so it stays fully
 				// opaque.
-				DrawSebScale2(g, posX, posY, resStageObj_.seb[22], frame, 0, data[5], null);
+				DrawSebScale2(g, posX, posY, resStageObj_.seb[RESSTAGEOBJ_SEB_EFFECT_HENSHIN2], frame, 0, data[5], null);
 				if (frame >= 10)
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
-				DrawSebScale2(g, posX, posY, resStageObj_.seb[22], frame, 1, data[5], null);
+				DrawSebScale2(g, posX, posY, resStageObj_.seb[RESSTAGEOBJ_SEB_EFFECT_HENSHIN2], frame, 1, data[5], null);
 			}
 			else if (data[0] == EFF_GET_OBJECT) {
 				int frame = data[1];
@@ -652,7 +652,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				Graph.Bezier(startX, startY, startX + (endX - startX) / 3, ctrlY, endX, endY, t, p);
 				float px = p[0];
 				float py = p[1];
-				DrawSebScale2(g, px, py, resCom_.seb[170], sozaiData_[sozaiNo].icon_, 1, 100, null);
+				DrawSebScale2(g, px, py, resCom_.seb[RESCOM_SEB_ICON_SOZAI0], sozaiData_[sozaiNo].icon_, 1, 100, null);
 			}
 			else if (data[0] == EFF_TAIHOU004) {
 				if (data[2] > 0)
@@ -661,7 +661,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				int posX = data[3] - camX;
 				int posY = data[4] - camY;
 				int scale = Graph.Easing(100, 400, 20, frame, 10);
-				DrawSebScale2(g, posX, posY, resGame_.seb[103], 0, 0, scale, null);
+				DrawSebScale2(g, posX, posY, resGame_.seb[RESGAME_SEB_TAIHOU004_EFFECT], 0, 0, scale, null);
 			}
 		}
 	}
