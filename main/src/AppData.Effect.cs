@@ -67,7 +67,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 					dy -= Graph.Easing(6, 0, 5, frame - 5, 2);
 				}
 				resCom_.seb[RESCOM_SEB_STR_EXP].DrawFrame (g, posX - 20, posY + 4 + dy, resCom_.img, 0, -1);
-				DrawNumImage(g, 21, NUM_PLUS, data[5], string.Empty, posX, posY + 4 + dy);
+				DrawNumImage(g, RESNUM_SEB_YELLOW, NUM_PLUS, data[5], string.Empty, posX, posY + 4 + dy);
 			}
 			else if (data[0] == EFF_MONEY) {
 				int posX = data[3] - camX;
@@ -80,7 +80,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 					dy -= Graph.Easing(6, 0, 5, frame - 5, 2);
 				}
 				resCom_.seb[RESCOM_SEB_ICON_MONEY].DrawFrame (g, posX - 18, posY + 4 + dy, resCom_.img, 0, -1);
-				DrawNumImage(g, 21, NUM_PLUS, data[5], string.Empty, posX, posY + 4 + dy);
+				DrawNumImage(g, RESNUM_SEB_YELLOW, NUM_PLUS, data[5], string.Empty, posX, posY + 4 + dy);
 			}
 			else if (data[0] == EFF_MINUS_NUM) {
 				int posX = data[3] - camX;
@@ -211,7 +211,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 
 				if (alpha != 255)
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_ALPHA_ONLY, alpha, 255 - alpha);
-				DrawNumImagePlusMinus(g, 25, energy, string.Empty, posX, posY, 0, 34);
+				DrawNumImagePlusMinus(g, RESNUM_SEB_PINK, energy, string.Empty, posX, posY, 0, 34);
 
 				if (alpha != 255)
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
@@ -261,21 +261,21 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 					sw = fig*6 + 21 + 1;
 
 					int drawX = x - sw/2;
-					DrawNumImage(g, 36, string.Empty, value, string.Empty, drawX, y, 0, 1);
+					DrawNumImage(g, RESNUM_SEB_NUM12_SMALL_NONE, string.Empty, value, string.Empty, drawX, y, 0, 1);
 					resStageObj_.seb[RESSTAGEOBJ_SEB_STR_COMBO].DrawFrame (g, drawX + fig*6 + 1, y-1, resStageObj_.img, 0, -1);
 				} else if (value < 10) {
 					int sw;
 					sw = fig*8 + 21 + 1;
 
 					int drawX = x - sw/2;
-					DrawNumImage(g, 30, string.Empty, value, string.Empty, drawX, y, 0, 1);
+					DrawNumImage(g, RESNUM_SEB_NUM12_NONE, string.Empty, value, string.Empty, drawX, y, 0, 1);
 					resStageObj_.seb[RESSTAGEOBJ_SEB_STR_COMBO].DrawFrame (g, drawX + fig*6 + 1, y + 2, resStageObj_.img, 0, -1);
 				} else {
 					int sw;
 					sw = fig*9 + 21 + 1;
 
 					int drawX = x - sw/2;
-					DrawNumImage(g, 30, string.Empty, value, string.Empty, drawX, y, 0, 1);
+					DrawNumImage(g, RESNUM_SEB_NUM12_NONE, string.Empty, value, string.Empty, drawX, y, 0, 1);
 					resStageObj_.seb[RESSTAGEOBJ_SEB_STR_COMBO].DrawFrame (g, drawX + fig*6 + 1, y + 3, resStageObj_.img, 0, -1);
 				}
 				if (alpha != 255)
@@ -458,7 +458,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				// is taken off posX to centre the group.
 				int totalWidth = GetFig(value) * numWidth + unitWidth + 8;
 				int drawX = posX - totalWidth / 2;
-				DrawNumImage(g, 20, NUM_MINUS, value, string.Empty, drawX, posY, 0, 1);
+				DrawNumImage(g, RESNUM_SEB_BLUE, NUM_MINUS, value, string.Empty, drawX, posY, 0, 1);
 				drawX = drawX + GetFig(value) * numWidth + 8;
 				resNum_.seb[RESNUM_SEB_STR_UNIT].DrawFrame(g, drawX, posY, resNum_.img, 3, -1);
 			}
@@ -485,7 +485,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 					bririlin.unity.ui.Graphics.GetColorOfRGB(255, 187, 246), bririlin.unity.ui.Graphics.GetColorOfRGB(255, 250, 254));
 				resCom_.seb[RESCOM_SEB_ICON_PARA_KENCHIKU].DrawFrame(g, caption[0] + 1, caption[1] + 1, resCom_.img, type, -1);
 				resCom_.seb[RESCOM_SEB_STR_KENCHIKU_EFFECT].DrawFrame(g, caption[0] + 1 + 14, caption[1] + 1 + 1, resCom_.img, type, -1);
-				DrawNumImage(g, 21, NUM_PLUS, value, string.Empty, caption[0] + 32 + 34 + extra, caption[1] + 3, 0, 2);
+				DrawNumImage(g, RESNUM_SEB_YELLOW, NUM_PLUS, value, string.Empty, caption[0] + 32 + 34 + extra, caption[1] + 3, 0, 2);
 				if (alpha != 255)
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
 			}
@@ -542,28 +542,28 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 					bririlin.unity.ui.Graphics.GetColorOfRGB(88, 191, 255), bririlin.unity.ui.Graphics.GetColorOfRGB(198, 248, 255));
 				
 				if (type == 0) {
-					int left = DrawNumImage(g, 21, NUM_PLUS, value, NUM_KO, caption[0] + caption[2] / 2 + 9, caption[1] + 3, 0, 2);
+					int left = DrawNumImage(g, RESNUM_SEB_YELLOW, NUM_PLUS, value, NUM_KO, caption[0] + caption[2] / 2 + 9, caption[1] + 3, 0, 2);
 					resCom_.seb[RESCOM_SEB_ICON_RESEARCH].DrawFrame(g, left - 18, caption[1] + 1, resCom_.img, 0, -1);
 				}
 				if (type == 1) {
-					int left = DrawNumImage(g, 21, NUM_PLUS, value, NUM_PERCENT, caption[0] + caption[2] / 2 + 9, caption[1] + 3, 0, 2);
+					int left = DrawNumImage(g, RESNUM_SEB_YELLOW, NUM_PLUS, value, NUM_PERCENT, caption[0] + caption[2] / 2 + 9, caption[1] + 3, 0, 2);
 					resCom_.seb[RESCOM_SEB_ICON_MONEY].DrawFrame(g, left - 18, caption[1] + 2, resCom_.img, 0, -1);
 				}
 				if (type == 2) {
-					int left = DrawNumImage(g, 21, NUM_MINUS, value, NUM_PERCENT, caption[0] + caption[2] / 2 + 9, caption[1] + 3, 0, 2);
+					int left = DrawNumImage(g, RESNUM_SEB_YELLOW, NUM_MINUS, value, NUM_PERCENT, caption[0] + caption[2] / 2 + 9, caption[1] + 3, 0, 2);
 					resCom_.seb[RESCOM_SEB_ICON_SHISETSU_BONUS].DrawFrame(g, left - 18, caption[1] + 1, resCom_.img, 0, -1);
 				}
 				if (type == 3) {
-					int left = DrawNumImage(g, 21, NUM_PLUS, value, NUM_KO, caption[0] + caption[2] / 2 + 6, caption[1] + 3, 0, 2);
+					int left = DrawNumImage(g, RESNUM_SEB_YELLOW, NUM_PLUS, value, NUM_KO, caption[0] + caption[2] / 2 + 6, caption[1] + 3, 0, 2);
 					resCom_.seb[RESCOM_SEB_ICON_SHISETSU_BONUS].DrawFrame(g, left - 18, caption[1] + 2, resCom_.img, 1, -1);
 				}
 				if (type == 4) {
-					int left = DrawNumImage(g, 21, NUM_PLUS, value, string.Empty, caption[0] + caption[2] / 2 + 6 + 17 + extra / 2, caption[1] + 3, 0, 2);
+					int left = DrawNumImage(g, RESNUM_SEB_YELLOW, NUM_PLUS, value, string.Empty, caption[0] + caption[2] / 2 + 6 + 17 + extra / 2, caption[1] + 3, 0, 2);
 					resCom_.seb[RESCOM_SEB_ICON_PARA_KENCHIKU].DrawFrame(g, left - 35 - 14 - extra, caption[1] + 1, resCom_.img, 5, -1);
 					resCom_.seb[RESCOM_SEB_STR_KENCHIKU_EFFECT].DrawFrame(g, left - 35 - extra, caption[1] + 1 + 2, resCom_.img, 5, -1);
 				}
 				if (type == 5) {
-					int left = DrawNumImage(g, 21, NUM_PLUS, value, NUM_PERCENT, caption[0] + caption[2] / 2 + 6 + 17 + extra / 2, caption[1] + 3, 0, 2);
+					int left = DrawNumImage(g, RESNUM_SEB_YELLOW, NUM_PLUS, value, NUM_PERCENT, caption[0] + caption[2] / 2 + 6 + 17 + extra / 2, caption[1] + 3, 0, 2);
 					resCom_.seb[RESCOM_SEB_ICON_PARA_KENCHIKU].DrawFrame(g, left - 35 - 14 - extra, caption[1] + 1, resCom_.img, 8, -1);
 					resCom_.seb[RESCOM_SEB_STR_KENCHIKU_EFFECT].DrawFrame(g, left - 35 - extra, caption[1] + 1 + 2, resCom_.img, 8, -1);
 				}
@@ -612,7 +612,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				} catch (System.Exception ex) {
 					bririlin.unity.util.Log.Info(ex);
 				}
-				DrawNumImage(g, 20, NUM_PLUS, 1, NUM_NIN, caption[0] + caption[2] - 4, caption[1] + caption[3] / 2, 0, 36);
+				DrawNumImage(g, RESNUM_SEB_BLUE, NUM_PLUS, 1, NUM_NIN, caption[0] + caption[2] - 4, caption[1] + caption[3] / 2, 0, 36);
 				if (alpha != 255)
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
 			}
