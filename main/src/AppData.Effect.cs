@@ -104,16 +104,16 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				if (data[2] > 0)
 					continue;
 				int frame = data[1];
-				int strID = data[3];
+				int sebID = data[3];
 				int posX = data[5];
 				int posY = data[6];
-				resCom_.seb[strID].DrawFrame (g, posX - camX, posY - camY, resCom_.img, frame, -1);
+				resCom_.seb[sebID].DrawFrame (g, posX - camX, posY - camY, resCom_.img, frame, -1);
 			}
 			else if (data[0] == EFF_TREASURE_GET) {
 				if (data[2] > 0)
 					continue;
 				int frame = data[1];
-				int strID = data[3];
+				int sebID = data[3];
 				int sebFrame = data[4];
 				int startX = data[5];
 				int startY = data[6];
@@ -133,26 +133,26 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				int alpha = Graph.Easing(255, 10, 10, frame - 20, 80);
 				
 				g.SetRenderMode(bririlin.unity.ui.Graphics.RM_ALPHA_ONLY, alpha, 255 - alpha);
-				DrawSebScale2 (g, px, py, resCom_.seb[strID], sebFrame, scale, null, null);
+				DrawSebScale2 (g, px, py, resCom_.seb[sebID], sebFrame, scale, null, null);
 				g.SetRenderMode(bririlin.unity.ui.Graphics.RM_NORMAL, 255, 0);
 			}
 			else if (data[0] == EFF_GAME_ANIM) {
 				if (data[2] > 0)
 					continue;
 				int frame = data[1];
-				int strID = data[3];
+				int sebID = data[3];
 				int posX = data[5] - camX;
 				int posY = data[6] - camY;
-				DrawSebScale2 (g, posX, posY, resGame_.seb[strID], frame, data[7], null, null);
+				DrawSebScale2 (g, posX, posY, resGame_.seb[sebID], frame, data[7], null, null);
 			}
 			else if (data[0] == EFF_STAGEOBJ_ANIM) {
 				if (data[2] > 0)
 					continue;
 				int frame = data[1];
-				int strID = data[3];
+				int sebID = data[3];
 				int posX = data[5] - camX;
 				int posY = data[6] - camY;
-				DrawSebScale2 (g, posX, posY, resStageObj_.seb[strID], frame, data[7], null, null);
+				DrawSebScale2 (g, posX, posY, resStageObj_.seb[sebID], frame, data[7], null, null);
 			}
 			else if (data[0] == EFF_SP_FUKI) {
 				int posX = data[3] - camX;
