@@ -31,9 +31,9 @@ namespace main
             _srect[_srectIndex][1] = (int) y;
             _srect[_srectIndex][2] = (int) w;
             _srect[_srectIndex][3] = (int) h;
-            int[] result = _srect[_srectIndex];
+            int[] rect = _srect[_srectIndex];
             _srectIndex = (_srectIndex + 1) % _srect.Length;
-            return result;
+            return rect;
         }
 
         public int[] DrawWindow04(Graphics g, float x, float y, float w, float h, int edge_color1, int edge_color2,
@@ -72,9 +72,9 @@ namespace main
             _srect[_srectIndex][1] = (int) y;
             _srect[_srectIndex][2] = (int) w;
             _srect[_srectIndex][3] = (int) h;
-            int[] result = _srect[_srectIndex];
+            int[] rect = _srect[_srectIndex];
             _srectIndex = (_srectIndex + 1) % _srect.Length;
-            return result;
+            return rect;
         }
 
         public int[] DrawWindow04a(Graphics g, float x, float y, float w, float h, int edge_color1, int edge_color2,
@@ -112,9 +112,9 @@ namespace main
             _srect[_srectIndex][1] = (int) y;
             _srect[_srectIndex][2] = (int) w;
             _srect[_srectIndex][3] = (int) h;
-            int[] result = _srect[_srectIndex];
+            int[] rect = _srect[_srectIndex];
             _srectIndex = (_srectIndex + 1) % _srect.Length;
-            return result;
+            return rect;
         }
 
         public int[] DrawWindow04b(Graphics g, float x, float y, float w, float h, int edge_color1, int color_back_top,
@@ -151,9 +151,9 @@ namespace main
             _srect[_srectIndex][1] = (int) y;
             _srect[_srectIndex][2] = (int) w;
             _srect[_srectIndex][3] = (int) h;
-            int[] result = _srect[_srectIndex];
+            int[] rect = _srect[_srectIndex];
             _srectIndex = (_srectIndex + 1) % _srect.Length;
-            return result;
+            return rect;
         }
 
         public int[] DrawWindow05(Graphics g, float x, float y, float w, float h, int edge_color1, int edge_color2,
@@ -176,9 +176,9 @@ namespace main
             _srect[_srectIndex][1] = (int) y;
             _srect[_srectIndex][2] = (int) w;
             _srect[_srectIndex][3] = (int) h;
-            int[] result = _srect[_srectIndex];
+            int[] rect = _srect[_srectIndex];
             _srectIndex = (_srectIndex + 1) % _srect.Length;
-            return result;
+            return rect;
         }
 
         public java.util.Vector<data.SozaiData> GetSozaiList()
@@ -263,39 +263,39 @@ namespace main
                 {
                     continue;
                 }
-                bool flag = true;
+                bool inStock = true;
                 for (int idx = 0; idx < this.syouhinData_[i].sozai_.Length; idx++)
                 {
-                    data.SozaiData data = this.sozaiData_[this.syouhinData_[i].sozai_[idx]];
-                    if (data.GetStock() <= 0)
+                    data.SozaiData sozai = this.sozaiData_[this.syouhinData_[i].sozai_[idx]];
+                    if (sozai.GetStock() <= 0)
                     {
-                        flag = false;
+                        inStock = false;
                         break;
                     }
                 }
-                if (flag)
+                if (inStock)
                 {
-                    bool flag2;
-                    flag2 = false;
-                    for (int i2 = 0; i2 < list.Size(); i2++)
+                    bool inserted;
+                    inserted = false;
+                    for (int j = 0; j < list.Size(); j++)
                     {
-                        data.SyouhinData data2 = list.ElementAt(i2);
-                        for (int i3 = 0; i3 < data2.sozai_.Length; i3++)
+                        data.SyouhinData listed = list.ElementAt(j);
+                        for (int k = 0; k < listed.sozai_.Length; k++)
                         {
-                            data.SozaiData data3 = this.sozaiData_[data2.sozai_[i3]];
-                            if (data3.GetStock() <= 0)
+                            data.SozaiData sozai = this.sozaiData_[listed.sozai_[k]];
+                            if (sozai.GetStock() <= 0)
                             {
-                                list.InsertElementAt(this.syouhinData_[i], i2);
-                                flag2 = true;
+                                list.InsertElementAt(this.syouhinData_[i], j);
+                                inserted = true;
                                 break;
                             }
                         }
-                        if (flag2)
+                        if (inserted)
                         {
                             break;
                         }
                     }
-                    if (!flag2)
+                    if (!inserted)
                     {
                         list.AddElement(this.syouhinData_[i]);
                     }
@@ -310,7 +310,7 @@ namespace main
 
         public int GetTotalBuildingCost()
         {
-            int num = 0;
+            int total = 0;
             Map map = this.scene_.GetTownMap();
             for (int i = 0; i < map.buildings_.Size(); i++)
             {
@@ -324,7 +324,7 @@ namespace main
                 {
                     continue;
                 }
-                num += model.GetPrice();
+                total += model.GetPrice();
                 if (building.children_ == null)
                 {
                     continue;
@@ -335,15 +335,15 @@ namespace main
                     {
                         continue;
                     }
-                    num += building.children_[j].GetModel().GetPrice();
+                    total += building.children_[j].GetModel().GetPrice();
                 }
             }
-            return num;
+            return total;
         }
 
         public int GetSyouhinFindNum()
         {
-            int num = 0;
+            int count = 0;
             for (int i = 0; i < this.syouhinData_.Length; i++)
             {
                 if (this.syouhinData_[i] == null)
@@ -354,9 +354,9 @@ namespace main
                 {
                     continue;
                 }
-                num++;
+                count++;
             }
-            return num;
+            return count;
         }
 
         public java.util.Vector<Human> GetCustomerList()
@@ -596,40 +596,40 @@ namespace main
 
         public string GetTimeString(long second)
         {
-            long num = second / 0x15180L;
-            long num2 = (second / 0xe10L) % 0x18L;
-            long nm = (second % 0xe10L) / 60L;
-            long num4 = second % 60L;
-            if (num > 0L)
+            long days = second / 0x15180L;
+            long hours = (second / 0xe10L) % 0x18L;
+            long minutes = (second % 0xe10L) / 60L;
+            long seconds = second % 60L;
+            if (days > 0L)
             {
-                return Language.LT("<0>日<1>時間<2>分<3>秒", string.Concat(new object[] { num, "\t", num2, "\t", bririlin.unity.util.StringUtil.FormatString(java.lang.JString.ValueOf(nm), 2, '0'), "\t", bririlin.unity.util.StringUtil.FormatString(java.lang.JString.ValueOf(num4), 2, '0') }));
+                return Language.LT("<0>日<1>時間<2>分<3>秒", string.Concat(new object[] { days, "\t", hours, "\t", bririlin.unity.util.StringUtil.FormatString(java.lang.JString.ValueOf(minutes), 2, '0'), "\t", bririlin.unity.util.StringUtil.FormatString(java.lang.JString.ValueOf(seconds), 2, '0') }));
             }
-            if (num2 > 0L)
+            if (hours > 0L)
             {
-                return Language.LT("<0>時間<1>分<2>秒", string.Concat(new object[] { num2, "\t", bririlin.unity.util.StringUtil.FormatString(java.lang.JString.ValueOf(nm), 2, '0'), "\t", bririlin.unity.util.StringUtil.FormatString(java.lang.JString.ValueOf(num4), 2, '0') }));
+                return Language.LT("<0>時間<1>分<2>秒", string.Concat(new object[] { hours, "\t", bririlin.unity.util.StringUtil.FormatString(java.lang.JString.ValueOf(minutes), 2, '0'), "\t", bririlin.unity.util.StringUtil.FormatString(java.lang.JString.ValueOf(seconds), 2, '0') }));
             }
-            if (nm > 0L)
+            if (minutes > 0L)
             {
-                return Language.LT("<0>分<1>秒", string.Concat(new object[] { nm, "\t", bririlin.unity.util.StringUtil.FormatString(java.lang.JString.ValueOf(num4), 2, '0') }));
+                return Language.LT("<0>分<1>秒", string.Concat(new object[] { minutes, "\t", bririlin.unity.util.StringUtil.FormatString(java.lang.JString.ValueOf(seconds), 2, '0') }));
             }
-            return Language.LT("<0>秒", num4);
+            return Language.LT("<0>秒", seconds);
         }
 
         public string GetMinuteString(long second)
         {
-            long num = second / 0x15180L;
-            long num2 = (second / 0xe10L) % 0x18L;
-            long num3 = (second % 0xe10L) / 60L;
+            long days = second / 0x15180L;
+            long hours = (second / 0xe10L) % 0x18L;
+            long minutes = (second % 0xe10L) / 60L;
 
-            if (num > 0L)
+            if (days > 0L)
             {
-                return Language.LT("<0>日<1>時間<2>分", string.Concat(new object[] { num, "\t", num2, "\t", bririlin.unity.util.StringUtil.FormatString(java.lang.JString.ValueOf(num3), 2, '0') }));
+                return Language.LT("<0>日<1>時間<2>分", string.Concat(new object[] { days, "\t", hours, "\t", bririlin.unity.util.StringUtil.FormatString(java.lang.JString.ValueOf(minutes), 2, '0') }));
             }
-            if (num2 > 0L)
+            if (hours > 0L)
             {
-                return Language.LT("<0>時間<1>分", string.Concat(new object[] { num2, "\t", bririlin.unity.util.StringUtil.FormatString(java.lang.JString.ValueOf(num3), 2, '0') }));
+                return Language.LT("<0>時間<1>分", string.Concat(new object[] { hours, "\t", bririlin.unity.util.StringUtil.FormatString(java.lang.JString.ValueOf(minutes), 2, '0') }));
             }
-            return Language.LT("<0>分", num3);
+            return Language.LT("<0>分", minutes);
         }
 
         public void DrawWalkSpeedGauge(Graphics g, int x, int y, int value)
@@ -848,20 +848,20 @@ namespace main
         {
             try
             {
-                string str;
+                string path;
                 if (Language.English())
                 {
-                    str = "en" + "/" + directory + "/" + name;
+                    path = "en" + "/" + directory + "/" + name;
                 }
                 else
                 {
-                    str = "ja" + "/" + directory + "/" + name;
+                    path = "ja" + "/" + directory + "/" + name;
                 }
                 if (Config.DEBUG)
                 {
-                    str = "debug/" + str;
+                    path = "debug/" + path;
                 }
-                analytics.AnalyticsTracker.TrackPageView(true, new string[] { str });
+                analytics.AnalyticsTracker.TrackPageView(true, new string[] { path });
             }
             catch (Exception)
             {
@@ -940,18 +940,18 @@ namespace main
                 {
                     continue;
                 }
-                bool flag = false;
+                bool inserted = false;
                 for (int i = 0; i < list.Size(); i++)
                 {
-                    data.CompanyData data = list.ElementAt(i);
-                    if (this.companyData_[idx].sort_ < data.sort_)
+                    data.CompanyData listed = list.ElementAt(i);
+                    if (this.companyData_[idx].sort_ < listed.sort_)
                     {
                         list.InsertElementAt(this.companyData_[idx], i);
-                        flag = true;
+                        inserted = true;
                         break;
                     }
                 }
-                if (flag)
+                if (inserted)
                 {
                     continue;
                 }
@@ -977,18 +977,18 @@ namespace main
                 {
                     continue;
                 }
-                bool flag = false;
+                bool inserted = false;
                 for (int i = 0; i < list.Size(); i++)
                 {
-                    data.CompanyData data = list.ElementAt(i);
-                    if (this.companyData_[idx].sort_ < data.sort_)
+                    data.CompanyData listed = list.ElementAt(i);
+                    if (this.companyData_[idx].sort_ < listed.sort_)
                     {
                         list.InsertElementAt(this.companyData_[idx], i);
-                        flag = true;
+                        inserted = true;
                         break;
                     }
                 }
-                if (flag)
+                if (inserted)
                 {
                     continue;
                 }
@@ -1021,16 +1021,16 @@ namespace main
 
         public int GetEquipNum()
         {
-            int num = 0;
+            int count = 0;
             for (int i = 0; i < this.equips_.Size(); i++)
             {
                 game.Equip equip = this.equips_.ElementAt(i);
                 if (!equip.equipData_.Check(4))
                 {
-                    num++;
+                    count++;
                 }
             }
-            return num;
+            return count;
         }
 
         public static bool CheckInstallAppli(string package_name)
@@ -1040,9 +1040,9 @@ namespace main
                 try
                 {
                     UnityEngine.AndroidJavaClass jc = new UnityEngine.AndroidJavaClass("com.unity3d.player.UnityPlayer");
-                    UnityEngine.AndroidJavaObject obj = jc.GetStatic<UnityEngine.AndroidJavaObject>("currentActivity");
-                    UnityEngine.AndroidJavaObject obj2 = obj.Call<UnityEngine.AndroidJavaObject>("getPackageManager", new object[0]);
-                    UnityEngine.AndroidJavaObject obj3 = obj2.Call<UnityEngine.AndroidJavaObject>("getApplicationInfo", new object[] { package_name, 0 });
+                    UnityEngine.AndroidJavaObject activity = jc.GetStatic<UnityEngine.AndroidJavaObject>("currentActivity");
+                    UnityEngine.AndroidJavaObject packageManager = activity.Call<UnityEngine.AndroidJavaObject>("getPackageManager", new object[0]);
+                    UnityEngine.AndroidJavaObject applicationInfo = packageManager.Call<UnityEngine.AndroidJavaObject>("getApplicationInfo", new object[] { package_name, 0 });
                     return (object) true;
                 }
                 catch (Exception exception)
@@ -1060,51 +1060,51 @@ namespace main
             if (this._effAutoSave > 0)
             {
                 g.SetColor(COLOR_WHITE);
-                int num = 2;
+                int y = 2;
                 if (g.GetOriginY() == 0)
                 {
-                    num += GetTopBarHeight();
+                    y += GetTopBarHeight();
                 }
-                num += -(this._effAutoSave / 4) % 2;
+                y += -(this._effAutoSave / 4) % 2;
                 DrawStringBold(g, Language.LT("ｵｰﾄｾｰﾌﾞ", string.Empty),
-                                (float) (GameView.GetInstance().GetGameWidth() / 2), (float) num, COLOR_RED, COLOR_WHITE,
+                                (float) (GameView.GetInstance().GetGameWidth() / 2), (float) y, COLOR_RED, COLOR_WHITE,
                                 2, false);
             }
         }
 
         public int GetScoreBonusCount()
         {
-            int num = 0;
+            int count = 0;
             int idx = 0;
             while (idx < this.battleBonusLog_.Length)
             {
-                java.util.Vector vector;
-                vector = this.battleBonusLog_[idx];
-                num += vector.Size();
+                java.util.Vector log;
+                log = this.battleBonusLog_[idx];
+                count += log.Size();
                 idx++;
             }
-            return (num + 1);
+            return (count + 1);
         }
 
         public int GetScoreBonusPercent()
         {
-            int num = 0;
+            int percent = 0;
             for (int i = 0; i < this.battleBonusLog_.Length; i++)
             {
-                java.util.Vector vector = this.battleBonusLog_[i];
-                for (int j = 0; j < vector.Size(); j++)
+                java.util.Vector log = this.battleBonusLog_[i];
+                for (int j = 0; j < log.Size(); j++)
                 {
-                    int[] vector2 = (int[]) vector.ElementAt(j);
-                    data.BattleBonusData data = this.battleBonusData_[vector2[0]];
-                    num += (int) data.bonusScore_;
+                    int[] entry = (int[]) log.ElementAt(j);
+                    data.BattleBonusData bonus = this.battleBonusData_[entry[0]];
+                    percent += (int) bonus.bonusScore_;
                 }
             }
-            num += this.GetClearTimeBonusPercent();
-            if (num < 0)
+            percent += this.GetClearTimeBonusPercent();
+            if (percent < 0)
             {
-                num = 0;
+                percent = 0;
             }
-            return num;
+            return percent;
         }
 
         public int GetClearTimeBonusPercent()
@@ -1113,12 +1113,12 @@ namespace main
             {
                 return 0;
             }
-            int num = (int) (((this.currentStage_.secondLimit_ * 20L) - this.save_.lngs[8]) * 100L / (this.currentStage_.secondLimit_ * 20L));
-            if (num < 0)
+            int percent = (int) (((this.currentStage_.secondLimit_ * 20L) - this.save_.lngs[8]) * 100L / (this.currentStage_.secondLimit_ * 20L));
+            if (percent < 0)
             {
-                num = 0;
+                percent = 0;
             }
-            return num;
+            return percent;
         }
 
         public void FinishStage()
@@ -1131,13 +1131,13 @@ namespace main
                 }
                 this.stageShopData_[i].enable_ = false;
             }
-            for (int j = 0; j < this.itemData_.Length; j++)
+            for (int i = 0; i < this.itemData_.Length; i++)
             {
-                if (this.itemData_[j] == null)
+                if (this.itemData_[i] == null)
                 {
                     continue;
                 }
-                this.itemData_[j].enableNum_ = 0;
+                this.itemData_[i].enableNum_ = 0;
             }
         }
     }
