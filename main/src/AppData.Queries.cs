@@ -365,7 +365,7 @@ namespace main
             for (int i = 0; i < this.humans_.Size(); i++)
             {
                 Human human = this.humans_.ElementAt(i);
-                if (human.type_ != 1)
+                if (human.type_ != Human.TYPE_CUSTOMER)
                 {
                     continue;
                 }
@@ -416,7 +416,7 @@ namespace main
                 {
                     continue;
                 }
-                if (human.type_ != 1)
+                if (human.type_ != Human.TYPE_CUSTOMER)
                 {
                     continue;
                 }
@@ -443,7 +443,7 @@ namespace main
                 {
                     continue;
                 }
-                if (human.type_ != 0)
+                if (human.type_ != Human.TYPE_RESIDENT)
                 {
                     continue;
                 }
@@ -641,7 +641,7 @@ namespace main
                 {
                     frame = 0;
                 }
-                this.resCom_.seb[187].DrawFrame(g, (float) (x + (5 * i)), (float) y, this.resCom_.img, frame, -1);
+                this.resCom_.seb[RESCOM_SEB_ICON_PARA_WALK].DrawFrame(g, (float) (x + (5 * i)), (float) y, this.resCom_.img, frame, -1);
             }
         }
 
@@ -654,7 +654,7 @@ namespace main
                 {
                     frame = 1;
                 }
-                this.resCom_.seb[187].DrawFrame(g, (float) (x + (5 * i)), (float) y, this.resCom_.img, frame, -1);
+                this.resCom_.seb[RESCOM_SEB_ICON_PARA_WALK].DrawFrame(g, (float) (x + (5 * i)), (float) y, this.resCom_.img, frame, -1);
             }
         }
 
@@ -683,7 +683,7 @@ namespace main
             java.util.JDate date = new java.util.JDate();
             date.SetTime(time);
             instance.SetTime(date);
-            return instance.Get(1);
+            return instance.Get(java.util.JCalendar.YEAR);
         }
 
         public static int GetMonth()
@@ -698,7 +698,7 @@ namespace main
             java.util.JDate date = new java.util.JDate();
             date.SetTime(time);
             instance.SetTime(date);
-            return (instance.Get(2) + 1);
+            return (instance.Get(java.util.JCalendar.MONTH) + 1);
         }
 
         public static int GetDate()
@@ -713,7 +713,7 @@ namespace main
             java.util.JDate date = new java.util.JDate();
             date.SetTime(time);
             instance.SetTime(date);
-            return instance.Get(5);
+            return instance.Get(java.util.JCalendar.DAY_OF_MONTH);
         }
 
         public static int GetHour()
@@ -728,7 +728,7 @@ namespace main
             java.util.JDate date = new java.util.JDate();
             date.SetTime(time);
             instance.SetTime(date);
-            return instance.Get(11);
+            return instance.Get(java.util.JCalendar.HOUR_OF_DAY);
         }
 
         public static int GetMinute()
@@ -743,7 +743,7 @@ namespace main
             java.util.JDate date = new java.util.JDate();
             date.SetTime(time);
             instance.SetTime(date);
-            return instance.Get(12);
+            return instance.Get(java.util.JCalendar.MINUTE);
         }
 
         public static int GetSecond()
@@ -758,7 +758,7 @@ namespace main
             java.util.JDate date = new java.util.JDate();
             date.SetTime(time);
             instance.SetTime(date);
-            return instance.Get(13);
+            return instance.Get(java.util.JCalendar.SECOND);
         }
 
         public static int GetDayOfWeek()
@@ -773,7 +773,7 @@ namespace main
             java.util.JDate date = new java.util.JDate();
             date.SetTime(time);
             instance.SetTime(date);
-            return instance.Get(7);
+            return instance.Get(java.util.JCalendar.DAY_OF_WEEK);
         }
 
         public static int GetDayOfMonth()
@@ -788,7 +788,7 @@ namespace main
             java.util.JDate date = new java.util.JDate();
             date.SetTime(time);
             instance.SetTime(date);
-            return instance.Get(5);
+            return instance.Get(java.util.JCalendar.DAY_OF_MONTH);
         }
 
         public static long GetTimeMillis()
@@ -802,7 +802,7 @@ namespace main
             long time = ClockTime.GetTime();
             if ((data.save_ != null) && offset)
             {
-                time += data.save_.lngs[3];
+                time += data.save_.lngs[SAVEL_OFFSETTIME];
             }
             return time;
         }
@@ -811,17 +811,17 @@ namespace main
         {
             java.util.JTimeZone defaultZone;
             AppData data = GetInstance();
-            if ((data.sysSave_.strs[5] == null) || (java.lang.StringEx.Length(data.sysSave_.strs[5]) <= 0))
+            if ((data.sysSave_.strs[SYSSAVES_TIME_ZONE] == null) || (java.lang.StringEx.Length(data.sysSave_.strs[SYSSAVES_TIME_ZONE]) <= 0))
             {
                 defaultZone = java.util.JTimeZone.GetDefault();
-                data.sysSave_.strs[5] = defaultZone.GetID();
+                data.sysSave_.strs[SYSSAVES_TIME_ZONE] = defaultZone.GetID();
                 if (bririlin.common.cfg.Config.DEBUG)
                 {
-                    Log.Info("---- time zone=" + data.sysSave_.strs[5] + " -----", (Exception) null);
+                    Log.Info("---- time zone=" + data.sysSave_.strs[SYSSAVES_TIME_ZONE] + " -----", (Exception) null);
                 }
                 return defaultZone;
             }
-            defaultZone = java.util.JTimeZone.GetTimeZone(data.sysSave_.strs[5]);
+            defaultZone = java.util.JTimeZone.GetTimeZone(data.sysSave_.strs[SYSSAVES_TIME_ZONE]);
             return defaultZone;
         }
 
@@ -999,12 +999,12 @@ namespace main
 
         public int GetEquipLimitNum()
         {
-            return this.save_.ints[41];
+            return this.save_.ints[SAVEI_SOUBI_BOX];
         }
 
         public void AddEquipLimitNum(int add)
         {
-            this.save_.ints[41] = (int)System.Math.Min((long)this.save_.ints[41] + add, 0x7fffffff);
+            this.save_.ints[SAVEI_SOUBI_BOX] = (int)System.Math.Min((long)this.save_.ints[SAVEI_SOUBI_BOX] + add, 0x7fffffff);
         }
 
         public bool IsSubscriptionBonus()
@@ -1113,7 +1113,7 @@ namespace main
             {
                 return 0;
             }
-            int percent = (int) (((this.currentStage_.secondLimit_ * 20L) - this.save_.lngs[8]) * 100L / (this.currentStage_.secondLimit_ * 20L));
+            int percent = (int) (((this.currentStage_.secondLimit_ * 20L) - this.save_.lngs[SAVEL_BATTLE_KEIKA_FRAME]) * 100L / (this.currentStage_.secondLimit_ * 20L));
             if (percent < 0)
             {
                 percent = 0;
