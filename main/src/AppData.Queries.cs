@@ -275,8 +275,7 @@ namespace main
                 }
                 if (inStock)
                 {
-                    bool inserted;
-                    inserted = false;
+                    bool inserted = false;
                     for (int j = 0; j < list.Size(); j++)
                     {
                         data.SyouhinData listed = list.ElementAt(j);
@@ -641,7 +640,7 @@ namespace main
                 {
                     frame = 0;
                 }
-                this.resCom_.seb[RESCOM_SEB_ICON_PARA_WALK].DrawFrame(g, (float) (x + (5 * i)), (float) y, this.resCom_.img, frame, -1);
+                this.resCom_.seb[RESCOM_SEB_ICON_PARA_WALK].DrawFrame(g, x + (5 * i), y, this.resCom_.img, frame, -1);
             }
         }
 
@@ -654,7 +653,7 @@ namespace main
                 {
                     frame = 1;
                 }
-                this.resCom_.seb[RESCOM_SEB_ICON_PARA_WALK].DrawFrame(g, (float) (x + (5 * i)), (float) y, this.resCom_.img, frame, -1);
+                this.resCom_.seb[RESCOM_SEB_ICON_PARA_WALK].DrawFrame(g, x + (5 * i), y, this.resCom_.img, frame, -1);
             }
         }
 
@@ -817,12 +816,11 @@ namespace main
                 data.sysSave_.strs[SYSSAVES_TIME_ZONE] = defaultZone.GetID();
                 if (bririlin.common.cfg.Config.DEBUG)
                 {
-                    Log.Info("---- time zone=" + data.sysSave_.strs[SYSSAVES_TIME_ZONE] + " -----", (Exception) null);
+                    Log.Info("---- time zone=" + data.sysSave_.strs[SYSSAVES_TIME_ZONE] + " -----", null);
                 }
                 return defaultZone;
             }
-            defaultZone = java.util.JTimeZone.GetTimeZone(data.sysSave_.strs[SYSSAVES_TIME_ZONE]);
-            return defaultZone;
+            return java.util.JTimeZone.GetTimeZone(data.sysSave_.strs[SYSSAVES_TIME_ZONE]);
         }
 
         public static int[] GetTimeElements(long time)
@@ -831,7 +829,6 @@ namespace main
             {
                 time = 0L;
             }
-            int[] getTimeElements_result = AppData.getTimeElements_result;
             getTimeElements_result[0] = (int) (time % 1000L);
             time /= 1000L;
             getTimeElements_result[1] = (int) (time % 60L);
@@ -1035,7 +1032,7 @@ namespace main
 
         public static bool CheckInstallAppli(string package_name)
         {
-            bool result = (bool) IApplication.GetCurrentApp().RunOnUiThread(new IApplication.UIMethod(() =>
+            return (bool) IApplication.GetCurrentApp().RunOnUiThread(new IApplication.UIMethod(() =>
             {
                 try
                 {
@@ -1043,15 +1040,14 @@ namespace main
                     UnityEngine.AndroidJavaObject activity = jc.GetStatic<UnityEngine.AndroidJavaObject>("currentActivity");
                     UnityEngine.AndroidJavaObject packageManager = activity.Call<UnityEngine.AndroidJavaObject>("getPackageManager", new object[0]);
                     UnityEngine.AndroidJavaObject applicationInfo = packageManager.Call<UnityEngine.AndroidJavaObject>("getApplicationInfo", new object[] { package_name, 0 });
-                    return (object) true;
+                    return true;
                 }
                 catch (Exception exception)
                 {
                     Log.Info(exception);
-                    return (object) false;
+                    return false;
                 }
             }), true);
-            return result;
         }
 
         public void DrawAutoSaveInfo(Graphics g)
@@ -1067,7 +1063,7 @@ namespace main
                 }
                 y += -(this._effAutoSave / 4) % 2;
                 DrawStringBold(g, Language.LT("ｵｰﾄｾｰﾌﾞ", string.Empty),
-                                (float) (GameView.GetInstance().GetGameWidth() / 2), (float) y, COLOR_RED, COLOR_WHITE,
+                                GameView.GetInstance().GetGameWidth() / 2, y, COLOR_RED, COLOR_WHITE,
                                 2, false);
             }
         }
@@ -1078,9 +1074,7 @@ namespace main
             int idx = 0;
             while (idx < this.battleBonusLog_.Length)
             {
-                java.util.Vector log;
-                log = this.battleBonusLog_[idx];
-                count += log.Size();
+                count += this.battleBonusLog_[idx].Size();
                 idx++;
             }
             return (count + 1);
@@ -1096,7 +1090,7 @@ namespace main
                 {
                     int[] entry = (int[]) log.ElementAt(j);
                     data.BattleBonusData bonus = this.battleBonusData_[entry[0]];
-                    percent += (int) bonus.bonusScore_;
+                    percent += bonus.bonusScore_;
                 }
             }
             percent += this.GetClearTimeBonusPercent();
