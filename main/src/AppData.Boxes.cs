@@ -309,18 +309,18 @@ namespace main
 			resInterface_.seb[100].DrawFrame(g, left, 0, resInterface_.img, 0, -1);
 			resInterface_.seb[100].DrawFrame(g, right, 0, resInterface_.img, 1, -1);
 
-			bool exist_togyu = false;
+			bool exist_game = false;
 			for (int i = 0; i < FormManager.GetInstance().GetFormsNum(); i++) {
-				bririlin.unity.form.FormBase form2 = FormManager.GetInstance().GetForm(i);
-				if (form2.GetId() == 2) {
-					exist_togyu = true;
+				bririlin.unity.form.FormBase openForm = FormManager.GetInstance().GetForm(i);
+				if (openForm.GetId() == 2) {
+					exist_game = true;
 					break;
 				}
 			}
 			
 			// The bar frame is always drawn. Rank, stamina, money, medals and research points are
 			// drawn only while a form with id 2 is open.
-			if (!exist_togyu) {
+			if (!exist_game) {
 				return;
 			}
 			
@@ -596,7 +596,7 @@ public void DrawTitleBar01(Graphics g, int x, int y, String title) {
 		/// being destroyed. Non-null children of a counted building add their own values.
 		/// </summary>
 		public int GetBuildParamAll(int p) {
-			int num = 0;
+			int total = 0;
 			Map map = scene_.GetTownMap();
 			for (int i = 0; i < map.buildings_.Size(); i++) {
 				Building building = map.buildings_.ElementAt(i);
@@ -613,23 +613,23 @@ public void DrawTitleBar01(Graphics g, int x, int y, String title) {
 					continue;
 				}
 				
-				num += building.GetParam(p);
+				total += building.GetParam(p);
 				
 				if (building.children_ != null) {
 					for (int j = 0; j < building.children_.Length; j++) {
 						if (building.children_[j] == null) {
 							continue;
 						}
-						num += building.children_[j].GetParam(p);
+						total += building.children_[j].GetParam(p);
 					}
 				}
 			}
 
-			return num;
+			return total;
 		}
 
 		public long GetBuildBonusMoney() {
-			int num = 0;
+			int bonus = 0;
 			Map map = scene_.GetTownMap();
 			for (int i = 0; i < map.buildings_.Size(); i++) {
 				Building building = map.buildings_.ElementAt(i);
@@ -648,13 +648,13 @@ public void DrawTitleBar01(Graphics g, int x, int y, String title) {
 				
 				// Only the building's model bonus is summed here; children are not counted, unlike
 				// GetBuildParamAll.
-				num += building.GetModel().bonusMoney_;
+				bonus += building.GetModel().bonusMoney_;
 			}
-			return num;
+			return bonus;
 		}
 
 		public long GetBuildBonusNiku() {
-			int num = 0;
+			int bonus = 0;
 			Map map = scene_.GetTownMap();
 			for (int i = 0; i < map.buildings_.Size(); i++) {
 				Building building = map.buildings_.ElementAt(i);
@@ -671,9 +671,9 @@ public void DrawTitleBar01(Graphics g, int x, int y, String title) {
 					continue;
 				}
 				
-				num += building.GetModel().bonusNiku_;
+				bonus += building.GetModel().bonusNiku_;
 			}
-			return num;
+			return bonus;
 		}
 		
 public int[] DrawBuildBack(Graphics g, int x, int y, int w, int h, bool focus) {

@@ -82,8 +82,8 @@ namespace main
                                         bool busy = false;
                                         for(int k=0; k<humans_.Size(); k++){
                                             if(k>=humans_.Size() || k<0){continue;}
-                                            Human hh = humans_.ElementAt(k);
-                                            if(hh.syouhin_==syou){
+                                            Human human = humans_.ElementAt(k);
+                                            if(human.syouhin_==syou){
                                                 busy = true;
                                                 break;
                                             }
@@ -228,8 +228,8 @@ namespace main
          */
         public int AddRank(int add){
             // Rank is clamped to 0 through the rank_ of the last rankData_ entry.
-            int maxsub = this.rankData_[rankData_.Length-1].rank_;
-            rank_ = new SecureInt(Clamp(rank_.Get()+add,0,maxsub));
+            int maxRank = this.rankData_[rankData_.Length-1].rank_;
+            rank_ = new SecureInt(Clamp(rank_.Get()+add,0,maxRank));
             return rank_.Get();
         }
 
@@ -455,11 +455,11 @@ namespace main
          * @param g
          * @param x
          * @param y
-         * @param r
-         * @param b
+         * @param w
+         * @param h
          */
-        public void DrawBox(Graphics g, int x, int y, int r, int b){
-            DrawBox(g, x, y, r, b, 0, Graphics.GetColorOfRGB(FRAME_TIME, 249, 255));
+        public void DrawBox(Graphics g, int x, int y, int w, int h){
+            DrawBox(g, x, y, w, h, 0, Graphics.GetColorOfRGB(FRAME_TIME, 249, 255));
         }
 
         /**
@@ -486,9 +486,9 @@ namespace main
          * @return
          */
         public static bool CheckHitLineRect(float x1, float y1, float x2, float y2, float rcx, float rcy, float rcw, float rch){
-            // bottom holds the far x edge and right the far y edge, whatever their names say.
-            float bottom = rcx+rcw;
-            float right = rcy+rch;
+            // right holds the far x edge and bottom the far y edge.
+            float right = rcx+rcw;
+            float bottom = rcy+rch;
             // Plane coordinates (x, y) become 3D points (x, 0, z) for the BririlinMath tests.
             bririlin.unity.m3d4.util3d.Vector3D p1 = new bririlin.unity.m3d4.util3d.Vector3D(x1, 0, y1);
             bririlin.unity.m3d4.util3d.Vector3D p2 = new bririlin.unity.m3d4.util3d.Vector3D(x2, 0, y2);
@@ -496,10 +496,10 @@ namespace main
             // are tested first. After that, each of the four edges is tested.
             if(bririlin.unity.math.BririlinMath.CheckHitPointRect(p1.GetX(), p1.GetZ(), rcx, rcy, rcw, rch)){ return true;}
             if(bririlin.unity.math.BririlinMath.CheckHitPointRect(p2.GetX(), p2.GetZ(), rcx, rcy, rcw, rch)){ return true;}
-            if(bririlin.unity.math.BririlinMath.CheckHitLinePlane(p1, p2, new bririlin.unity.m3d4.util3d.Vector3D(rcx, 0, rcy), new bririlin.unity.m3d4.util3d.Vector3D(bottom, 0, rcy))){ return true;}
-            if(bririlin.unity.math.BririlinMath.CheckHitLinePlane(p1, p2, new bririlin.unity.m3d4.util3d.Vector3D(rcx, 0, right), new bririlin.unity.m3d4.util3d.Vector3D(bottom, 0, right))){ return true;}
-            if(bririlin.unity.math.BririlinMath.CheckHitLinePlane(p1, p2, new bririlin.unity.m3d4.util3d.Vector3D(rcx, 0, rcy), new bririlin.unity.m3d4.util3d.Vector3D(rcx, 0, right))){ return true;}
-            if(bririlin.unity.math.BririlinMath.CheckHitLinePlane(p1, p2, new bririlin.unity.m3d4.util3d.Vector3D(bottom, 0, rcy), new bririlin.unity.m3d4.util3d.Vector3D(bottom, 0, right))){ return true;}
+            if(bririlin.unity.math.BririlinMath.CheckHitLinePlane(p1, p2, new bririlin.unity.m3d4.util3d.Vector3D(rcx, 0, rcy), new bririlin.unity.m3d4.util3d.Vector3D(right, 0, rcy))){ return true;}
+            if(bririlin.unity.math.BririlinMath.CheckHitLinePlane(p1, p2, new bririlin.unity.m3d4.util3d.Vector3D(rcx, 0, bottom), new bririlin.unity.m3d4.util3d.Vector3D(right, 0, bottom))){ return true;}
+            if(bririlin.unity.math.BririlinMath.CheckHitLinePlane(p1, p2, new bririlin.unity.m3d4.util3d.Vector3D(rcx, 0, rcy), new bririlin.unity.m3d4.util3d.Vector3D(rcx, 0, bottom))){ return true;}
+            if(bririlin.unity.math.BririlinMath.CheckHitLinePlane(p1, p2, new bririlin.unity.m3d4.util3d.Vector3D(right, 0, rcy), new bririlin.unity.m3d4.util3d.Vector3D(right, 0, bottom))){ return true;}
             return false;
         }
 
@@ -514,14 +514,14 @@ namespace main
          * @return
          */
         public static bool CheckHitLineRect(bririlin.unity.m3d4.util3d.Vector3D p1, bririlin.unity.m3d4.util3d.Vector3D p2, float rcx, float rcy, float rcw, float rch){
-            float bottom = rcx+rcw;
-            float right = rcy+rch;
+            float right = rcx+rcw;
+            float bottom = rcy+rch;
             if(bririlin.unity.math.BririlinMath.CheckHitPointRect(p1.GetX(), p1.GetZ(), rcx, rcy, rcw, rch)){ return true;}
             if(bririlin.unity.math.BririlinMath.CheckHitPointRect(p2.GetX(), p2.GetZ(), rcx, rcy, rcw, rch)){ return true;}
-            if(bririlin.unity.math.BririlinMath.CheckHitLinePlane(p1, p2, new bririlin.unity.m3d4.util3d.Vector3D(rcx, 0, rcy), new bririlin.unity.m3d4.util3d.Vector3D(bottom, 0, rcy))){ return true;}
-            if(bririlin.unity.math.BririlinMath.CheckHitLinePlane(p1, p2, new bririlin.unity.m3d4.util3d.Vector3D(rcx, 0, right), new bririlin.unity.m3d4.util3d.Vector3D(bottom, 0, right))){ return true;}
-            if(bririlin.unity.math.BririlinMath.CheckHitLinePlane(p1, p2, new bririlin.unity.m3d4.util3d.Vector3D(rcx, 0, rcy), new bririlin.unity.m3d4.util3d.Vector3D(rcx, 0, right))){ return true;}
-            if(bririlin.unity.math.BririlinMath.CheckHitLinePlane(p1, p2, new bririlin.unity.m3d4.util3d.Vector3D(bottom, 0, rcy), new bririlin.unity.m3d4.util3d.Vector3D(bottom, 0, right))){ return true;}
+            if(bririlin.unity.math.BririlinMath.CheckHitLinePlane(p1, p2, new bririlin.unity.m3d4.util3d.Vector3D(rcx, 0, rcy), new bririlin.unity.m3d4.util3d.Vector3D(right, 0, rcy))){ return true;}
+            if(bririlin.unity.math.BririlinMath.CheckHitLinePlane(p1, p2, new bririlin.unity.m3d4.util3d.Vector3D(rcx, 0, bottom), new bririlin.unity.m3d4.util3d.Vector3D(right, 0, bottom))){ return true;}
+            if(bririlin.unity.math.BririlinMath.CheckHitLinePlane(p1, p2, new bririlin.unity.m3d4.util3d.Vector3D(rcx, 0, rcy), new bririlin.unity.m3d4.util3d.Vector3D(rcx, 0, bottom))){ return true;}
+            if(bririlin.unity.math.BririlinMath.CheckHitLinePlane(p1, p2, new bririlin.unity.m3d4.util3d.Vector3D(right, 0, rcy), new bririlin.unity.m3d4.util3d.Vector3D(right, 0, bottom))){ return true;}
             return false;
         }
 
