@@ -155,7 +155,7 @@ namespace main
 		}
 		
 		/// <summary>
-		/// Weak drawing applies if the plugin reports it or the saved setting ints[10] is 0. With
+		/// Weak drawing applies if the plugin reports it or the saved setting ints[SAVEI_QUALITY] is 0. With
 		/// no save loaded, only the plugin decides.
 		/// </summary>
 		public static bool IsWeakDrawDevice() {
@@ -163,7 +163,7 @@ namespace main
 			if (BririlinPlugin.IsWeakDrawDevice()) {
 				return true;
 			}
-			if (appData.save_ != null && appData.save_.ints[10] == 0) {
+			if (appData.save_ != null && appData.save_.ints[SAVEI_QUALITY] == 0) {
 				return true;
 			}
 			return false;
@@ -306,20 +306,20 @@ namespace main
 			int right = left + width;
 			
 			// The left piece is anchored at left and the right piece at right.
-			resInterface_.seb[100].DrawFrame(g, left, 0, resInterface_.img, 0, -1);
-			resInterface_.seb[100].DrawFrame(g, right, 0, resInterface_.img, 1, -1);
+			resInterface_.seb[RESINTERFACE_SEB_STATUS_BAR].DrawFrame(g, left, 0, resInterface_.img, 0, -1);
+			resInterface_.seb[RESINTERFACE_SEB_STATUS_BAR].DrawFrame(g, right, 0, resInterface_.img, 1, -1);
 
 			bool exist_game = false;
 			for (int i = 0; i < FormManager.GetInstance().GetFormsNum(); i++) {
 				bririlin.unity.form.FormBase openForm = FormManager.GetInstance().GetForm(i);
-				if (openForm.GetId() == 2) {
+				if (openForm.GetId() == FORMID_GAME) {
 					exist_game = true;
 					break;
 				}
 			}
 			
 			// The bar frame is always drawn. Rank, stamina, money, medals and research points are
-			// drawn only while a form with id 2 is open.
+			// drawn only while a form with id FORMID_GAME is open.
 			if (!exist_game) {
 				return;
 			}
@@ -343,15 +343,15 @@ namespace main
 				ad_change_left = ((area[0]/2) * 100 / 150);
 			}
 			
-			resCom_.seb[90].DrawFrame(g, left+2+ad_change_left, 2, resCom_.img, 0, -1);
+			resCom_.seb[RESCOM_SEB_STR_RANK].DrawFrame(g, left+2+ad_change_left, 2, resCom_.img, 0, -1);
 			DrawFillGaugeBar(g, left + 2, 12 + ad_add, 69, 2, GetExp(), GetNextExp(), Graphics.GetColorOfRGB(132, 255, 214), Graphics.GetColorOfRGB(17, 55, 57));
-			int[] bnds_card = resCom_.seb[90].GetSprite(0, 0);
+			int[] bnds_card = resCom_.seb[RESCOM_SEB_STR_RANK].GetSprite(0, 0);
 			int paint_left = bnds_card[4] - 19;
-			DrawNumImage(g, 21, "", GetRank(), "", left + 2 + ad_change_left + 38 + paint_left, 1, 0, 4);
+			DrawNumImage(g, RESNUM_SEB_YELLOW, "", GetRank(), "", left + 2 + ad_change_left + 38 + paint_left, 1, 0, 4);
 			
-			resCom_.seb[91].DrawFrame(g, left+2, 15 + ad_add2, resCom_.img, 0, -1);
+			resCom_.seb[RESCOM_SEB_STR_STAMINA].DrawFrame(g, left+2, 15 + ad_add2, resCom_.img, 0, -1);
 			// Only the part under one hour is shown. For example, 3725 seconds displays as 125.
-			DrawTimeImage(g, (long)(staminaSecond_.Get() % 3600), left+2, 21+ad_add3, 1, 14);
+			DrawTimeImage(g, (long)(staminaSecond_.Get() % 3600), left+2, 21+ad_add3, 1, RESNUM_SEB_NUM_MINI_TIME);
 			for (int i = 0; i < GetStaminaMax(); i++) {
 				int num = 1;
 				// Frame 0 marks a filled stamina slot and frame 1 an empty one. Frame 2 overrides
@@ -363,38 +363,38 @@ namespace main
 					num = 2;
 				}
 				// English text shifts the stamina icons 2 pixels right.
-				resCom_.seb[38].DrawFrame(g, left + 28 + i * 12 + (Language.English() ? 2 : 0), 14, resCom_.img, num, -1);
+				resCom_.seb[RESCOM_SEB_ICON_STAMINA].DrawFrame(g, left + 28 + i * 12 + (Language.English() ? 2 : 0), 14, resCom_.img, num, -1);
 			}
 			
 			if (IsSubscriptionBonus()) {
 				resCom_.seb[69].DrawFrame(g, right - 92 + 2, 2, resCom_.img, 0, -1);
 			}
 
-			int xw = DrawNumImage(g, 4, "", GetMoney(), "", right - ad_change_left - 2, 3, 0, 4);
+			int xw = DrawNumImage(g, RESNUM_SEB_NUM04, "", GetMoney(), "", right - ad_change_left - 2, 3, 0, 4);
 			// The coin icon is placed from the x that DrawNumImage returns, not from a fixed
 			// column. The medal and research icons below follow the same rule.
-			resCom_.seb[92].DrawFrame(g, xw - 18, 1, resCom_.img, 0, -1);
+			resCom_.seb[RESCOM_SEB_ICON_MONEY].DrawFrame(g, xw - 18, 1, resCom_.img, 0, -1);
 			if (GetMoney() >= GetMoneyMax()) {
 				// The blink uses _draw_top_frame / 10: frames 0-9 show the marker, 10-19 hide it,
 				// and so on. So it only animates while the counter advances.
 				if ((_draw_top_frame / 10) % 2 == 0) {
-					resCom_.seb[121].DrawFrame(g, xw - 18-1, 3, resCom_.img, 0, -1);
+					resCom_.seb[RESCOM_SEB_MAX00].DrawFrame(g, xw - 18-1, 3, resCom_.img, 0, -1);
 				}
 			}
 			
-			xw = DrawNumImage(g, 15, "", GetMedal(), "", right-2, 18, 0, 4);
-			resCom_.seb[93].DrawFrame(g, xw - 17, 15, resCom_.img, 0, -1);
+			xw = DrawNumImage(g, RESNUM_SEB_NUM09, "", GetMedal(), "", right-2, 18, 0, 4);
+			resCom_.seb[RESCOM_SEB_ICON_POINT].DrawFrame(g, xw - 17, 15, resCom_.img, 0, -1);
 
-			xw = DrawNumImage(g, 15, "", GetResearchPoint(), "", right-54, 18, 0, 4);
-			resCom_.seb[50].DrawFrame(g, xw - 17, 15, resCom_.img, 0, -1);
+			xw = DrawNumImage(g, RESNUM_SEB_NUM09, "", GetResearchPoint(), "", right-54, 18, 0, 4);
+			resCom_.seb[RESCOM_SEB_ICON_RESEARCH].DrawFrame(g, xw - 17, 15, resCom_.img, 0, -1);
 			if (GetResearchPoint() >= GetResearchPointMax()) {
 				if ((_draw_top_frame / 10) % 2 == 0) {
-					resCom_.seb[121].DrawFrame(g, xw - 17, 21, resCom_.img, 0, -1);
+					resCom_.seb[RESCOM_SEB_MAX00].DrawFrame(g, xw - 17, 21, resCom_.img, 0, -1);
 				}
 			}
 			
 			if (Config.DEBUG) {
-				int[] bnds = resInterface_.seb[100].GetSprite(0, 0);
+				int[] bnds = resInterface_.seb[RESINTERFACE_SEB_STATUS_BAR].GetSprite(0, 0);
 				// In debug builds, the left bar piece becomes touch area 38.
 				surface.GameView.AddTouch(g, 38, left, 0, bnds[4], bnds[5],  0, TouchOption.Create(8));
 				if (Canvas.GetInstance().IsLinearFilterEnable()) {
@@ -407,15 +407,15 @@ namespace main
 		public int GetTopBarHeight() {
 			// Height comes from the whole frame set; the widths below come from the left piece
 			// (frame 0) and right piece (frame 1).
-			return resInterface_.seb[100].GetBoundingRect()[3];
+			return resInterface_.seb[RESINTERFACE_SEB_STATUS_BAR].GetBoundingRect()[3];
 		}
 		
 		public int GetTopBarWidthLeft() {
-			return resInterface_.seb[100].GetBoundingRect(0)[2];
+			return resInterface_.seb[RESINTERFACE_SEB_STATUS_BAR].GetBoundingRect(0)[2];
 		}
 		
 		public int GetTopBarWidthRight() {
-			return resInterface_.seb[100].GetBoundingRect(1)[2];
+			return resInterface_.seb[RESINTERFACE_SEB_STATUS_BAR].GetBoundingRect(1)[2];
 		}
 
 
@@ -494,12 +494,12 @@ namespace main
 		}
 		
 		public int[] AddCommandButton00(Graphics g, float x, float y, float w, float h, int frame) {
-			int[][] bnds = resInterface_.seb[6].GetSprites(frame);
-			resInterface_.seb[6].DrawFrame(g, x, y, resInterface_.img, frame, 0);
+			int[][] bnds = resInterface_.seb[RESINTERFACE_SEB_BUTTON00].GetSprites(frame);
+			resInterface_.seb[RESINTERFACE_SEB_BUTTON00].DrawFrame(g, x, y, resInterface_.img, frame, 0);
 			// The middle segment stretches to fill what the two end caps leave. With w 100 and
 			// caps 10 and 12, the middle is 78 wide.
-			DrawSebScale(g, x + bnds[0][4], y, w - bnds[0][4] - bnds[2][4], bnds[1][5], resInterface_.seb[6], frame, 1, bnds[1][2], bnds[1][3], bnds[1][4], bnds[1][5]);
-			resInterface_.seb[6].DrawFrame(g, x + w - bnds[2][4], y, resInterface_.img, frame, 2);
+			DrawSebScale(g, x + bnds[0][4], y, w - bnds[0][4] - bnds[2][4], bnds[1][5], resInterface_.seb[RESINTERFACE_SEB_BUTTON00], frame, 1, bnds[1][2], bnds[1][3], bnds[1][4], bnds[1][5]);
+			resInterface_.seb[RESINTERFACE_SEB_BUTTON00].DrawFrame(g, x + w - bnds[2][4], y, resInterface_.img, frame, 2);
 			
 			_srect[_srectIndex][0] = (int)x;
 			_srect[_srectIndex][1] = (int)y;
@@ -513,14 +513,14 @@ namespace main
 
 
 		public void DrawTimePanel(Graphics g, int cx, int y, long second) {
-			resGame_.seb[44].DrawFrame(g, cx, y, resGame_.img, 0, -1);
+			resGame_.seb[RESGAME_SEB_TIME].DrawFrame(g, cx, y, resGame_.img, 0, -1);
 			
-			DrawTimeImage(g, second, cx + 15, y + 7, 34, 24);
+			DrawTimeImage(g, second, cx + 15, y + 7, 34, RESNUM_SEB_NUM_TIME);
 		}
 		
 		public void DrawStageTime(Graphics g, int left) {
-			int width = resInterface_.seb[100].GetBoundingRect(0)[2];
-			int height = resInterface_.seb[100].GetBoundingRect(0)[3];
+			int width = resInterface_.seb[RESINTERFACE_SEB_STATUS_BAR].GetBoundingRect(0)[2];
+			int height = resInterface_.seb[RESINTERFACE_SEB_STATUS_BAR].GetBoundingRect(0)[3];
 			// The translucent mode must be reset right after the caption. Otherwise every later
 			// draw on g stays blended.
 			g.SetRenderMode(1, 200, 55);
@@ -528,9 +528,9 @@ namespace main
 			g.SetRenderMode(0, 255, 0);
 			
 			if (currentStage_ != null) {
-				resGame_.seb[44].DrawFrame(g, rc[0] + 11, rc[1] + 3, resGame_.img, 1, -1);
-				DrawTimeImage(g, currentStage_.GetRestSecond(), rc[0] + rc[2] - 15, rc[1] + 3, 4, 24);
-				resGame_.seb[50].DrawFrame(g, rc[0] + 7, rc[1] + 17, resGame_.img, 0, -1);
+				resGame_.seb[RESGAME_SEB_TIME].DrawFrame(g, rc[0] + 11, rc[1] + 3, resGame_.img, 1, -1);
+				DrawTimeImage(g, currentStage_.GetRestSecond(), rc[0] + rc[2] - 15, rc[1] + 3, 4, RESNUM_SEB_NUM_TIME);
+				resGame_.seb[RESGAME_SEB_ICON_ENEMY].DrawFrame(g, rc[0] + 7, rc[1] + 17, resGame_.img, 0, -1);
 				int killNum = currentStage_.GetKillNum();
 				int restNum = currentStage_.GetRestNum();
 				// With map_ not -1, rest is set equal to kill, so the gauge always draws full.
@@ -542,13 +542,13 @@ namespace main
 			}
 			
 			if (Config.DEBUG) {
-				int[] bnds = resInterface_.seb[100].GetSprite(0, 0);
+				int[] bnds = resInterface_.seb[RESINTERFACE_SEB_STATUS_BAR].GetSprite(0, 0);
 				surface.GameView.AddTouch(g, 38, left, 0, bnds[4], bnds[5],  0, TouchOption.Create(8));
 			}
 		}
 public void DrawTitleBar01(Graphics g, int x, int y, String title) {
 			int num = 0;
-			resInterface_.seb[22].DrawFrame(g, x, y, resInterface_.img, num, -1);
+			resInterface_.seb[RESINTERFACE_SEB_TITLE_BAR01].DrawFrame(g, x, y, resInterface_.img, num, -1);
 			g.SetColor(COLOR_BLACK);
 			if (title != null) {
 				// x is the centre of the bar; the title is laid out in a 128-pixel span around it.
@@ -748,8 +748,8 @@ public int[] DrawBuildBack(Graphics g, int x, int y, int w, int h, bool focus) {
 		}
 
 		public int[] DrawParamBack(Graphics g, int x, int y) {
-			resInterface_.seb[19].DrawFrame(g, x, y, resInterface_.img, 0, -1);
-			int[] bounding = resInterface_.seb[19].GetBoundingRect();
+			resInterface_.seb[RESINTERFACE_SEB_BUTTON10].DrawFrame(g, x, y, resInterface_.img, 0, -1);
+			int[] bounding = resInterface_.seb[RESINTERFACE_SEB_BUTTON10].GetBoundingRect();
 			
 			// The result is the sprite's bounding rect, shifted to the draw position.
 			_srect[_srectIndex][0] = x + bounding[0];

@@ -147,13 +147,13 @@ namespace main
                         if(!teamPatrolData_[i].IsRunPatrol()){
                             SubForm form = new SubForm(76);
                             form.value1_ = i;
-                            // The end-of-patrol form opens at once only over form id 4 with type
-                            // 72; there event 75 also runs the first time. Anywhere else the form
-                            // waits in delayForms_.
+                            // The end-of-patrol form opens at once only over form id FORMID_SUB
+                            // with type 72; there event EVENT_HAZIMETE_PATROL_KANRYOU also runs the
+                            // first time. Anywhere else the form waits in delayForms_.
                             FormBase top = FormManager.GetInstance().GetTopForm();
-                            if(top.GetId()==4 && ((SubForm)top).type_==72){
-                                if(!this.CheckAlreadyEvent(75)){
-                                    this.ExecEvent(75, null, null);
+                            if(top.GetId()==FORMID_SUB && ((SubForm)top).type_==72){
+                                if(!this.CheckAlreadyEvent(EVENT_HAZIMETE_PATROL_KANRYOU)){
+                                    this.ExecEvent(EVENT_HAZIMETE_PATROL_KANRYOU, null, null);
                                 }
                                 FormManager.GetInstance().Push(form);
                             }else{
@@ -162,9 +162,9 @@ namespace main
                         }
                     }
                 }
-                // Auto-pickup runs when save_.ints[43] is 1 and the game form is on top, and only
+                // Auto-pickup runs when save_.ints[SAVEI_AUTO_ENABLE] is 1 and the game form is on top, and only
                 // on the center map.
-                if(save_.ints[43]==1 && this.IsTopForm(frmGame_)){
+                if(save_.ints[SAVEI_AUTO_ENABLE]==1 && this.IsTopForm(frmGame_)){
                     map = scene_.GetTownMap();
                     if(map==scene_.GetCenterMap()){
                         java.util.Vector<DropObject> touchs = new java.util.Vector<DropObject>();
@@ -420,34 +420,34 @@ namespace main
             // image index and source x and y. Frames 0 to 7 are the top-left corner, top edge,
             // top-right corner, left edge, right edge, bottom-left corner, bottom edge and
             // bottom-right corner.
-            int[] sprite = resInterface_.seb[51].GetSprite(0, 0);
+            int[] sprite = resInterface_.seb[RESINTERFACE_SEB_WND_BACK01].GetSprite(0, 0);
             int sw = sprite[4];
             int sh = sprite[5];
-            sprite = resInterface_.seb[51].GetSprite(2, 0);
+            sprite = resInterface_.seb[RESINTERFACE_SEB_WND_BACK01].GetSprite(2, 0);
             int ew = sprite[4];
             int eh = sprite[5];
-            sprite = resInterface_.seb[51].GetSprite(5, 0);
+            sprite = resInterface_.seb[RESINTERFACE_SEB_WND_BACK01].GetSprite(5, 0);
             int ph = sprite[5];
-            sprite = resInterface_.seb[51].GetSprite(7, 0);
+            sprite = resInterface_.seb[RESINTERFACE_SEB_WND_BACK01].GetSprite(7, 0);
             int pw = sprite[4];
             // The tiled background is inset 4 pixels and drawn first, so the frame is painted over
             // its border.
-            this.DrawSebRepeat(g, sx+4, sy+4, resInterface_.seb[50], 0, dx-8, dy-8);
-            resInterface_.seb[51].DrawFrame(g, sx, sy, resInterface_.img, 0, -1);
-            sprite = resInterface_.seb[51].GetSprite(1, 0);
+            this.DrawSebRepeat(g, sx+4, sy+4, resInterface_.seb[RESINTERFACE_SEB_WND_BACK00], 0, dx-8, dy-8);
+            resInterface_.seb[RESINTERFACE_SEB_WND_BACK01].DrawFrame(g, sx, sy, resInterface_.img, 0, -1);
+            sprite = resInterface_.seb[RESINTERFACE_SEB_WND_BACK01].GetSprite(1, 0);
             // Each stretched edge spans the gap between two corners plus one pixel, so no seam
             // shows.
             g.DrawScaledImage(resInterface_.img[sprite[1]], sx+sw, sy, dx-sw-ew+1, sprite[5], sprite[2], sprite[3], sprite[4], sprite[5]);
-            resInterface_.seb[51].DrawFrame(g, ex-ew, sy, resInterface_.img, 2, -1);
-            sprite = resInterface_.seb[51].GetSprite(3, 0);
+            resInterface_.seb[RESINTERFACE_SEB_WND_BACK01].DrawFrame(g, ex-ew, sy, resInterface_.img, 2, -1);
+            sprite = resInterface_.seb[RESINTERFACE_SEB_WND_BACK01].GetSprite(3, 0);
             g.DrawScaledImage(resInterface_.img[sprite[1]], sx, sy+sh, sprite[4], dy-sh-eh+1, sprite[2], sprite[3], sprite[4], sprite[5]);
-            sprite = resInterface_.seb[51].GetSprite(4, 0);
+            sprite = resInterface_.seb[RESINTERFACE_SEB_WND_BACK01].GetSprite(4, 0);
             g.DrawScaledImage(resInterface_.img[sprite[1]], ex-ew, sy+sh, sprite[4], dy-sh-eh+1, sprite[2], sprite[3], sprite[4], sprite[5]);
             // sy+dy-ph is the same as ey-ph, which aligns the bottom corner with the bottom edge.
-            resInterface_.seb[51].DrawFrame(g, sx, sy+dy-ph, resInterface_.img, 5, -1);
-            sprite = resInterface_.seb[51].GetSprite(6, 0);
+            resInterface_.seb[RESINTERFACE_SEB_WND_BACK01].DrawFrame(g, sx, sy+dy-ph, resInterface_.img, 5, -1);
+            sprite = resInterface_.seb[RESINTERFACE_SEB_WND_BACK01].GetSprite(6, 0);
             g.DrawScaledImage(resInterface_.img[sprite[1]],sx+sw,sy+dy-ph,dx-sw-pw+1,sprite[5],sprite[2],sprite[3],sprite[4],sprite[5]);
-            resInterface_.seb[51].DrawFrame(g, ex-pw, ey-ph, resInterface_.img, 7, -1);
+            resInterface_.seb[RESINTERFACE_SEB_WND_BACK01].DrawFrame(g, ex-pw, ey-ph, resInterface_.img, 7, -1);
         }
 
         /**
@@ -595,7 +595,7 @@ namespace main
             int w = surface.GameView.GetInstance().GetGameWidth();
             int h = surface.GameView.GetInstance().GetGameHeight();
             // ソフトラベル表示
-            int x = w-35;
+            int x = w-MENU_W;
             DrawMainMenu(g, softlabels, x);
         }
         public void DrawMainMenu(Graphics g, int[] softlabels, int x){
