@@ -459,7 +459,7 @@ namespace main
          * @param h
          */
         public void DrawBox(Graphics g, int x, int y, int w, int h){
-            DrawBox(g, x, y, w, h, 0, Graphics.GetColorOfRGB(FRAME_TIME, 249, 255));
+            DrawBox(g, x, y, w, h, 0, Graphics.GetColorOfRGB(240, 249, 255));
         }
 
         /**
