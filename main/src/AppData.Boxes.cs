@@ -15,35 +15,26 @@ namespace main
 	public partial class AppData : SaveRecorder
 	{
 		public int[] DrawBoxCaption1(Graphics g, int x, int y, int w, int h, int color1) {
-			int x2 = x + w;
-			int y2 = y + h;
 			AppData.DrawBox(g, x, y, w, h, color1);
 			
-			int[] rc = new int[]{x,y,w,h};
-			return rc;
+			return new int[]{x,y,w,h};
 		}
 		
 		public int[] DrawBoxCaption3(Graphics g, int x, int y, int w, int h, int color1, int color2) {
-			int x2 = x + w;
-			int y2 = y + h;
 			AppData.DrawBox(g, x, y, w, h, color1);
 			AppData.DrawBox(g, x+1, y+1, w-2, h-2, color2);
 			AppData.DrawBox(g, x+2, y+2, w-4, h-4, color1);
 			AppData.DrawBox(g, x+3, y+3, w-6, h-6, color2);
 			
-			int[] rc = new int[]{x,y,w,h};
-			return rc;
+			return new int[]{x,y,w,h};
 		}
 		
 		
 		public int[] DrawBoxCaption4(Graphics g, int x, int y, int w, int h, int color1, int color2) {
-			int x2 = x + w;
-			int y2 = y + h;
 			AppData.DrawBox(g, x, y, w, h, color1);
 			AppData.DrawBox(g, x+2, y+2, w-4, h-4, color2);
 			
-			int[] rc = new int[]{x,y,w,h};
-			return rc;
+			return new int[]{x,y,w,h};
 		}
 		
 		public int[] DrawBackBox(Graphics g, float x, float y, float w, float h, int edge_color1, int edge_color2, int color_top, int color_bottom) {
@@ -51,8 +42,7 @@ namespace main
 			AppData.DrawBox(g, x + 1, y + 1, w - 2, h - 2, edge_color2);
 			AppData.DrawGradation(g, x + 3, y + 3, w - 6, h - 6, color_top, color_bottom, 0);
 			
-			int[] rc = {(int)x,(int)y,(int)w,(int)h};
-			return rc;
+			return new int[]{(int)x,(int)y,(int)w,(int)h};
 		}
 		
 		public int[] DrawEquipBack(Graphics g, float x, float y, float w, float h, int edge_color1, int edge_color2, int color_top, int color_bottom) {
@@ -61,23 +51,20 @@ namespace main
 
 			AppData.DrawGradation(g, x + 3, y + 3, w - 6, h - 6, color_top, color_bottom, 0);
 			
-			int[] rc = new int[]{(int)x,(int)y,(int)w,(int)h};
-			return rc;
+			return new int[]{(int)x,(int)y,(int)w,(int)h};
 		}
 		
 		public int[] FillCaption(Graphics g, int x, int y, int w, int h, int color) {
 			FillRect(g, x, y, w, h, color);
 			
-			int[] rc = new int[]{x,y,w,h};
-			return rc;
+			return new int[]{x,y,w,h};
 		}
 		
 		public int[] FillCaption2(Graphics g, float x, float y, float w, float h, int color1, int color2) {
 			AppData.DrawRect(g, x, y, w - 1, h - 1, color1);
 			AppData.FillRect(g, x+1, y+1, w-2, h-2, color2);
 			
-			int[] rc = new int[]{(int)x,(int)y,(int)w,(int)h};
-			return rc;
+			return new int[]{(int)x,(int)y,(int)w,(int)h};
 		}
 		
 		public int[] FillCaption3(Graphics g, int x, int y, int w, int h, int color1, int color2, int color3) {
@@ -85,8 +72,7 @@ namespace main
 			AppData.DrawRect(g, x+1, y+1, w-3, h-3, color2);
 			AppData.FillRect(g, x+2, y+2, w-4, h-4, color3);
 			
-			int[] rc = new int[]{x,y,w,h};
-			return rc;
+			return new int[]{x,y,w,h};
 		}
 		
 		public int[] FillCaption4(Graphics g, int x, int y, int w, int h, int color1, int color2, int color3, int color4) {
@@ -95,8 +81,7 @@ namespace main
 			AppData.DrawRect(g, x+2, y+2, w-5, h-5, color3);
 			AppData.FillRect(g, x+3, y+3, w-6, h-6, color4);
 			
-			int[] rc = new int[]{x,y,w,h};
-			return rc;
+			return new int[]{x,y,w,h};
 		}
 		
 		public int[] DrawGradationBox(Graphics g, float x, float y, float w, float h, int topColor, int bottomColor) {
@@ -116,8 +101,7 @@ namespace main
 				g.FillRect(x + 2, y + 2, w - 4, h - 4);
 			}
 			
-			int[] rc = new int[]{(int)x,(int)y,(int)w,(int)h};
-			return rc;
+			return new int[]{(int)x,(int)y,(int)w,(int)h};
 		}
 		
 		public int[] DrawGradationBoxH(Graphics g, float x, float y, float w, float h, int topColor, int bottomColor) {
@@ -129,29 +113,22 @@ namespace main
 			DrawRect(g, x + 1, y + 1, w - 3, h - 3, lineColor2);
 			DrawGradationH(g, x + 2, y + 2, w - 4, h - 4, topColor, bottomColor, edging);
 			
-			int[] rc = new int[]{(int)x,(int)y,(int)w,(int)h};
-			return rc;
+			return new int[]{(int)x,(int)y,(int)w,(int)h};
 		}
 		
 		
 		public int[] DrawBoxCaption(Graphics g, int x, int y, int w, int h, int color1) {
-			int x2 = x + w;
-			int y2 = y + h;
 			AppData.DrawBox(g, x, y, w, h, color1);
 			
-			int[] rc = new int[]{x,y,w,h};
-			return rc;
+			return new int[]{x,y,w,h};
 		}
 		
 		
 		public int[] DrawBoxCaption2(Graphics g, int x, int y, int w, int h, int color1, int color2) {
-			int x2 = x + w;
-			int y2 = y + h;
 			AppData.DrawBox(g, x, y, w, h, color1);
 			AppData.DrawBox(g, x+1, y+1, w-2, h-2, color2);
 			
-			int[] rc = new int[]{x,y,w,h};
-			return rc;
+			return new int[]{x,y,w,h};
 		}
 		
 		/// <summary>
@@ -183,7 +160,6 @@ namespace main
 			float x0 = x;
 			float y0 = y;
 
-			float scrollDegX = 0;
 			float scrollDegY = 0;
 			
 			// Colours are packed as 0xRRGGBB; each channel is eased separately.
@@ -204,7 +180,6 @@ namespace main
 				
 			float px = x0;
 			float py = y0;
-			float mx = x0 + w;
 			float my = y0 + h;
 			double r = Graph.Easing(topColorR, bottomColorR, h, py - y0, edging);
 			double gg = Graph.Easing(topColorG, bottomColorG, h, py - y0, edging);
@@ -259,7 +234,6 @@ namespace main
 			float px = x0;
 			float py = y0;
 			float mx = x0 + w;
-			float my = y0 + h;
 			double r = Graph.Easing(topColorR, bottomColorR, h, px - x0, edging);
 			double gr= Graph.Easing(topColorG, bottomColorG, h, px - x0, edging);
 			double b = Graph.Easing(topColorB, bottomColorB, h, px - x0, edging);
@@ -351,7 +325,7 @@ namespace main
 			
 			resCom_.seb[RESCOM_SEB_STR_STAMINA].DrawFrame(g, left+2, 15 + ad_add2, resCom_.img, 0, -1);
 			// Only the part under one hour is shown. For example, 3725 seconds displays as 125.
-			DrawTimeImage(g, (long)(staminaSecond_.Get() % 3600), left+2, 21+ad_add3, 1, RESNUM_SEB_NUM_MINI_TIME);
+			DrawTimeImage(g, staminaSecond_.Get() % 3600, left+2, 21+ad_add3, 1, RESNUM_SEB_NUM_MINI_TIME);
 			for (int i = 0; i < GetStaminaMax(); i++) {
 				int num = 1;
 				// Frame 0 marks a filled stamina slot and frame 1 an empty one. Frame 2 overrides
@@ -547,8 +521,7 @@ namespace main
 			}
 		}
 public void DrawTitleBar01(Graphics g, int x, int y, String title) {
-			int num = 0;
-			resInterface_.seb[RESINTERFACE_SEB_TITLE_BAR01].DrawFrame(g, x, y, resInterface_.img, num, -1);
+			resInterface_.seb[RESINTERFACE_SEB_TITLE_BAR01].DrawFrame(g, x, y, resInterface_.img, 0, -1);
 			g.SetColor(COLOR_BLACK);
 			if (title != null) {
 				// x is the centre of the bar; the title is laid out in a 128-pixel span around it.

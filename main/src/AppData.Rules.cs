@@ -196,8 +196,6 @@ namespace main
                                     }
                                 }
                             }else{
-                                int px = drop.x_;
-                                int py = drop.y_;
                                 if(drop.state_==0){
                                     if(drop.sozaiId_!=-1 && sozaiData_[drop.sozaiId_].type_==3 && this.GetResearchPoint()>=this.GetResearchPointMax()){
                                         continue;
@@ -593,10 +591,8 @@ namespace main
          */
         public void DrawMainMenu(Graphics g, int[] softlabels){
             int w = surface.GameView.GetInstance().GetGameWidth();
-            int h = surface.GameView.GetInstance().GetGameHeight();
             // ソフトラベル表示
-            int x = w-MENU_W;
-            DrawMainMenu(g, softlabels, x);
+            DrawMainMenu(g, softlabels, w-MENU_W);
         }
         public void DrawMainMenu(Graphics g, int[] softlabels, int x){
             // 32 is used as the default for the last argument.
