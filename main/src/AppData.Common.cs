@@ -158,8 +158,8 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 	public java.util.Vector<Human> DeserializeHumans(ByteArrayInputStream @is)
 	{
 		java.util.Vector<Human> list = new java.util.Vector<Human>();
-		int num = StreamUtil.ReadInt(@is);
-		for (int i = 0; i < num && @is.Available() > 0; i++)
+		int count = StreamUtil.ReadInt(@is);
+		for (int i = 0; i < count && @is.Available() > 0; i++)
 		{
 			Human human = new Human();
 			human.Deserialize(@is);
@@ -408,12 +408,12 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 		int size = gameObjectSize_[zlist];
 		if (objects == null || size >= objects.Length)
 		{
-			int[][] tmp = new int[size * 2 + 16][];
+			int[][] grown = new int[size * 2 + 16][];
 			if (objects != null)
 			{
-				Array.Copy(objects, tmp, size);
+				Array.Copy(objects, grown, size);
 			}
-			objects = gameObjects_[zlist] = tmp;
+			objects = gameObjects_[zlist] = grown;
 		}
 		if (objects[size] == null)
 		{

@@ -49,15 +49,15 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 		string[] lines = File.ReadAllLines(AppContext.BaseDirectory + "data/" + name + ".txt");
 		string[] head = lines[0].Split('\t');
 		int idCol = Array.IndexOf(head, "id_");
-		int num = 0;
+		int count = 0;
 		for (int i = 1; i < lines.Length; i++)
 		{
 			if (lines[i].Length > 0)
 			{
-				num = idCol < 0 ? num + 1 : Math.Max(num, int.Parse(lines[i].Split('\t')[idCol]) + 1);
+				count = idCol < 0 ? count + 1 : Math.Max(count, int.Parse(lines[i].Split('\t')[idCol]) + 1);
 			}
 		}
-		T[] table = new T[num];
+		T[] table = new T[count];
 		int row = 0;
 		for (int i = 1; i < lines.Length; i++)
 		{

@@ -172,8 +172,8 @@ namespace game
             for(int i=0; i<humanIds_.Length; i++){
                 humanIds_[i] = StreamUtil.ReadInt(@is);
             }
-            int num = StreamUtil.ReadInt(@is);
-            for(int i=0; i<num; i++){
+            int count = StreamUtil.ReadInt(@is);
+            for(int i=0; i<count; i++){
                 SyouhinObject syou = new SyouhinObject();
                 syou.Deserialize(@is);
                 syouhin_.AddElement(syou);

@@ -85,21 +85,21 @@ namespace game
                     mapchips_[y][x] = new MapChip(StreamUtil.ReadInt(@is));
                 }
             }
-            int num = StreamUtil.ReadInt(@is);
-            for(int i=0; i<num; i++){
+            int count = StreamUtil.ReadInt(@is);
+            for(int i=0; i<count; i++){
                 Building b = new Building();
                 b.Deserialize(@is);
                 AddBuilding(b);
             }
-            num = StreamUtil.ReadInt(@is);
-            for(int i=0; i<num; i++){
+            count = StreamUtil.ReadInt(@is);
+            for(int i=0; i<count; i++){
                 DropObject drop = new DropObject();
                 drop.Deserialize(@is);
                 drop.map_ = this;
                 drops_.AddElement(drop);
             }
-            num = StreamUtil.ReadInt(@is);
-            for(int i=0; i<num; i++){
+            count = StreamUtil.ReadInt(@is);
+            for(int i=0; i<count; i++){
                 yuudouHistory_.AddElement(StreamUtil.ReadInt(@is));
             }
         }

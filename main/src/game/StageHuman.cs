@@ -90,8 +90,8 @@ namespace game
             dir_ = StreamUtil.ReadInt(@is);
             powerGauge_ = StreamUtil.ReadInt(@is);
             big_ = StreamUtil.ReadBool(@is);
-            int num = StreamUtil.ReadInt(@is);
-            for(int i=0; i<num; i++){
+            int count = StreamUtil.ReadInt(@is);
+            for(int i=0; i<count; i++){
                 kouka_.AddElement(new long[]{ StreamUtil.ReadLong(@is), StreamUtil.ReadLong(@is) });
             }
         }
