@@ -7,7 +7,7 @@ namespace form
 	 */
 	public class BootForm : FormBase
 	{
-		public const int ID = 0;
+		public const int ID = main.AppData.FORMID_BOOT;
 
 		public BootForm() : base(ID)
 		{

@@ -11,7 +11,7 @@ namespace form
 	 */
 	public class GameForm : FormBase
 	{
-		public const int ID = 2;
+		public const int ID = main.AppData.FORMID_GAME;
 		public const int STATE_NORMAL = 0;
 
 		public int state_ = STATE_NORMAL;

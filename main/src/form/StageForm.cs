@@ -7,7 +7,7 @@ namespace form
 	 */
 	public class StageForm : FormBase
 	{
-		public const int ID = 7;
+		public const int ID = main.AppData.FORMID_STAGE;
 
 		/** 撮影用でない時の画面幅 */
 		public static int not_capture_width_ = surface.GameView.DEFAULT_WIDTH;

@@ -7,7 +7,7 @@ namespace form
 	 */
 	public class SubForm : FormBase
 	{
-		public const int ID = 4;
+		public const int ID = main.AppData.FORMID_SUB;
 
 		public int type_;
 		/** type_ ごとの値 (76: the patrol team) */

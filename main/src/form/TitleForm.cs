@@ -7,7 +7,7 @@ namespace form
 	 */
 	public class TitleForm : FormBase
 	{
-		public const int ID = 1;
+		public const int ID = main.AppData.FORMID_TITLE;
 
 		public TitleForm() : base(ID)
 		{
