@@ -53,7 +53,7 @@ public static class Program
 		for (int i = 0; i < strs.Length; i++) { strs[i] = string.Empty; }
 		for (int i = 0; i < bins.Length; i++) { bins[i] = new byte[0]; }
 		app.sysSave_ = new Property(new Property[AppData.SYSSAVEP_END], new int[AppData.SYSSAVEI_END], new long[AppData.SYSSAVEL_END], strs, bins);
-		byte[] sys = RecordStore.ReadRecord(0, AppData.RSSYS_SYSSAVE);
+		byte[] sys = RecordStore.ReadRecord(AppData.RS_SYSTEM, AppData.RSSYS_SYSSAVE);
 		if (sys != null)
 		{
 			app.sysSave_.Load(sys);
@@ -81,7 +81,7 @@ public static class Program
 	{
 		int slot = app.sysSave_.ints[AppData.SYSSAVEI_CURRENT_SAVE];
 		app.Push(app.frmGame_);
-		bool loaded = RecordStore.ReadRecord(0, 1 + slot) != null;
+		bool loaded = RecordStore.ReadRecord(AppData.RS_SYSTEM, AppData.RSSYS_SAVE1 + slot) != null;
 		if (loaded)
 		{
 			app.LoadGame(slot, false);
