@@ -107,7 +107,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 	}
 
 	/// <summary>
-	/// Residents (type_ 0) not hidden by flag 8; friends' residents only when friend is true.
+	/// Residents (TYPE_RESIDENT) not hidden by flag 8; friends' residents only when friend is true.
 	/// </summary>
 	public java.util.Vector<Human> GetResidentList(bool friend)
 	{
@@ -115,7 +115,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 		for (int i = 0; i < humans_.Size(); i++)
 		{
 			Human human = humans_.ElementAt(i);
-			if (human.type_ != 0 || BitUtil.Check(human.flag_, 8))
+			if (human.type_ != Human.TYPE_RESIDENT || BitUtil.Check(human.flag_, 8))
 			{
 				continue;
 			}
