@@ -27,7 +27,7 @@ namespace data
 		public void Draw(bririlin.unity.ui.Graphics g, int x, int y, int seb, int frame)
 		{
 			bririlin.unity.ui.ResourceManager res = main.AppData.GetInstance().GetBodyResource(id_);
-			res.seb[seb].DrawFrame(g, (float)x, (float)y, res.img, frame, -1);
+			res.seb[seb].DrawFrame(g, x, y, res.img, frame, -1);
 		}
 	}
 }

@@ -22,7 +22,7 @@ namespace data
 		public void DrawBattleBody(bririlin.unity.ui.Graphics g, int x, int y, int frame, int part, int scale)
 		{
 			main.AppData app = main.AppData.GetInstance();
-			app.DrawSebScale2(g, (float)x, (float)y, app.GetBodyResource(-1).seb[seb_], frame, part, scale, (java.util.Vector<bririlin.unity.ui.Matrix>)null);
+			app.DrawSebScale2(g, x, y, app.GetBodyResource(-1).seb[seb_], frame, part, scale, null);
 		}
 	}
 }
