@@ -595,9 +595,9 @@ namespace main
 
         public string GetTimeString(long second)
         {
-            long days = second / 0x15180L;
-            long hours = (second / 0xe10L) % 0x18L;
-            long minutes = (second % 0xe10L) / 60L;
+            long days = second / 86400L;
+            long hours = (second / 3600L) % 24L;
+            long minutes = (second % 3600L) / 60L;
             long seconds = second % 60L;
             if (days > 0L)
             {
@@ -616,9 +616,9 @@ namespace main
 
         public string GetMinuteString(long second)
         {
-            long days = second / 0x15180L;
-            long hours = (second / 0xe10L) % 0x18L;
-            long minutes = (second % 0xe10L) / 60L;
+            long days = second / 86400L;
+            long hours = (second / 3600L) % 24L;
+            long minutes = (second % 3600L) / 60L;
 
             if (days > 0L)
             {
