@@ -728,7 +728,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 		case '人': return NUM_FRAME_NIN;
 		case '%': return NUM_FRAME_PERCENT;
 		case '個': return NUM_FRAME_KO;
-		case '/': return NUM_FRAME_SLUSH;
+		case '/': return NUM_FRAME_SLASH;
 		case ':': return NUM_FRAME_COLON;
 		}
 		return c - '0';

@@ -899,7 +899,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 	public const int NUM_FRAME_NIN = 15;
 	public const int NUM_FRAME_PERCENT = 16;
 	public const int NUM_FRAME_KO = 17;
-	public const int NUM_FRAME_SLUSH = 20;
+	public const int NUM_FRAME_SLASH = 20;
 	public const string NUM_NO_SYMBOL = "";
 
 
@@ -1744,7 +1744,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 	public const int EVENT_HAZIMETE_RARE_DROP = 135;
 	public const int EVENT_SENTOU_TEAM_HUEMASHITA = 136;
 	public const int EVENT_PATROL_TEAM_HUEMASHITA = 137;
-	public const int EVENT_IWA_TEKKYO_SHIMAHSITA = 138;
+	public const int EVENT_IWA_TEKKYO_SHIMASHITA = 138;
 	public const int EVENT_HAZIMETE_COMBO = 139;
 	public const int EVENT_JUUMINBOSYUU0 = 140;
 	public const int EVENT_JUUMINBOSYUU1 = 141;
