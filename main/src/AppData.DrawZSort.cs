@@ -348,17 +348,17 @@ namespace main
 							}
 							else if (chipModels_[modelNo].type_ == 16 && obj[12] == 4)
 							{
-								// Each child of the building sits at the offset of sprite 8 + k in
+								// Each child of the building sits at the offset of sprite 8 + j in
 								// the model's frame. An empty slot whose sprite[1] is -1 is
 								// skipped. Any other empty slot draws a placeholder from seb 3.
 								data.ChipModel model = chipModels_[modelNo];
 								game.Building parent = scene_.GetCenterMap().mapchips_[chipY][chipX].GetBuilding();
 								if (parent.children_ != null)
 								{
-									for (int k = 0; k < parent.children_.Length; k++)
+									for (int j = 0; j < parent.children_.Length; j++)
 									{
-										game.Building child = parent.children_[k];
-										int[] slot = resChip_.seb[model.seb_].GetSprite(obj[4], 8 + k);
+										game.Building child = parent.children_[j];
+										int[] slot = resChip_.seb[model.seb_].GetSprite(obj[4], 8 + j);
 										int frame = 0;
 										int childSeb = -1;
 										int childId = 0;
@@ -513,22 +513,22 @@ namespace main
 						{
 							human = humans_.ElementAt(obj[1]);
 						}
-						data.VehicleData vd = null;
+						data.VehicleData vehicle = null;
 						if (human != null)
 						{
-							vd = human.GetVehicle();
+							vehicle = human.GetVehicle();
 						}
 						// A rider on a vehicle flagged 32 is drawn before the vehicle, so it sits
 						// behind it. On other vehicles the rider is drawn after, on top. The rider
 						// sprite is sebHuman_ offset by the human's dir_.
-						if (vd != null && vd.Check(32) && vd.sebHuman_ != -1 && human != null)
+						if (vehicle != null && vehicle.Check(32) && vehicle.sebHuman_ != -1 && human != null)
 						{
-							human.DrawHumanScale(g, obj[5], obj[6], vd.sebHuman_ + human.dir_, obj[4]);
+							human.DrawHumanScale(g, obj[5], obj[6], vehicle.sebHuman_ + human.dir_, obj[4]);
 						}
 						DrawVehicle(g, obj[5], obj[6], obj[3], obj[4]);
-						if (vd != null && !vd.Check(32) && vd.sebHuman_ != -1 && human != null)
+						if (vehicle != null && !vehicle.Check(32) && vehicle.sebHuman_ != -1 && human != null)
 						{
-							human.DrawHumanScale(g, obj[5], obj[6], vd.sebHuman_ + human.dir_, obj[4]);
+							human.DrawHumanScale(g, obj[5], obj[6], vehicle.sebHuman_ + human.dir_, obj[4]);
 						}
 						break;
 					}
@@ -927,13 +927,13 @@ namespace main
 		private void DrawZSortSprites(bririlin.unity.ui.Graphics g, bririlin.unity.ui.ResourceManager res, int[] obj)
 		{
 			int[][] sprites = res.seb[obj[3]].GetSprites(obj[4]);
-			for (int k = 0; k < sprites.Length; k++)
+			for (int i = 0; i < sprites.Length; i++)
 			{
-				if (sprites[k][1] < 0)
+				if (sprites[i][1] < 0)
 				{
 					continue;
 				}
-				res.seb[obj[3]].DrawFrame(g, (float)obj[5], (float)obj[6], res.img, obj[4], k);
+				res.seb[obj[3]].DrawFrame(g, (float)obj[5], (float)obj[6], res.img, obj[4], i);
 			}
 		}
 
@@ -950,39 +950,39 @@ namespace main
 			{
 				visitAnimeData = visitAnimeData_[residentAnime];
 			}
-			int sebBack_ = visitAnimeData.sebBack_;
-			int sebObject_ = visitAnimeData.sebObject_;
-			int sebHuman_ = visitAnimeData.sebHuman_;
+			int sebBack = visitAnimeData.sebBack_;
+			int sebObject = visitAnimeData.sebObject_;
+			int sebHuman = visitAnimeData.sebHuman_;
 			// With waku the whole back frame is drawn; otherwise only its sprite 4.
 			if (waku)
 			{
-				resGame_.seb[sebBack_].DrawFrame(g, (float)x, (float)y, resGame_.img, 0, -1);
+				resGame_.seb[sebBack].DrawFrame(g, (float)x, (float)y, resGame_.img, 0, -1);
 			}
 			else
 			{
-				resGame_.seb[sebBack_].DrawFrame(g, (float)x, (float)y, resGame_.img, 0, 4);
+				resGame_.seb[sebBack].DrawFrame(g, (float)x, (float)y, resGame_.img, 0, 4);
 			}
 			// Sprite 4 of the back frame gives the area the figures move in: offsets [6]/[7] from
 			// x/y, width [4] and height [5].
-			int[] sprite = resGame_.seb[sebBack_].GetSprite(0, 4);
+			int[] sprite = resGame_.seb[sebBack].GetSprite(0, 4);
 			int areaX = x + sprite[6];
 			int areaY = y + sprite[7];
 			int areaWidth = sprite[4];
 			int areaHeight = sprite[5];
 			// Without an object seb, only the back is drawn.
-			if (sebObject_ != -1)
+			if (sebObject != -1)
 			{
-				int maxFrame = resGame_.seb[sebObject_].GetMaxFrame();
+				int maxFrame = resGame_.seb[sebObject].GetMaxFrame();
 				// A resident in state 4 with no goods is the only figure. Otherwise a pass with no
 				// human runs first, then one for every visiting human whose type_ is not 0, then
 				// one for the resident if it is in state 4.
 				if (building.resident_ != null && building.resident_.state_ == 4 && building.syouhin_.Size() == 0)
 				{
-					this.DrawVisitAnim(g, x, y, visitAnimeData, sebObject_, sebHuman_, maxFrame, building.resident_, building, areaX, areaY, areaWidth, areaHeight);
+					this.DrawVisitAnim(g, x, y, visitAnimeData, sebObject, sebHuman, maxFrame, building.resident_, building, areaX, areaY, areaWidth, areaHeight);
 				}
 				else
 				{
-					this.DrawVisitAnim(g, x, y, visitAnimeData, sebObject_, sebHuman_, maxFrame, null, building, areaX, areaY, areaWidth, areaHeight);
+					this.DrawVisitAnim(g, x, y, visitAnimeData, sebObject, sebHuman, maxFrame, null, building, areaX, areaY, areaWidth, areaHeight);
 					if (building.humans_.Size() > 0)
 					{
 						for (int i = 0; i < building.humans_.Size(); i++)
@@ -990,13 +990,13 @@ namespace main
 							game.Human human = building.humans_.ElementAt(i);
 							if (human.type_ != 0)
 							{
-								this.DrawVisitAnim(g, x, y, visitAnimeData, sebObject_, sebHuman_, maxFrame, human, building, areaX, areaY, areaWidth, areaHeight);
+								this.DrawVisitAnim(g, x, y, visitAnimeData, sebObject, sebHuman, maxFrame, human, building, areaX, areaY, areaWidth, areaHeight);
 							}
 						}
 					}
 					if (building.resident_ != null && building.resident_.state_ == 4)
 					{
-						this.DrawVisitAnim(g, x, y, visitAnimeData, sebObject_, sebHuman_, maxFrame, building.resident_, building, areaX, areaY, areaWidth, areaHeight);
+						this.DrawVisitAnim(g, x, y, visitAnimeData, sebObject, sebHuman, maxFrame, building.resident_, building, areaX, areaY, areaWidth, areaHeight);
 					}
 					if (building.syouhin_.Size() > 0)
 					{
