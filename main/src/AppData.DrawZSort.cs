@@ -40,16 +40,16 @@ namespace main
 				{
 					switch (type)
 					{
-					case 0:
-						// Each case draws only if bit 1 << type is set in typeBits. Cases 21, 27
-						// and 28 have no such check and draw whatever typeBits holds.
+					case GOBJTYPE_FUKIDASHI:
+						// Each case draws only if bit 1 << type is set in typeBits. Cases GOBJTYPE_CHIPMODEL, GOBJTYPE_MAPCHIP_SCALE
+						// and GOBJTYPE_POWER_GAUGE have no such check and draw whatever typeBits holds.
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
 							break;
 						}
 						DrawFukidashi(g, (float)obj[5], (float)obj[6], (FUKI)obj[4], true);
 						break;
-					case 1:
+					case GOBJTYPE_HUMAN:
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
 							break;
@@ -66,7 +66,7 @@ namespace main
 							g.SetRenderMode(0, 255, 0);
 						}
 						break;
-					case 2:
+					case GOBJTYPE_MAPCHIP:
 					{
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
@@ -139,7 +139,7 @@ namespace main
 						}
 						break;
 					}
-					case 3:
+					case GOBJTYPE_GAME:
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
 							break;
@@ -161,7 +161,7 @@ namespace main
 							g.SetRenderMode(0, 255, 0);
 						}
 						break;
-					case 4:
+					case GOBJTYPE_COM:
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
 							break;
@@ -196,7 +196,7 @@ namespace main
 							g.SetRenderMode(0, 255, 0);
 						}
 						break;
-					case 5:
+					case GOBJTYPE_LANTERN:
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
 							break;
@@ -206,7 +206,7 @@ namespace main
 							DrawLantern(g, obj[5], obj[6], obj[3], obj[4]);
 						}
 						break;
-					case 6:
+					case GOBJTYPE_PARAMETER_UP:
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
 							break;
@@ -219,12 +219,12 @@ namespace main
 						DrawNumImage(g, 20, string.Empty, (long)human.GetParamBattle(human.addParameterType_), string.Empty, obj[5] + 8, obj[6] - 57 + 15 - 1, 0, 2);
 						if (human.addParameterValue_ > 0)
 						{
-							// Only a positive bonus is shown here, while case 7 shows any nonzero
+							// Only a positive bonus is shown here, while GOBJTYPE_RESEARCH shows any nonzero
 							// one.
 							DrawNumImagePlusMinus(g, 21, human.addParameterValue_, string.Empty, obj[5] + 24, obj[6] - 57 + 15 - 1, 0, 1);
 						}
 						break;
-					case 7:
+					case GOBJTYPE_RESEARCH:
 					{
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
@@ -250,7 +250,7 @@ namespace main
 						}
 						break;
 					}
-					case 8:
+					case GOBJTYPE_CONSTRUCT_MODEL:
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
 							break;
@@ -258,7 +258,7 @@ namespace main
 						modelNo = obj[1] / 10000;
 						resChip_.seb[obj[3]].DrawFrame(g, (float)obj[5], (float)obj[6], resChip_.img, obj[4], -1);
 						break;
-					case 9:
+					case GOBJTYPE_NO_CLIP_MAPCHIP:
 					{
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
@@ -453,7 +453,7 @@ namespace main
 						}
 						break;
 					}
-					case 10:
+					case GOBJTYPE_GAUGE:
 					{
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
@@ -482,7 +482,7 @@ namespace main
 						}
 						break;
 					}
-					case 11:
+					case GOBJTYPE_MAPCHIP_HIGHLIGHT:
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
 							break;
@@ -500,7 +500,7 @@ namespace main
 							g.SetRenderMode(0, 255, 0);
 						}
 						break;
-					case 12:
+					case GOBJTYPE_VEHICLE:
 					{
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
@@ -532,14 +532,14 @@ namespace main
 						}
 						break;
 					}
-					case 13:
+					case GOBJTYPE_TIME:
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
 							break;
 						}
 						DrawTimeImage(g, (long)obj[4], obj[5], obj[6], 2, obj[3]);
 						break;
-					case 14:
+					case GOBJTYPE_USE_BUILDING:
 					{
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
@@ -551,7 +551,7 @@ namespace main
 						DrawVisitAnim(g, obj[5], obj[6], building, true);
 						break;
 					}
-					case 15:
+					case GOBJTYPE_BG:
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
 							break;
@@ -566,7 +566,7 @@ namespace main
 							g.SetRenderMode(0, 255, 0);
 						}
 						break;
-					case 16:
+					case GOBJTYPE_STAGE_HUMAN:
 					{
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
@@ -585,7 +585,7 @@ namespace main
 						}
 						break;
 					}
-					case 17:
+					case GOBJTYPE_SOZAI:
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
 							break;
@@ -607,7 +607,7 @@ namespace main
 							g.SetRenderMode(0, 255, 0);
 						}
 						break;
-					case 18:
+					case GOBJTYPE_SHADOW:
 					{
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
@@ -625,14 +625,14 @@ namespace main
 						}
 						break;
 					}
-					case 19:
+					case GOBJTYPE_NUM:
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
 							break;
 						}
 						DrawNumImage(g, obj[3], string.Empty, (long)obj[4], string.Empty, obj[5], obj[6], 0, obj[1]);
 						break;
-					case 20:
+					case GOBJTYPE_STAGE_OBJ:
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
 							break;
@@ -662,7 +662,7 @@ namespace main
 							g.SetRenderMode(0, 255, 0);
 						}
 						break;
-					case 21:
+					case GOBJTYPE_CHIPMODEL:
 						if (translucent)
 						{
 							g.SetRenderMode(0, obj[13], 0);
@@ -673,7 +673,7 @@ namespace main
 							g.SetRenderMode(0, 255, 0);
 						}
 						break;
-					case 22:
+					case GOBJTYPE_GAUGE_KYODAIKA:
 					{
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
@@ -711,28 +711,28 @@ namespace main
 						DrawFillGaugeBar(g, obj[5] - 61, obj[6], 122, 12, (long)barValue, (long)barMax, Graphics.GetColorOfRGB(255, 255, 210), barColor, Graphics.GetColorOfRGB(168, 168, 168));
 						break;
 					}
-					case 23:
+					case GOBJTYPE_TIME_ATO:
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
 							break;
 						}
 						DrawTimeImage(g, (long)obj[4], obj[5], obj[6], 2, true);
 						break;
-					case 24:
+					case GOBJTYPE_VEHICLE_SHADOW:
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
 							break;
 						}
 						resBody_.seb[29].DrawFrame(g, (float)obj[5], (float)obj[6], resBody_.img, 0, -1);
 						break;
-					case 25:
+					case GOBJTYPE_CHARACTER:
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
 							break;
 						}
 						characters_[obj[1]].Draw(g, obj[5], obj[6], obj[3], obj[4]);
 						break;
-					case 26:
+					case GOBJTYPE_STAGE_TAIHOU:
 					{
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
@@ -747,7 +747,7 @@ namespace main
 						{
 							g.SetRenderMode(1, obj[13], 255 - obj[13]);
 						}
-						// This is the same turn as kind 9, but by a fixed 180 degrees and with no
+						// This is the same turn as GOBJTYPE_NO_CLIP_MAPCHIP, but by a fixed 180 degrees and with no
 						// building lookup, since obj[1] holds the model number directly.
 						if (modelNo == 56 && obj[12] == 2)
 						{
@@ -781,7 +781,7 @@ namespace main
 						}
 						break;
 					}
-					case 27:
+					case GOBJTYPE_MAPCHIP_SCALE:
 						if (obj[12] == -1)
 						{
 							// Drawn 20 px right of the entry's position.
@@ -792,7 +792,7 @@ namespace main
 							DrawSebScale2(g, (float)(obj[5] + 20), (float)obj[6], resChip_.seb[obj[3]], obj[4], obj[12], obj[14], (java.util.Vector<bririlin.unity.ui.Matrix>)null);
 						}
 						break;
-					case 28:
+					case GOBJTYPE_POWER_GAUGE:
 					{
 						game.StageHuman stageHuman = battleHumans_.ElementAt(obj[1]);
 						if (stageHuman.powerGauge_ >= stageHuman.GetSpeedPowerFrameLimit())
@@ -841,7 +841,7 @@ namespace main
 						}
 						break;
 					}
-					case 29:
+					case GOBJTYPE_GAUGE_STAGE:
 					{
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
@@ -852,7 +852,7 @@ namespace main
 						DrawGauge00(g, obj[5], obj[6], gaugeValue, gaugeMax, obj[4]);
 						break;
 					}
-					case 30:
+					case GOBJTYPE_CHIP_BG:
 					{
 						if (!BitUtil.Check(typeBits, 1 << type))
 						{
