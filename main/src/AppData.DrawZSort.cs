@@ -13,8 +13,8 @@ namespace main
 			game.Human human = null;
 			data.Character character = null;
 			bool drawOutline = false;
-			// In list 1, chips are clipped to the part below their top height level.
-			bool clipLower = zlist == 1;
+			// In ZLIST_OFFSCREEN, chips are clipped to the part below their top height level.
+			bool clipLower = zlist == ZLIST_OFFSCREEN;
 			// Only the first gameObjectSize_[zlist] entries are drawn, in array order, so later
 			// entries paint over earlier ones.
 			int count = gameObjectSize_[zlist];
@@ -29,8 +29,8 @@ namespace main
 				// sprite of the frame. [13] is alpha, and [14] is the value handed to
 				// DrawSebScale2.
 				int[] obj = objects[index];
-				// Bit 16 of obj[11] marks the entry translucent, with obj[13] as its alpha.
-				bool translucent = !((obj[11] & 16) == 0);
+				// GOBJFLAG_DARK in obj[11] marks the entry translucent, with obj[13] as its alpha.
+				bool translucent = !((obj[11] & GOBJFLAG_DARK) == 0);
 				if (drawOutline)
 				{
 					translucent = false;
@@ -309,9 +309,9 @@ namespace main
 							else
 							{
 								bool drawFrame = true;
-								// When save_.ints[10] is 0, sprites whose sprite[1] lies in
+								// When save_.ints[SAVEI_QUALITY] is 0, sprites whose sprite[1] lies in
 								// 99-103, 234-235 or 238-245 are not drawn.
-								if (save_.ints[10] == 0)
+								if (save_.ints[SAVEI_QUALITY] == 0)
 								{
 									int[] sprite = seb.GetSprite(obj[4], obj[12]);
 									if (sprite[1] >= 99 && sprite[1] <= 103)
@@ -938,7 +938,7 @@ namespace main
 		}
 
 		/// <summary>
-		/// Paints a building's visit panel. A resident in state 4 with no goods switches to visit
+		/// Paints a building's visit panel. A resident in STATE_WORK with no goods switches to visit
 		/// anime entry 4 instead of the model's own.
 		/// </summary>
 		public void DrawVisitAnim(bririlin.unity.ui.Graphics g, int x, int y, game.Building building, bool waku)
@@ -946,7 +946,7 @@ namespace main
 			data.ChipModel model = building.GetModel();
 			int residentAnime = 4;
 			data.VisitAnimeData visitAnimeData = visitAnimeData_[model.visitAnime_];
-			if (building.resident_ != null && building.resident_.state_ == 4 && building.syouhin_.Size() <= 0)
+			if (building.resident_ != null && building.resident_.state_ == game.Human.STATE_WORK && building.syouhin_.Size() <= 0)
 			{
 				visitAnimeData = visitAnimeData_[residentAnime];
 			}
@@ -973,10 +973,10 @@ namespace main
 			if (sebObject != -1)
 			{
 				int maxFrame = resGame_.seb[sebObject].GetMaxFrame();
-				// A resident in state 4 with no goods is the only figure. Otherwise a pass with no
-				// human runs first, then one for every visiting human whose type_ is not 0, then
-				// one for the resident if it is in state 4.
-				if (building.resident_ != null && building.resident_.state_ == 4 && building.syouhin_.Size() == 0)
+				// A resident in STATE_WORK with no goods is the only figure. Otherwise a pass with no
+				// human runs first, then one for every visiting human whose type_ is not TYPE_RESIDENT, then
+				// one for the resident if it is in STATE_WORK.
+				if (building.resident_ != null && building.resident_.state_ == game.Human.STATE_WORK && building.syouhin_.Size() == 0)
 				{
 					this.DrawVisitAnim(g, x, y, visitAnimeData, sebObject, sebHuman, maxFrame, building.resident_, building, areaX, areaY, areaWidth, areaHeight);
 				}
@@ -988,13 +988,13 @@ namespace main
 						for (int i = 0; i < building.humans_.Size(); i++)
 						{
 							game.Human human = building.humans_.ElementAt(i);
-							if (human.type_ != 0)
+							if (human.type_ != game.Human.TYPE_RESIDENT)
 							{
 								this.DrawVisitAnim(g, x, y, visitAnimeData, sebObject, sebHuman, maxFrame, human, building, areaX, areaY, areaWidth, areaHeight);
 							}
 						}
 					}
-					if (building.resident_ != null && building.resident_.state_ == 4)
+					if (building.resident_ != null && building.resident_.state_ == game.Human.STATE_WORK)
 					{
 						this.DrawVisitAnim(g, x, y, visitAnimeData, sebObject, sebHuman, maxFrame, building.resident_, building, areaX, areaY, areaWidth, areaHeight);
 					}
