@@ -213,15 +213,15 @@ namespace main
 						}
 						human = humans_.ElementAt(obj[1]);
 						character = human.GetCharacter();
-						resCom_.seb[116].DrawFrame(g, (float)obj[5], (float)(obj[6] + 4), resCom_.img, resCom_.seb[116].GetMaxFrame() - 1, -1);
+						resCom_.seb[RESCOM_SEB_FUKIDASHI_PARAM].DrawFrame(g, (float)obj[5], (float)(obj[6] + 4), resCom_.img, resCom_.seb[RESCOM_SEB_FUKIDASHI_PARAM].GetMaxFrame() - 1, -1);
 						// The number sits at obj[6] - 43, over the backdrop frame drawn just
 						// above.
-						DrawNumImage(g, 20, string.Empty, (long)human.GetParamBattle(human.addParameterType_), string.Empty, obj[5] + 8, obj[6] - 57 + 15 - 1, 0, 2);
+						DrawNumImage(g, RESNUM_SEB_BLUE, string.Empty, (long)human.GetParamBattle(human.addParameterType_), string.Empty, obj[5] + 8, obj[6] - 57 + 15 - 1, 0, 2);
 						if (human.addParameterValue_ > 0)
 						{
 							// Only a positive bonus is shown here, while GOBJTYPE_RESEARCH shows any nonzero
 							// one.
-							DrawNumImagePlusMinus(g, 21, human.addParameterValue_, string.Empty, obj[5] + 24, obj[6] - 57 + 15 - 1, 0, 1);
+							DrawNumImagePlusMinus(g, RESNUM_SEB_YELLOW, human.addParameterValue_, string.Empty, obj[5] + 24, obj[6] - 57 + 15 - 1, 0, 1);
 						}
 						break;
 					case GOBJTYPE_RESEARCH:
@@ -243,10 +243,10 @@ namespace main
 						{
 							offsetY -= Graph.Easing(6, 0, 5, frame - 5, 2);
 						}
-						DrawIcon00(g, obj[5] - 18, obj[6] - 42, 0);
+						DrawIcon00(g, obj[5] - 18, obj[6] - 42, ICON00_RESEARCH);
 						if (human.addParameterValue_ != 0)
 						{
-							DrawNumImagePlusMinus(g, 21, human.addParameterValue_, string.Empty, obj[5], obj[6] - 37 + offsetY, 0, 1);
+							DrawNumImagePlusMinus(g, RESNUM_SEB_YELLOW, human.addParameterValue_, string.Empty, obj[5], obj[6] - 37 + offsetY, 0, 1);
 						}
 						break;
 					}
@@ -464,15 +464,15 @@ namespace main
 						int gaugeMax = obj[1] / 10000;
 						int gaugeValue = obj[1] % 10000;
 						// obj[3] picks the gauge style; any other value draws nothing.
-						if (obj[3] == 115)
+						if (obj[3] == RESCOM_SEB_GAUGE00)
 						{
 							DrawGauge00(g, obj[5], obj[6], gaugeValue, gaugeMax, obj[4]);
 						}
-						else if (obj[3] == 55)
+						else if (obj[3] == RESCOM_SEB_GAUGE01)
 						{
 							DrawGauge01(g, obj[5], obj[6], gaugeValue, gaugeMax, obj[4]);
 						}
-						else if (obj[3] == 47)
+						else if (obj[3] == RESCOM_SEB_GAUGE01S)
 						{
 							DrawGauge01s(g, obj[5], obj[6], gaugeValue, gaugeMax, obj[4]);
 						}
@@ -723,7 +723,7 @@ namespace main
 						{
 							break;
 						}
-						resBody_.seb[29].DrawFrame(g, (float)obj[5], (float)obj[6], resBody_.img, 0, -1);
+						resBody_.seb[RESBODY_SEB_SHADOW].DrawFrame(g, (float)obj[5], (float)obj[6], resBody_.img, 0, -1);
 						break;
 					case GOBJTYPE_CHARACTER:
 						if (!BitUtil.Check(typeBits, 1 << type))
@@ -833,11 +833,11 @@ namespace main
 						g.FillArc((float)(obj[5] + 1), (float)(obj[6] + 1), 10f, 10f, (float)startAngle, (float)sweepAngle);
 						if (stageHuman.GetSkillKouka(64L).Size() > 0)
 						{
-							resStageObj_.seb[56].DrawFrame(g, (float)(obj[5] + 6), (float)(obj[6] + 8), resStageObj_.img, 0, -1);
+							resStageObj_.seb[RESSTAGEOBJ_SEB_STR_ZENTAIKA1].DrawFrame(g, (float)(obj[5] + 6), (float)(obj[6] + 8), resStageObj_.img, 0, -1);
 						}
 						if (stageHuman.GetSkillKouka(32L).Size() > 0)
 						{
-							resStageObj_.seb[92].DrawFrame(g, (float)(obj[5] + 6), (float)(obj[6] + 8), resStageObj_.img, 0, -1);
+							resStageObj_.seb[RESSTAGEOBJ_SEB_STR_NOUSATSU1].DrawFrame(g, (float)(obj[5] + 6), (float)(obj[6] + 8), resStageObj_.img, 0, -1);
 						}
 						break;
 					}
@@ -1003,7 +1003,7 @@ namespace main
 						game.SyouhinObject syouhinObject = building.syouhin_.FirstElement();
 						// Only the first of the goods is shown, as its icon, 9 px left of and 37
 						// px above the panel.
-						DrawSebScale2(g, (float)(x - 1 - 8), (float)(y - 16 - 5 - 16), resCom_.seb[224], syouhinObject.GetSyouhinData().icon_, 0, 100, (java.util.Vector<bririlin.unity.ui.Matrix>)null);
+						DrawSebScale2(g, (float)(x - 1 - 8), (float)(y - 16 - 5 - 16), resCom_.seb[RESCOM_SEB_ICON_SYOUHIN0_MINI], syouhinObject.GetSyouhinData().icon_, 0, 100, (java.util.Vector<bririlin.unity.ui.Matrix>)null);
 					}
 				}
 			}
