@@ -31,7 +31,7 @@ namespace main
 		{
 			loadLine_ = 0;
 			RecordStore recordStore = null;
-			ByteArrayInputStream stream = null;
+			ByteArrayInputStream input = null;
 			
 			loadLine_ = 10;
 			
@@ -77,325 +77,325 @@ namespace main
 				// The string table is optional; an empty bin leaves it empty.
 				if (save_.bins[SAVEB_STRTBLE].Length > 0)
 				{
-					stream = new ByteArrayInputStream(save_.bins[SAVEB_STRTBLE]);
-					count = StreamUtil.ReadInt(stream);
+					input = new ByteArrayInputStream(save_.bins[SAVEB_STRTBLE]);
+					count = StreamUtil.ReadInt(input);
 					for (int i = 0; i < count; i++)
 					{
-						strTable_.AddElement(StreamUtil.ReadString(stream));
+						strTable_.AddElement(StreamUtil.ReadString(input));
 					}
-					stream.Close();
+					input.Close();
 					// Each bin is read once, then dropped to release its bytes.
 					save_.bins[SAVEB_STRTBLE] = null;
 				}
 				loadLine_ = 60;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_CHARAS]);
-				count = StreamUtil.ReadInt(stream);
+				input = new ByteArrayInputStream(save_.bins[SAVEB_CHARAS]);
+				count = StreamUtil.ReadInt(input);
 				// Block layout: a leading count, then one record per table index in order. The
 				// loop stops at the smaller of that count and the table length, or when the stream
 				// runs out. A null slot reads no bytes, so the writer must skip the same slots or
 				// later records shift onto the wrong index.
-				for (int i = 0; i < count && i < characters_.Length && stream.Available() > 0; i++)
+				for (int i = 0; i < count && i < characters_.Length && input.Available() > 0; i++)
 				{
 					if (characters_[i] != null)
 					{
-						characters_[i].Deserialize(stream);
+						characters_[i].Deserialize(input);
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_CHARAS] = null;
 				
 				loadLine_ = 70;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_CHIP_MODELS]);
-				count = StreamUtil.ReadInt(stream);
-				for (int i = 0; i < count && i < chipModels_.Length && stream.Available() > 0; i++)
+				input = new ByteArrayInputStream(save_.bins[SAVEB_CHIP_MODELS]);
+				count = StreamUtil.ReadInt(input);
+				for (int i = 0; i < count && i < chipModels_.Length && input.Available() > 0; i++)
 				{
 					if (chipModels_[i] != null)
 					{
-						chipModels_[i].Deserialize(stream);
+						chipModels_[i].Deserialize(input);
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_CHIP_MODELS] = null;
 				
 				loadLine_ = 80;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_CLOTH]);
-				count = StreamUtil.ReadInt(stream);
-				for (int i = 0; i < count && i < clothData_.Length && stream.Available() > 0; i++)
+				input = new ByteArrayInputStream(save_.bins[SAVEB_CLOTH]);
+				count = StreamUtil.ReadInt(input);
+				for (int i = 0; i < count && i < clothData_.Length && input.Available() > 0; i++)
 				{
 					if (clothData_[i] != null)
 					{
-						clothData_[i].Deserialize(stream);
+						clothData_[i].Deserialize(input);
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_CLOTH] = null;
 				
 				loadLine_ = 90;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_COMBINATIONS]);
-				count = StreamUtil.ReadInt(stream);
-				for (int i = 0; i < count && i < combinationData_.Length && stream.Available() > 0; i++)
+				input = new ByteArrayInputStream(save_.bins[SAVEB_COMBINATIONS]);
+				count = StreamUtil.ReadInt(input);
+				for (int i = 0; i < count && i < combinationData_.Length && input.Available() > 0; i++)
 				{
 					if (combinationData_[i] != null)
 					{
-						combinationData_[i].Deserialize(stream);
+						combinationData_[i].Deserialize(input);
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_COMBINATIONS] = null;
 				
 				loadLine_ = 100;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_COMPANY]);
-				count = StreamUtil.ReadInt(stream);
-				for (int i = 0; i < count && i < companyData_.Length && stream.Available() > 0; i++)
+				input = new ByteArrayInputStream(save_.bins[SAVEB_COMPANY]);
+				count = StreamUtil.ReadInt(input);
+				for (int i = 0; i < count && i < companyData_.Length && input.Available() > 0; i++)
 				{
 					if (companyData_[i] != null)
 					{
-						companyData_[i].Deserialize(stream);
+						companyData_[i].Deserialize(input);
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_COMPANY] = null;
 				
 				loadLine_ = 110;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_COMPANY_SKILL]);
-				count = StreamUtil.ReadInt(stream);
-				for (int i = 0; i < count && i < companySkillData_.Length && stream.Available() > 0; i++)
+				input = new ByteArrayInputStream(save_.bins[SAVEB_COMPANY_SKILL]);
+				count = StreamUtil.ReadInt(input);
+				for (int i = 0; i < count && i < companySkillData_.Length && input.Available() > 0; i++)
 				{
 					if (companySkillData_[i] != null)
 					{
-						companySkillData_[i].Deserialize(stream);
+						companySkillData_[i].Deserialize(input);
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_COMPANY_SKILL] = null;
 				
 				loadLine_ = 120;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_EQUIP_DATA]);
-				count = StreamUtil.ReadInt(stream);
-				for (int i = 0; i < count && i < equipData_.Length && stream.Available() > 0; i++)
+				input = new ByteArrayInputStream(save_.bins[SAVEB_EQUIP_DATA]);
+				count = StreamUtil.ReadInt(input);
+				for (int i = 0; i < count && i < equipData_.Length && input.Available() > 0; i++)
 				{
 					if (equipData_[i] != null)
 					{
-						equipData_[i].Deserialize(stream);
+						equipData_[i].Deserialize(input);
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_EQUIP_DATA] = null;
 				
 				loadLine_ = 130;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_ITEMS]);
-				count = StreamUtil.ReadInt(stream);
+				input = new ByteArrayInputStream(save_.bins[SAVEB_ITEMS]);
+				count = StreamUtil.ReadInt(input);
 				for (int i = 0; i < count && i < itemData_.Length; i++)
 				{
 					if (itemData_[i] != null)
 					{
-						itemData_[i].Deserialize(stream);
+						itemData_[i].Deserialize(input);
 					}
 				}
-				stream.Close();
+				input.Close();
 				
 				loadLine_ = 140;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_KICHI_EQUIP]);
-				count = StreamUtil.ReadInt(stream);
-				for (int i = 0; i < count && i < kichiEquipData_.Length && stream.Available() > 0; i++)
+				input = new ByteArrayInputStream(save_.bins[SAVEB_KICHI_EQUIP]);
+				count = StreamUtil.ReadInt(input);
+				for (int i = 0; i < count && i < kichiEquipData_.Length && input.Available() > 0; i++)
 				{
 					if (kichiEquipData_[i] != null)
 					{
-						kichiEquipData_[i].Deserialize(stream);
+						kichiEquipData_[i].Deserialize(input);
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_KICHI_EQUIP] = null;
 				
 				loadLine_ = 150;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_SOZAI]);
-				count = StreamUtil.ReadInt(stream);
-				for (int i = 0; i < count && i < sozaiData_.Length && stream.Available() > 0; i++)
+				input = new ByteArrayInputStream(save_.bins[SAVEB_SOZAI]);
+				count = StreamUtil.ReadInt(input);
+				for (int i = 0; i < count && i < sozaiData_.Length && input.Available() > 0; i++)
 				{
 					if (sozaiData_[i] != null)
 					{
-						sozaiData_[i].Deserialize(stream);
+						sozaiData_[i].Deserialize(input);
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_SOZAI] = null;
 				
 				loadLine_ = 160;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_STAGE]);
-				count = StreamUtil.ReadInt(stream);
-				for (int i = 0; i < count && i < stageData_.Length && stream.Available() > 0; i++)
+				input = new ByteArrayInputStream(save_.bins[SAVEB_STAGE]);
+				count = StreamUtil.ReadInt(input);
+				for (int i = 0; i < count && i < stageData_.Length && input.Available() > 0; i++)
 				{
 					if (stageData_[i] != null)
 					{
-						stageData_[i].Deserialize(stream);
+						stageData_[i].Deserialize(input);
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_STAGE] = null;
 				
 				loadLine_ = 170;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_STAGE_SHOP]);
-				count = StreamUtil.ReadInt(stream);
-				for (int i = 0; i < count && i < stageShopData_.Length && stream.Available() > 0; i++)
+				input = new ByteArrayInputStream(save_.bins[SAVEB_STAGE_SHOP]);
+				count = StreamUtil.ReadInt(input);
+				for (int i = 0; i < count && i < stageShopData_.Length && input.Available() > 0; i++)
 				{
 					if (stageShopData_[i] != null)
 					{
-						stageShopData_[i].Deserialize(stream);
+						stageShopData_[i].Deserialize(input);
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_STAGE_SHOP] = null;
 				
 				loadLine_ = 180;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_SYOUHIN]);
-				count = StreamUtil.ReadInt(stream);
-				for (int i = 0; i < count && i < syouhinData_.Length && stream.Available() > 0; i++)
+				input = new ByteArrayInputStream(save_.bins[SAVEB_SYOUHIN]);
+				count = StreamUtil.ReadInt(input);
+				for (int i = 0; i < count && i < syouhinData_.Length && input.Available() > 0; i++)
 				{
 					if (syouhinData_[i] != null)
 					{
-						syouhinData_[i].Deserialize(stream);
+						syouhinData_[i].Deserialize(input);
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_SYOUHIN] = null;
 				
 				loadLine_ = 190;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_SYUMI]);
-				count = StreamUtil.ReadInt(stream);
-				for (int i = 0; i < count && i < syumiData_.Length && stream.Available() > 0; i++)
+				input = new ByteArrayInputStream(save_.bins[SAVEB_SYUMI]);
+				count = StreamUtil.ReadInt(input);
+				for (int i = 0; i < count && i < syumiData_.Length && input.Available() > 0; i++)
 				{
 					if (syumiData_[i] != null)
 					{
-						syumiData_[i].Deserialize(stream);
+						syumiData_[i].Deserialize(input);
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_SYUMI] = null;
 				
 				loadLine_ = 200;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_TEAM_BATTLE]);
-				count = StreamUtil.ReadInt(stream);
-				for (int i = 0; i < count && i < teamBattleData_.Length && stream.Available() > 0; i++)
+				input = new ByteArrayInputStream(save_.bins[SAVEB_TEAM_BATTLE]);
+				count = StreamUtil.ReadInt(input);
+				for (int i = 0; i < count && i < teamBattleData_.Length && input.Available() > 0; i++)
 				{
 					if (teamBattleData_[i] != null)
 					{
-						teamBattleData_[i].Deserialize(stream);
+						teamBattleData_[i].Deserialize(input);
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_TEAM_BATTLE] = null;
 				
 				loadLine_ = 210;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_ZISSEKI]);
-				count = StreamUtil.ReadInt(stream);
-				for (int i = 0; i < count && i < zissekiData_.Length && stream.Available() > 0; i++)
+				input = new ByteArrayInputStream(save_.bins[SAVEB_ZISSEKI]);
+				count = StreamUtil.ReadInt(input);
+				for (int i = 0; i < count && i < zissekiData_.Length && input.Available() > 0; i++)
 				{
 					if (zissekiData_[i] != null)
 					{
-						zissekiData_[i].Deserialize(stream);
+						zissekiData_[i].Deserialize(input);
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_ZISSEKI] = null;
 				
 				loadLine_ = 220;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_YUUDOU_TEXT]);
-				count = StreamUtil.ReadInt(stream);
-				for (int i = 0; i < count && i < yuudouTextData_.Length && stream.Available() > 0; i++)
+				input = new ByteArrayInputStream(save_.bins[SAVEB_YUUDOU_TEXT]);
+				count = StreamUtil.ReadInt(input);
+				for (int i = 0; i < count && i < yuudouTextData_.Length && input.Available() > 0; i++)
 				{
 					if (yuudouTextData_[i] != null)
 					{
-						yuudouTextData_[i].Deserialize(stream);
+						yuudouTextData_[i].Deserialize(input);
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_YUUDOU_TEXT] = null;
 				
 				loadLine_ = 230;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_FUKUBIKI]);
-				count = StreamUtil.ReadInt(stream);
-				for (int i = 0; i < count && i < fukubikiData_.Length && stream.Available() > 0; i++)
+				input = new ByteArrayInputStream(save_.bins[SAVEB_FUKUBIKI]);
+				count = StreamUtil.ReadInt(input);
+				for (int i = 0; i < count && i < fukubikiData_.Length && input.Available() > 0; i++)
 				{
 					if (fukubikiData_[i] != null)
 					{
-						fukubikiData_[i].Deserialize(stream);
+						fukubikiData_[i].Deserialize(input);
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_FUKUBIKI] = null;
 				
 				loadLine_ = 240;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_EQUIP]);
-				count = StreamUtil.ReadInt(stream);
+				input = new ByteArrayInputStream(save_.bins[SAVEB_EQUIP]);
+				count = StreamUtil.ReadInt(input);
 				// Equips are rebuilt in saved order, and robotEquip_ is later picked by index into
 				// this list, so the order must be kept.
 				equips_ = new java.util.Vector<Equip>();
-				for (int i = 0; i < count && stream.Available() > 0; i++)
+				for (int i = 0; i < count && input.Available() > 0; i++)
 				{
 					Equip equip = new Equip();
-					equip.Deserialize(stream);
+					equip.Deserialize(input);
 					equips_.AddElement(equip);
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_EQUIP] = null;
 				
 				loadLine_ = 250;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_HUMANS]);
-				humans_ = DeserializeHumans(stream);
-				stream.Close();
+				input = new ByteArrayInputStream(save_.bins[SAVEB_HUMANS]);
+				humans_ = DeserializeHumans(input);
+				input.Close();
 				save_.bins[SAVEB_HUMANS] = null;
 				
 				loadLine_ = 260;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_MAP]);
+				input = new ByteArrayInputStream(save_.bins[SAVEB_MAP]);
 				scene_ = new game.Scene();
-				scene_.Deserialize(stream);
-				stream.Close();
+				scene_.Deserialize(input);
+				input.Close();
 				save_.bins[SAVEB_MAP] = null;
 				
 				loadLine_ = 270;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_BATTLE_HUMANS]);
-				count = StreamUtil.ReadInt(stream);
+				input = new ByteArrayInputStream(save_.bins[SAVEB_BATTLE_HUMANS]);
+				count = StreamUtil.ReadInt(input);
 				battleHumans_ = new java.util.Vector<StageHuman>();
-				for (int i = 0; i < count && stream.Available() > 0; i++)
+				for (int i = 0; i < count && input.Available() > 0; i++)
 				{
 					StageHuman stageHuman = new StageHuman();
-					stageHuman.Deserialize(stream);
+					stageHuman.Deserialize(input);
 					battleHumans_.AddElement(stageHuman);
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_BATTLE_HUMANS] = null;
 				
 				loadLine_ = 280;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_BATTLE_RESIDENTS]);
-				count = StreamUtil.ReadInt(stream);
+				input = new ByteArrayInputStream(save_.bins[SAVEB_BATTLE_RESIDENTS]);
+				count = StreamUtil.ReadInt(input);
 				battleResidents_ = new java.util.Vector<StageHuman>();
-				for (int i = 0; i < count && stream.Available() > 0; i++)
+				for (int i = 0; i < count && input.Available() > 0; i++)
 				{
 					StageHuman stageHuman = null;
-					int id = StreamUtil.ReadInt(stream);
+					int id = StreamUtil.ReadInt(input);
 					for (int j = 0; j < battleHumans_.Size(); j++)
 					{
 						StageHuman battleHuman = battleHumans_.ElementAt(j);
@@ -410,23 +410,23 @@ namespace main
 						battleResidents_.AddElement(stageHuman);
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_BATTLE_RESIDENTS] = null;
 				
 				loadLine_ = 290;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_EDIT_RESIDENTS]);
-				count = StreamUtil.ReadInt(stream);
+				input = new ByteArrayInputStream(save_.bins[SAVEB_EDIT_RESIDENTS]);
+				count = StreamUtil.ReadInt(input);
 				// The group count sizes the array. If the stream ends early, the remaining groups
 				// stay null.
 				editResidents_ = new java.util.Vector<Human>[count];
-				for (int i = 0; i < count && stream.Available() > 0; i++)
+				for (int i = 0; i < count && input.Available() > 0; i++)
 				{
-					int groupSize = StreamUtil.ReadInt(stream);
+					int groupSize = StreamUtil.ReadInt(input);
 					editResidents_[i] = new java.util.Vector<Human>();
 					for (int j = 0; j < groupSize; j++)
 					{
-						int id = StreamUtil.ReadInt(stream);
+						int id = StreamUtil.ReadInt(input);
 						Human human = GetHuman(id);
 						// Ids that GetHuman cannot resolve are dropped from the group.
 						if (human != null)
@@ -436,25 +436,25 @@ namespace main
 					}
 				}
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_TEAM_PATROL]);
-				count = StreamUtil.ReadInt(stream);
-				for (int i = 0; i < count && i < teamPatrolData_.Length && stream.Available() > 0; i++)
+				input = new ByteArrayInputStream(save_.bins[SAVEB_TEAM_PATROL]);
+				count = StreamUtil.ReadInt(input);
+				for (int i = 0; i < count && i < teamPatrolData_.Length && input.Available() > 0; i++)
 				{
 					if (teamPatrolData_[i] != null)
 					{
-						teamPatrolData_[i].Deserialize(stream);
+						teamPatrolData_[i].Deserialize(input);
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_TEAM_PATROL] = null;
 				
 				loadLine_ = 300;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_KICHI_EQUIPS]);
-				count = StreamUtil.ReadInt(stream);
-				for (int i = 0; i < count && stream.Available() > 0; i++)
+				input = new ByteArrayInputStream(save_.bins[SAVEB_KICHI_EQUIPS]);
+				count = StreamUtil.ReadInt(input);
+				for (int i = 0; i < count && input.Available() > 0; i++)
 				{
-					int kichiEquipId = StreamUtil.ReadInt(stream);
+					int kichiEquipId = StreamUtil.ReadInt(input);
 					// -1 leaves kichiEquips_[i] untouched; any other value indexes
 					// kichiEquipData_.
 					if (kichiEquipId != -1)
@@ -462,75 +462,75 @@ namespace main
 						kichiEquips_[i] = kichiEquipData_[kichiEquipId];
 					}
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_KICHI_EQUIPS] = null;
 				
 				loadLine_ = 310;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_STAGE_TREASURE]);
-				count = StreamUtil.ReadInt(stream);
+				input = new ByteArrayInputStream(save_.bins[SAVEB_STAGE_TREASURE]);
+				count = StreamUtil.ReadInt(input);
 				treasures_ = new java.util.Vector<Treasure>();
-				for (int i = 0; i < count && stream.Available() > 0; i++)
+				for (int i = 0; i < count && input.Available() > 0; i++)
 				{
 					Treasure treasure = new Treasure();
-					treasure.Deserialize(stream);
+					treasure.Deserialize(input);
 					treasures_.AddElement(treasure);
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_STAGE_TREASURE] = null;
 				
 				loadLine_ = 320;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_STAGE_EQUIP_REWARD]);
-				count = StreamUtil.ReadInt(stream);
+				input = new ByteArrayInputStream(save_.bins[SAVEB_STAGE_EQUIP_REWARD]);
+				count = StreamUtil.ReadInt(input);
 				reward_equip_list_ = new java.util.Vector<int[]>();
-				for (int i = 0; i < count && stream.Available() > 0; i++)
+				for (int i = 0; i < count && input.Available() > 0; i++)
 				{
-					int length = StreamUtil.ReadInt(stream);
+					int length = StreamUtil.ReadInt(input);
 					int[] ary = new int[length];
 					for (int j = 0; j < length; j++)
 					{
-						ary[j] = StreamUtil.ReadInt(stream);
+						ary[j] = StreamUtil.ReadInt(input);
 					}
 					reward_equip_list_.AddElement(ary);
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_STAGE_EQUIP_REWARD] = null;
 				
 				loadLine_ = 330;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_STAGE_SENNOU_REWARD]);
-				count = StreamUtil.ReadInt(stream);
+				input = new ByteArrayInputStream(save_.bins[SAVEB_STAGE_SENNOU_REWARD]);
+				count = StreamUtil.ReadInt(input);
 				reward_sennou_list_ = new java.util.Vector<int[]>();
-				for (int i = 0; i < count && stream.Available() > 0; i++)
+				for (int i = 0; i < count && input.Available() > 0; i++)
 				{
-					int length = StreamUtil.ReadInt(stream);
+					int length = StreamUtil.ReadInt(input);
 					int[] ary = new int[length];
 					for (int j = 0; j < length; j++)
 					{
-						ary[j] = StreamUtil.ReadInt(stream);
+						ary[j] = StreamUtil.ReadInt(input);
 					}
 					reward_sennou_list_.AddElement(ary);
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_STAGE_SENNOU_REWARD] = null;
 				
 				loadLine_ = 340;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_STAGE_KAIZOU_REWARD]);
-				count = StreamUtil.ReadInt(stream);
+				input = new ByteArrayInputStream(save_.bins[SAVEB_STAGE_KAIZOU_REWARD]);
+				count = StreamUtil.ReadInt(input);
 				reward_kaizou_list_ = new java.util.Vector<int[]>();
-				for (int i = 0; i < count && stream.Available() > 0; i++)
+				for (int i = 0; i < count && input.Available() > 0; i++)
 				{
-					int length = StreamUtil.ReadInt(stream);
+					int length = StreamUtil.ReadInt(input);
 					int[] ary = new int[length];
 					for (int j = 0; j < length; j++)
 					{
-						ary[j] = StreamUtil.ReadInt(stream);
+						ary[j] = StreamUtil.ReadInt(input);
 					}
 					reward_kaizou_list_.AddElement(ary);
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_STAGE_KAIZOU_REWARD] = null;
 				
 				loadLine_ = 345;
@@ -540,25 +540,25 @@ namespace main
 				// follow the editResidents_ block.
 				if (save_.bins[SAVEB_BATTLE_BONUS_LOG].Length > 0)
 				{
-					stream = new ByteArrayInputStream(save_.bins[SAVEB_BATTLE_BONUS_LOG]);
-					count = StreamUtil.ReadInt(stream);
+					input = new ByteArrayInputStream(save_.bins[SAVEB_BATTLE_BONUS_LOG]);
+					count = StreamUtil.ReadInt(input);
 					battleBonusLog_ = new java.util.Vector[count];
-					for (int i = 0; i < count && stream.Available() > 0; i++)
+					for (int i = 0; i < count && input.Available() > 0; i++)
 					{
-						int entryCount = StreamUtil.ReadInt(stream);
+						int entryCount = StreamUtil.ReadInt(input);
 						battleBonusLog_[i] = new java.util.Vector();
 						for (int j = 0; j < entryCount; j++)
 						{
-							int length = StreamUtil.ReadInt(stream);
+							int length = StreamUtil.ReadInt(input);
 							int[] ary = new int[length];
 							for (int k = 0; k < length; k++)
 							{
-								ary[k] = StreamUtil.ReadInt(stream);
+								ary[k] = StreamUtil.ReadInt(input);
 							}
 							battleBonusLog_[i].AddElement(ary);
 						}
 					}
-					stream.Close();
+					input.Close();
 					save_.bins[SAVEB_BATTLE_BONUS_LOG] = null;
 				}
 				else
@@ -572,14 +572,14 @@ namespace main
 				
 				loadLine_ = 350;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_CURRENT_STAGE]);
-				int stageId = StreamUtil.ReadInt(stream);
+				input = new ByteArrayInputStream(save_.bins[SAVEB_CURRENT_STAGE]);
+				int stageId = StreamUtil.ReadInt(input);
 				// -1 means no current stage; any other value indexes stageData_.
 				if (stageId != - 1)
 				{
 					currentStage_ = stageData_[stageId];
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_CURRENT_STAGE] = null;
 				
 				loadLine_ = 355;
@@ -592,15 +592,15 @@ namespace main
 				loadLine_ = 360;
 				
 				delayEvents_ = new java.util.Vector();
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_DELAY_EVENTS]);
-				count = StreamUtil.ReadInt(stream);
+				input = new ByteArrayInputStream(save_.bins[SAVEB_DELAY_EVENTS]);
+				count = StreamUtil.ReadInt(input);
 				for (int i = 0; i < count; i++)
 				{
 					game.DelayEvent delayEvent = new game.DelayEvent();
-					delayEvent.Deserialize(stream);
+					delayEvent.Deserialize(input);
 					delayEvents_.AddElement(delayEvent);
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_DELAY_EVENTS] = null;
 				
 				loadLine_ = 370;
@@ -643,15 +643,15 @@ namespace main
 				
 				loadLine_ = 420;
 				
-				stream = new ByteArrayInputStream(save_.bins[SAVEB_STAGE_MAP]);
+				input = new ByteArrayInputStream(save_.bins[SAVEB_STAGE_MAP]);
 				// The stage map is present only if the game was saved during a stage. An empty bin
 				// leaves stageMap_ as it was.
-				if (stream.Available() > 0)
+				if (input.Available() > 0)
 				{
 					stageMap_ = new game.StageMap();
-					stageMap_.Deserialize(stream);
+					stageMap_.Deserialize(input);
 				}
-				stream.Close();
+				input.Close();
 				save_.bins[SAVEB_STAGE_MAP] = null;
 				
 				loadLine_ = 430;
@@ -710,9 +710,9 @@ namespace main
 			{
 				// Closes the stream and the record store even when loading throws. The exception
 				// still propagates, so the post-load steps below run only after a full load.
-				if (stream != null)
-					stream.Close();
-				stream = null;
+				if (input != null)
+					input.Close();
+				input = null;
 				if (recordStore != null)
 					recordStore.CloseRecordStore();
 				recordStore = null;
