@@ -360,16 +360,16 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				if (drawX < 12)
 					drawX = 12;
 				int div = 1;
-				for (int j = 0; j < fig - 1; j++)
+				for (int k = 0; k < fig - 1; k++)
 					div *= 10;
 				// Digits come out most significant first. For 305 with three figures, div starts
-				// at 100 and yields 3, 0, 5. The test frame >= j*2 can only fail for a j and
+				// at 100 and yields 3, 0, 5. The test frame >= k*2 can only fail for a k and
 				// everything after it, so stopping extraction there never mixes up the order.
-				for (int j = 0; j < fig && div > 0; j++) {
-					// Digit j appears 2 frames after digit j-1. Each digit then grows from 100 to
+				for (int k = 0; k < fig && div > 0; k++) {
+					// Digit k appears 2 frames after digit k-1. Each digit then grows from 100 to
 					// 200 scale and from alpha 128 to 255 over 4 frames.
-					if (frame >= j * 2) {
-						int t = frame - j * 2;
+					if (frame >= k * 2) {
+						int t = frame - k * 2;
 						int digit = value / div;
 						value -= digit * div;
 						div /= 10;
@@ -397,8 +397,8 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				int posY = data[4] - camY;
 				int count = 3;
 				int step = 90;
-				for (int j = 0; j < count; j++) {
-					double rad = JMath.ToRadians(step * j);
+				for (int n = 0; n < count; n++) {
+					double rad = JMath.ToRadians(step * n);
 					float startX = posX;
 					float startY = posY + 20;
 					int r = 60;
@@ -424,7 +424,7 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 						int alpha = Graph.Easing(255, 0, 10, frame - 16, 0);
 						g.SetRenderMode(bririlin.unity.ui.Graphics.RM_ALPHA_ONLY, alpha, 255 - alpha);
 					}
-					// The sprite phase is seeded from the effect's index i, not from j. All three
+					// The sprite phase is seeded from the effect's index i, not from n. All three
 					// pieces of one burst share a phase, and neighbouring bursts are offset from
 					// each other.
 					int animFrame = i * 3;
@@ -439,10 +439,10 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 				int posY = data[4] - camY;
 				int leftNum = data[5];
 				int rightNum = data[6];
-				for (int j = 0; j < leftNum; j++)
-					resGame_.seb[RESGAME_SEB_EFFECT_BUILD00].DrawFrame(g, posX - 30 * j, posY - 15 * j, resGame_.img, frame, 0);
-				for (int j = 0; j < rightNum; j++)
-					resGame_.seb[RESGAME_SEB_EFFECT_BUILD00].DrawFrame(g, posX + 30 * j, posY - 15 * j, resGame_.img, frame, 1);
+				for (int n = 0; n < leftNum; n++)
+					resGame_.seb[RESGAME_SEB_EFFECT_BUILD00].DrawFrame(g, posX - 30 * n, posY - 15 * n, resGame_.img, frame, 0);
+				for (int n = 0; n < rightNum; n++)
+					resGame_.seb[RESGAME_SEB_EFFECT_BUILD00].DrawFrame(g, posX + 30 * n, posY - 15 * n, resGame_.img, frame, 1);
 			}
 			else if (data[0] == EFF_VISIT_TIME) {
 				int[] sprite = resNum_.seb[RESNUM_SEB_STR_UNIT].GetSprite(3, 0);
@@ -528,16 +528,16 @@ public partial class AppData : bririlin.unity.ui.SaveRecorder
 					g.SetRenderMode(bririlin.unity.ui.Graphics.RM_ALPHA_ONLY, alpha, 255 - alpha);
 				
 				int extra = bririlin.unity.util.Language.English() ? 30 : 0;
-				int strLen = 50;
+				int StrLen = 50;
 				int strOfs = 0;
 				if (type == 4 || type == 5) {
-					strLen = 84;
+					StrLen = 84;
 					strOfs = - 17;
 					
-					strLen += extra;
+					StrLen += extra;
 					strOfs -= extra / 2;
 				}
-				int[] caption = FillCaption(g, x - 25 + strOfs, y, strLen, 16, bririlin.unity.ui.Graphics.GetColorOfRGB(28, 72, 234));
+				int[] caption = FillCaption(g, x - 25 + strOfs, y, StrLen, 16, bririlin.unity.ui.Graphics.GetColorOfRGB(28, 72, 234));
 				DrawGradation(g, caption[0] + 1, caption[1] + 1, caption[2] - 2, caption[3] - 2,
 					bririlin.unity.ui.Graphics.GetColorOfRGB(88, 191, 255), bririlin.unity.ui.Graphics.GetColorOfRGB(198, 248, 255));
 				
