@@ -17,7 +17,8 @@ namespace main
 		public int[] DrawBoxCaption1(Graphics g, int x, int y, int w, int h, int color1) {
 			AppData.DrawBox(g, x, y, w, h, color1);
 			
-			return new int[]{x,y,w,h};
+			int[] rc = new int[]{x,y,w,h};
+			return rc;
 		}
 		
 		public int[] DrawBoxCaption3(Graphics g, int x, int y, int w, int h, int color1, int color2) {
@@ -26,7 +27,8 @@ namespace main
 			AppData.DrawBox(g, x+2, y+2, w-4, h-4, color1);
 			AppData.DrawBox(g, x+3, y+3, w-6, h-6, color2);
 			
-			return new int[]{x,y,w,h};
+			int[] rc = new int[]{x,y,w,h};
+			return rc;
 		}
 		
 		
@@ -34,7 +36,8 @@ namespace main
 			AppData.DrawBox(g, x, y, w, h, color1);
 			AppData.DrawBox(g, x+2, y+2, w-4, h-4, color2);
 			
-			return new int[]{x,y,w,h};
+			int[] rc = new int[]{x,y,w,h};
+			return rc;
 		}
 		
 		public int[] DrawBackBox(Graphics g, float x, float y, float w, float h, int edge_color1, int edge_color2, int color_top, int color_bottom) {
@@ -42,7 +45,8 @@ namespace main
 			AppData.DrawBox(g, x + 1, y + 1, w - 2, h - 2, edge_color2);
 			AppData.DrawGradation(g, x + 3, y + 3, w - 6, h - 6, color_top, color_bottom, 0);
 			
-			return new int[]{(int)x,(int)y,(int)w,(int)h};
+			int[] rc = {(int)x,(int)y,(int)w,(int)h};
+			return rc;
 		}
 		
 		public int[] DrawEquipBack(Graphics g, float x, float y, float w, float h, int edge_color1, int edge_color2, int color_top, int color_bottom) {
@@ -51,20 +55,23 @@ namespace main
 
 			AppData.DrawGradation(g, x + 3, y + 3, w - 6, h - 6, color_top, color_bottom, 0);
 			
-			return new int[]{(int)x,(int)y,(int)w,(int)h};
+			int[] rc = new int[]{(int)x,(int)y,(int)w,(int)h};
+			return rc;
 		}
 		
 		public int[] FillCaption(Graphics g, int x, int y, int w, int h, int color) {
 			FillRect(g, x, y, w, h, color);
 			
-			return new int[]{x,y,w,h};
+			int[] rc = new int[]{x,y,w,h};
+			return rc;
 		}
 		
 		public int[] FillCaption2(Graphics g, float x, float y, float w, float h, int color1, int color2) {
 			AppData.DrawRect(g, x, y, w - 1, h - 1, color1);
 			AppData.FillRect(g, x+1, y+1, w-2, h-2, color2);
 			
-			return new int[]{(int)x,(int)y,(int)w,(int)h};
+			int[] rc = new int[]{(int)x,(int)y,(int)w,(int)h};
+			return rc;
 		}
 		
 		public int[] FillCaption3(Graphics g, int x, int y, int w, int h, int color1, int color2, int color3) {
@@ -72,7 +79,8 @@ namespace main
 			AppData.DrawRect(g, x+1, y+1, w-3, h-3, color2);
 			AppData.FillRect(g, x+2, y+2, w-4, h-4, color3);
 			
-			return new int[]{x,y,w,h};
+			int[] rc = new int[]{x,y,w,h};
+			return rc;
 		}
 		
 		public int[] FillCaption4(Graphics g, int x, int y, int w, int h, int color1, int color2, int color3, int color4) {
@@ -81,7 +89,8 @@ namespace main
 			AppData.DrawRect(g, x+2, y+2, w-5, h-5, color3);
 			AppData.FillRect(g, x+3, y+3, w-6, h-6, color4);
 			
-			return new int[]{x,y,w,h};
+			int[] rc = new int[]{x,y,w,h};
+			return rc;
 		}
 		
 		public int[] DrawGradationBox(Graphics g, float x, float y, float w, float h, int topColor, int bottomColor) {
@@ -101,7 +110,8 @@ namespace main
 				g.FillRect(x + 2, y + 2, w - 4, h - 4);
 			}
 			
-			return new int[]{(int)x,(int)y,(int)w,(int)h};
+			int[] rc = new int[]{(int)x,(int)y,(int)w,(int)h};
+			return rc;
 		}
 		
 		public int[] DrawGradationBoxH(Graphics g, float x, float y, float w, float h, int topColor, int bottomColor) {
@@ -113,14 +123,16 @@ namespace main
 			DrawRect(g, x + 1, y + 1, w - 3, h - 3, lineColor2);
 			DrawGradationH(g, x + 2, y + 2, w - 4, h - 4, topColor, bottomColor, edging);
 			
-			return new int[]{(int)x,(int)y,(int)w,(int)h};
+			int[] rc = new int[]{(int)x,(int)y,(int)w,(int)h};
+			return rc;
 		}
 		
 		
 		public int[] DrawBoxCaption(Graphics g, int x, int y, int w, int h, int color1) {
 			AppData.DrawBox(g, x, y, w, h, color1);
 			
-			return new int[]{x,y,w,h};
+			int[] rc = new int[]{x,y,w,h};
+			return rc;
 		}
 		
 		
@@ -128,7 +140,8 @@ namespace main
 			AppData.DrawBox(g, x, y, w, h, color1);
 			AppData.DrawBox(g, x+1, y+1, w-2, h-2, color2);
 			
-			return new int[]{x,y,w,h};
+			int[] rc = new int[]{x,y,w,h};
+			return rc;
 		}
 		
 		/// <summary>
